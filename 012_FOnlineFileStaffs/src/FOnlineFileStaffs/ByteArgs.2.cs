@@ -1,0 +1,10 @@
+namespace FOnlineFileStaffs
+{
+    /// <summary>
+    /// Size is a long, so counts past two gigabytes fit.
+    /// </summary>
+    public class ByteArgs
+    {
+        public long Size { get; set; }
+    }
+}

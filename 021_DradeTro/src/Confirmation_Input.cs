@@ -1,0 +1,23 @@
+namespace DradeTro
+{
+    /// <summary>
+    /// Request shape for sale confirmation: a service name plus the values in
+    /// Confirmation_Input_Param.
+    /// </summary>
+    public class Confirmation_Input
+    {
+        private string _service_name;
+        private Confirmation_Input_Param _service_params;
+
+        public string service_name
+        {
+            get { return _service_name; }
+            set { _service_name = value; }
+        }
+        public Confirmation_Input_Param service_params
+        {
+            get { return _service_params; }
+            set { _service_params = value; }
+        }
+    }
+}
