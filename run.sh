@@ -1,0 +1,38 @@
+#!/usr/bin/env bash
+# One command for the whole project.
+#   ./run.sh test                                  install what is missing, start the services, build, run the tests
+#   ./run.sh start <folder> <class> [field=value]  start the services, build, and open one plug-in class with the Host
+set -euo pipefail
+cd "$(dirname "$0")"
+. scripts/services.sh
+
+services() {
+  install_packages
+  start_mariadb
+  load_db
+  start_sqlserver
+  if declare -F start_filearchive >/dev/null; then start_filearchive; fi
+  if [ -z "${DISPLAY:-}" ]; then
+    export DISPLAY=:77
+    pgrep -f "Xvfb :77" >/dev/null || { (setsid Xvfb :77 -screen 0 1280x1024x24 </dev/null >/dev/null 2>&1 &); sleep 1; }
+  fi
+  export MONO_IOMAP=all
+}
+
+case "${1:-}" in
+  test)
+    services
+    dotnet build Enterprise.slnx -c Release
+    dotnet test tests/Tests.csproj -c Release --no-build
+    ;;
+  start)
+    shift
+    services
+    dotnet build Enterprise.slnx -c Release >/dev/null
+    exec mono bin/Release/Host.exe "$@"
+    ;;
+  *)
+    echo "usage: ./run.sh test | ./run.sh start <folder> <class> [field=value ...]" >&2
+    exit 2
+    ;;
+esac
