@@ -3,7 +3,7 @@ namespace FOnlineFileStaffs
     /// <summary>
     /// Size is a long, so counts past two gigabytes fit.
     /// </summary>
-    public class ByteArgs
+    public partial class ByteArgs
     {
         public long Size { get; set; }
     }

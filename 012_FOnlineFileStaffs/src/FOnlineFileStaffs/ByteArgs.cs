@@ -6,7 +6,7 @@ namespace FOnlineFileStaffs
     /// Carries one progress step: downloaded is an increment added to the bar's value, and total
     /// becomes the bar's maximum.
     /// </summary>
-    public class ByteArgs : EventArgs
+    public partial class ByteArgs : EventArgs
     {
         private int _downloaded;
         private int _total;

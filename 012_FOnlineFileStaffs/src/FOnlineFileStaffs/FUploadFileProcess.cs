@@ -41,8 +41,9 @@ namespace FOnlineFileStaffs
         DataSet dataSet = new DataSet();
 
 		/// <summary>
-		/// Must be "Upload", "Download" or "Delete". Any other value starts no worker and leaves
-		/// the cancel button disabled.
+		/// "Upload", "Download" or "Delete", or another name callers use for one of them (listed
+		/// at each case of Form_Shown). Any other value starts no worker and leaves the cancel
+		/// button disabled.
 		/// </summary>
 		public string Action = "Upload";
 
@@ -72,14 +73,14 @@ namespace FOnlineFileStaffs
 			simpleButton_cancel.Enabled = false;
 			switch (Action)
 			{
-				case "Upload":
+				case "Upload": case "UploadFile": case "add": case "INSERT":
 					label_msg.Text = "准备上传" + Path.GetFileName(file_name) + "";
                     backgroundWorker_upload.RunWorkerAsync();
 					break;
-				case "Download":
+				case "Download": case "download": case "Open":
 					backgroundWorker_download.RunWorkerAsync();
 					break;
-				case "Delete":
+				case "Delete": case "RemoveFile": case "browse":
 					backgroundWorker_delete.RunWorkerAsync();
 					break;
 				default:
@@ -119,7 +120,7 @@ namespace FOnlineFileStaffs
                     // The smaller copy is written beside the original, e.g. C:\p\a.jpg becomes
                     // C:\p\a_resized.jpg. From here on, file_name is the copy, so the copy's path
                     // and name are uploaded and recorded.
-                    file_name = Path.GetDirectoryName(file_name) + "\\" + Path.GetFileNameWithoutExtension(file_name) + "_resized" + extension;
+                    file_name = Path.Combine(Path.GetDirectoryName(file_name), Path.GetFileNameWithoutExtension(file_name) + "_resized" + extension);
                     try
                     {
                         switch (extension)
@@ -155,8 +156,8 @@ namespace FOnlineFileStaffs
 
             DBRes.Fill(dataSet, @"SELECT MAX(ID) FROM TB_ARCHIVE_INFO", "TB_ARCHIVE_INFO");
             // The server file name uses MAX(ID) + 1. For example, a maximum of 41 and UserID 7
-            // give "7_42.jpg".
-            int archive_info_ID = Convert.ToInt32(dataSet.Tables["TB_ARCHIVE_INFO"].Rows[0][0]) + 1;
+            // give "7_42.jpg"; an empty table counts as 0.
+            int archive_info_ID = Convert.ToInt32(NULL.Contains(dataSet.Tables["TB_ARCHIVE_INFO"].Rows[0][0]) ? 0 : dataSet.Tables["TB_ARCHIVE_INFO"].Rows[0][0]) + 1;
             string destination_file_name = string.Empty;
             destination_file_name = UserID.ToString() + "_" + archive_info_ID.ToString() + Path.GetExtension(file_name);
 
@@ -171,6 +172,7 @@ namespace FOnlineFileStaffs
             // SELECT @@IDENTITY returns the new row's ID, which is stored in archive_id.
             SqlCommand destination_file_insert_command = new SqlCommand(@"INSERT INTO TB_ARCHIVE_INFO(USER_ID,ARCHIVE_NAME,ARCHIVE_URL,ARCHIVE_PATH,ARCHIVE_ORIGIN_NAME,ARCHIVE_SIZE,EDIT_LOCK,MODIFY_TIME) values(@USER_ID,@ARCHIVE_NAME,@ARCHIVE_URL,@ARCHIVE_PATH,@ARCHIVE_ORIGIN_NAME,@ARCHIVE_SIZE,0,getutcdate());SELECT @@IDENTITY", this.Conn);
             destination_file_insert_command.Parameters.Add("@ARCHIVE_NAME", SqlDbType.NVarChar, 1000).Value = destination_file_name;
+            destination_file_insert_command.Parameters.Add("@ARCHIVE_URL", SqlDbType.NVarChar, 1000).Value = DefaultSettings.FileArchive_DownloadURL + DefaultSettings.FileArchive_Folder + FormPluginParameters.ORGANIZATION_FOLDER_NAME_ON_SERVER + "/" + destination_file_name;
 			destination_file_insert_command.Parameters.Add("@USER_ID", SqlDbType.Int).Value = UserID;
 			destination_file_insert_command.Parameters.Add("@ARCHIVE_SIZE", SqlDbType.Float).Value = length;
             destination_file_insert_command.Parameters.Add("@ARCHIVE_PATH", SqlDbType.NVarChar, 500).Value = file_name;
@@ -336,7 +338,9 @@ namespace FOnlineFileStaffs
             Bitmap bitmap = new Bitmap(newWidth, newHeight);
             try
             {
-                // The copy keeps the source DPI, so its printed size scales with its pixel size.
+                // The copy keeps the source DPI, so its printed size scales with its pixel size. A
+                // JPEG without density units reads as 0 DPI under Mono; its copy keeps the default.
+                if (image.HorizontalResolution > 0 && image.VerticalResolution > 0)
                 bitmap.SetResolution(image.HorizontalResolution, image.VerticalResolution); //设置图像水平和垂直分辨率     
 
                 graphic = Graphics.FromImage(bitmap);

@@ -1,0 +1,15 @@
+-- Stand-in for the online file archive's register (012_FOnlineFileStaffs): one row per file uploaded to the file server.
+-- MariaDB SQL, loaded by db/load.sh into the main database.
+
+CREATE TABLE TB_ARCHIVE_INFO (
+  ID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  USER_ID INT NOT NULL,
+  ARCHIVE_NAME NVARCHAR(1000) NOT NULL,
+  ARCHIVE_URL NVARCHAR(1000) NULL,
+  ARCHIVE_PATH NVARCHAR(500) NULL,
+  ARCHIVE_ORIGIN_NAME NVARCHAR(500) NULL,
+  ARCHIVE_SIZE DOUBLE NULL,
+  EDIT_LOCK TINYINT NOT NULL DEFAULT 0,
+  MODIFY_TIME DATETIME NULL
+);
+
