@@ -70,8 +70,16 @@ namespace DevExpress.XtraEditors.Controls
     public class EditorButtonCollection : List<EditorButton>
     {
         internal event EventHandler Changed;
+        /// <summary>True while the collection holds only the editor's default button, which the designer's AddRange replaces.</summary>
+        internal bool OnlyDefault;
         public new void Add(EditorButton b) { base.Add(b); Changed?.Invoke(this, EventArgs.Empty); }
-        public new void AddRange(IEnumerable<EditorButton> items) { base.AddRange(items); Changed?.Invoke(this, EventArgs.Empty); }
+        public new void AddRange(IEnumerable<EditorButton> items)
+        {
+            if (OnlyDefault) base.Clear();
+            OnlyDefault = false;
+            base.AddRange(items);
+            Changed?.Invoke(this, EventArgs.Empty);
+        }
         public new void Clear() { base.Clear(); Changed?.Invoke(this, EventArgs.Empty); }
     }
 
@@ -211,7 +219,7 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemPopupBase : RepositoryItemButtonEdit
     {
-        public RepositoryItemPopupBase() { Buttons.Add(new EditorButton(ButtonPredefines.Combo)); }
+        public RepositoryItemPopupBase() { Buttons.Add(new EditorButton(ButtonPredefines.Combo)); Buttons.OnlyDefault = true; }
         public int PopupWidth { get; set; }
         public AppearanceObject AppearanceDropDown { get; } = new AppearanceObject();
         public bool ShowPopupShadow { get; set; }
