@@ -236,6 +236,8 @@ namespace FOnlineFileStaffs
 
         private void bytesDownloadedEventHandler(ByteArgs e)
         {
+            // Raised on the download worker's thread; the controls are updated on the UI thread.
+            if (InvokeRequired) { Invoke(new Action(() => bytesDownloadedEventHandler(e))); return; }
             // update the progress bar
             progressBar_download.Maximum = e.total;
             // An increment is applied only if the total stays within Maximum. Otherwise it is
@@ -256,8 +258,7 @@ namespace FOnlineFileStaffs
         private void backgroundWorker_download_DoWork(object sender, DoWorkEventArgs e)
         {
 			// The bar starts empty, and the first progress event sets its real Maximum.
-			progressBar_download.Maximum = 0;
-			progressBar_download.Value = 0;
+			Invoke(new Action(() => { progressBar_download.Maximum = 0; progressBar_download.Value = 0; }));
             webdata.bytesDownloaded += new BytesDownloadedEventHandler(bytesDownloadedEventHandler);
 			// The download URL is the base URL, then the archive folder, then the organization
 			// folder, then "/". download_file_on_server is relative to it.
