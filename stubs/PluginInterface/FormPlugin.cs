@@ -101,7 +101,7 @@ namespace PluginInterface
 
         public static void SetProcessMsg(string msg) => fLoadingForm?.SetText(msg);
 
-        /// <summary>Opens a plug-in class of this tree by name and returns it after it closed; null when no such module is installed.</summary>
+        /// <summary>Opens a plug-in class of this tree by name and returns it after it closed; a module that is not installed gives no result (resultList null).</summary>
         public static FormPlugin ShowModule(string moduleName, object[] args)
         {
             Type type = AppDomain.CurrentDomain.GetAssemblies()
@@ -110,7 +110,7 @@ namespace PluginInterface
             if (type == null)
             {
                 SetOrShowErrMsg("Модуль суулгаагүй байна: " + moduleName);
-                return null;
+                return new FormPlugin();
             }
             var form = CreateModule(type, args);
             if (ModuleOpened != null) ModuleOpened(form); else form.ShowDialog();
