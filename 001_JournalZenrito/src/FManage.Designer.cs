@@ -305,6 +305,7 @@ BtnOKClick(null,null);
 			if(msg!=string.Empty)
 			{PluginInterface.FormPlugin.SetOrShowErrMsg(msg);return;}
 			System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand("p_Journal_Save", Conn);
+			cmd.CommandType = CommandType.StoredProcedure;
 			if(i_ID>-1)
 			cmd.Parameters.Add("@id",SqlDbType.Int).Value = i_ID;
 			else cmd.Parameters.Add("@id",SqlDbType.Int).Value = DBNull.Value;

@@ -166,6 +166,7 @@ namespace Journal_Zenrito
                 },
                 delegate
                 {
+                    gc_Main.DataSource = DataSet_Main.Tables[T_SOURCE];
                     base.SetFocusNewRow_OnGrid(gv_Main, DataSet_Main.Tables[T_SOURCE], _iRowHandle, "id", false);
                 });
 
@@ -275,6 +276,7 @@ namespace Journal_Zenrito
 
             // Удаляем
             SqlCommand cmd = new SqlCommand("T_W_J_ARRIVE_DELETE", this.Conn);
+            cmd.CommandType = CommandType.StoredProcedure;
             cmd.Parameters.Add("id", SqlDbType.Int).Value = _id;
             try
             {

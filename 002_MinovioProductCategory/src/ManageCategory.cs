@@ -174,11 +174,11 @@ namespace Minovio_Product_Category
             {
                 this.Text = "Add Stock Category";
                 FormPlugin.DBRes.Fill(this.dsData, "SELECT MAX(STG_ID) AS DOCT_ID FROM m_StockGroup", "MaxID");
-                if (this.dsData.Tables["MaxID"].Rows.Count > 0)
+                if ((this.dsData.Tables["MaxID"].Rows.Count > 0) && !FormPlugin.NULL.Contains(this.dsData.Tables["MaxID"].Rows[0]["DOCT_ID"]))
                 {
                     this.AssignId(Convert.ToInt32(this.dsData.Tables["MaxID"].Rows[0]["DOCT_ID"]));
                 }
-                FormPlugin.DBRes.Fill(this.dsData, "SELECT dbo.f_magenerate_group_code(1)", "MaxID", CommandType.StoredProcedure);
+                FormPlugin.DBRes.Fill(this.dsData, "SELECT dbo.f_magenerate_group_code(1)", "MaxID", CommandType.Text);
                 if ((this.dsData.Tables["MaxID"].Rows.Count > 0) && !FormPlugin.NULL.Contains(this.dsData.Tables["MaxID"].Rows[0][0]))
                 {
                     this.txtCategoryCode.EditValue = this.dsData.Tables["MaxID"].Rows[0][0].ToString();
@@ -264,8 +264,10 @@ namespace Minovio_Product_Category
                 }
                 else
                 {
-                    command.CommandText = "Sp_m_StockGroup_Update " + this.iCategory_ID.ToString();
+                    command.CommandText = "Sp_m_StockGroup_Update";
+                    command.Parameters.Add("@STG_ID", SqlDbType.Int).Value = this.iCategory_ID;
                 }
+                command.CommandType = CommandType.StoredProcedure;
                 command.Parameters.Add("@STG_name", SqlDbType.NVarChar, 200).Value = base.ConvertAsciiToUnicode(this.txtCategory_name.Text.Trim());
                 command.Parameters.Add("@STG_Code", SqlDbType.NVarChar, 200).Value = base.ConvertAsciiToUnicode(this.txtCategoryCode.Text.Trim());
                 // The parent defaults to NULL and is replaced only when a parent id is set.

@@ -633,6 +633,7 @@ namespace Minovio_Product_Bagts
             int newid = -1;
 
             SqlCommand cmd = new SqlCommand(@"_Minovio_Product_Bagts_Product_ViewEditAdd_NewPrdBagtDetails", Conn);
+            cmd.CommandType = CommandType.StoredProcedure;
             cmd.Parameters.Add("@dtBagtInsert", SqlDbType.DateTime).Value = dtBagtInsert;
 
             try

@@ -34,7 +34,7 @@ namespace PluginInterface
             {
                 var names = new List<string>();
                 var look = new DataTable();
-                using (var da = new SqlDataAdapter("SELECT PARAMETER_NAME FROM INFORMATION_SCHEMA.PARAMETERS WHERE SPECIFIC_NAME = @p ORDER BY ORDINAL_POSITION", conn))
+                using (var da = new SqlDataAdapter("SELECT PARAMETER_NAME FROM INFORMATION_SCHEMA.PARAMETERS WHERE SPECIFIC_NAME = @p AND SPECIFIC_SCHEMA = DATABASE() ORDER BY ORDINAL_POSITION", conn))
                 {
                     da.SelectCommand.Parameters.AddWithValue("@p", procName);
                     da.Fill(look);

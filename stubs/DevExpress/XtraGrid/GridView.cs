@@ -1203,7 +1203,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>Writes the editor's value to the cell (raising CellValueChanged when it changed); the editor stays open.</summary>
         public bool PostEditor()
         {
-            if (editor == null) return true;
+            if (editor == null || !editor.Modified) return true;
             var ed = editor;
             object value = ed.Value;
             object old = GetRowCellValue(ed.RowHandle, ed.Column);

@@ -16,6 +16,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         private readonly RepositoryItem item;
 
         internal bool Posting, Closing;
+        /// <summary>True once the editor's value changed; only a modified editor is posted.</summary>
+        internal bool Modified;
         public GridColumn Column { get; }
         public int RowHandle { get; }
         public Control Control => edit;
@@ -33,6 +35,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             edit.KeyPress += (s, e) => item?.RaiseKeyPress(edit, e);
             edit.EditValueChanged += (s, e) =>
             {
+                Modified = true;
                 item?.RaiseEditValueChanged(edit);
                 view.RaiseCellValueChanging(Column, RowHandle, edit.EditValue);
             };
