@@ -25,7 +25,7 @@ namespace Host
             try { FormPlugin.Connect(); }
             catch (SqlException e) { Console.Error.WriteLine("database: " + e.Message); }
             Control shown = Create(args[0], args[1], args.Skip(2));
-            Form form = shown as Form ?? new Form { Text = args[1], ClientSize = shown.Size, Controls = { shown } };
+            Form form = shown as Form ?? new Form { Text = args[1], ClientSize = shown.Size.IsEmpty ? new System.Drawing.Size(640, 160) : shown.Size, Controls = { shown } };
             if (!(shown is Form)) shown.Dock = DockStyle.Fill;
             Application.Run(form);
             return 0;
