@@ -6,10 +6,11 @@ set -euo pipefail
 cd "$(dirname "$0")"
 . scripts/services.sh
 
+# services fresh|keep: start what the plug-ins need; the test run loads the database afresh, the start keeps its data.
 services() {
   install_packages
   start_mariadb
-  load_db
+  if [ "$1" = fresh ] || ! mariadb_client -e "USE \`$(setting SqlServer.Database)\`" 2>/dev/null; then load_db; fi
   start_sqlserver
   if declare -F start_filearchive >/dev/null; then start_filearchive; fi
   if [ -z "${DISPLAY:-}" ]; then
@@ -21,13 +22,13 @@ services() {
 
 case "${1:-}" in
   test)
-    services
+    services fresh
     dotnet build Enterprise.slnx -c Release
     dotnet test tests/Tests.csproj -c Release --no-build
     ;;
   start)
     shift
-    services
+    services keep
     dotnet build Enterprise.slnx -c Release >/dev/null
     exec mono bin/Release/Host.exe "$@"
     ;;
