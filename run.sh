@@ -2,6 +2,7 @@
 # One command for the whole project.
 #   ./run.sh test                                  install what is missing, start the services, build, run the tests
 #   ./run.sh start <folder> <class> [field=value]  start the services, build, and open one plug-in class with the Host
+#   ./run.sh start 006_part                        the same for a folder that is a program of its own
 set -euo pipefail
 cd "$(dirname "$0")"
 . scripts/services.sh
@@ -30,6 +31,8 @@ case "${1:-}" in
     shift
     services keep
     dotnet build Enterprise.slnx -c Release >/dev/null
+    # A folder with a program of its own (006_part) starts directly; a plug-in class starts in the Host.
+    if [ $# -eq 1 ] && [ -f "bin/Release/$1.exe" ]; then exec mono "bin/Release/$1.exe"; fi
     exec mono bin/Release/Host.exe "$@"
     ;;
   *)

@@ -335,6 +335,8 @@ public sealed class QueryForm : Form
         // 
         // contextMenuStrip1
         // 
+        // The shortcut is set before the item is added: Mono registers F5 only for an item added with its keys.
+        toolStripMenuItem1.ShortcutKeys = Keys.F5;
         contextMenuStrip1.Items.AddRange(new ToolStripItem[] { toolStripMenuItem1 });
         contextMenuStrip1.Name = "contextMenuStrip1";
         contextMenuStrip1.Size = new System.Drawing.Size(170, 26);
@@ -342,7 +344,6 @@ public sealed class QueryForm : Form
         // toolStripMenuItem1
         // 
         toolStripMenuItem1.Name = "toolStripMenuItem1";
-        toolStripMenuItem1.ShortcutKeys = Keys.F5;
         toolStripMenuItem1.Size = new System.Drawing.Size(169, 22);
         toolStripMenuItem1.Text = "执行查询";
         toolStripMenuItem1.Click += new EventHandler(toolStripMenuItem1_Click);

@@ -98,7 +98,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 try
                 {
-                    using (var dlg = new PrintPreviewDialog { Document = doc, Width = 900, Height = 700, Text = title })
+                    // Mono's PrintPreviewDialog refuses to draw without an installed printer: the pages are shown as pictures.
+                    using (var dlg = new GridPreviewForm(doc, page, result.PageCount, title))
                         dlg.ShowDialog();
                 }
                 catch (Exception ex) when (!(ex is OutOfMemoryException))
@@ -110,6 +111,32 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         internal static void ShowPrintPreview(GridView view, string title, PaperKind? paperKind) => Print(view, title, paperKind, true);
+    }
+
+    /// <summary>The print preview of a grid: its pages one under the other, and a Print button.</summary>
+    internal class GridPreviewForm : Form
+    {
+        public GridPreviewForm(GridPrintDocument doc, Size page, int pageCount, string title)
+        {
+            Text = title;
+            Size = new Size(900, 700);
+            StartPosition = FormStartPosition.CenterScreen;
+            var pages = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true, BackColor = Color.Gray, FlowDirection = FlowDirection.TopDown, WrapContents = false };
+            for (int n = 0; n < pageCount; n++)
+            {
+                var bmp = new Bitmap(Math.Max(1, page.Width), Math.Max(1, page.Height));
+                using (var g = Graphics.FromImage(bmp)) { g.Clear(Color.White); doc.RenderPage(g, new Rectangle(Point.Empty, page), n, out _); }
+                pages.Controls.Add(new PictureBox { Image = bmp, SizeMode = PictureBoxSizeMode.AutoSize, Margin = new Padding(10) });
+            }
+            var bar = new ToolStrip();
+            bar.Items.Add(new ToolStripButton("Print", null, (s, e) =>
+            {
+                try { using (var dialog = new PrintDialog { Document = doc, UseEXDialog = true }) if (dialog.ShowDialog(this) == DialogResult.OK) doc.Print(); }
+                catch (Exception ex) { MessageBox.Show(this, ex.Message, title); }
+            }));
+            Controls.Add(pages);
+            Controls.Add(bar);
+        }
     }
 
     /// <summary>A print document of a grid: title on the first page, headers on every page, rows, and the footer after the last row.</summary>
