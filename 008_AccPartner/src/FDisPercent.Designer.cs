@@ -162,7 +162,7 @@ namespace Acc_Partner
             this.repositoryItemLookUpEdit1.Name = "repositoryItemLookUpEdit1";
             this.repositoryItemLookUpEdit1.NullText = "";
             this.repositoryItemLookUpEdit1.ShowDropDown = DevExpress.XtraEditors.Controls.ShowDropDown.DoubleClick;
-            this.repositoryItemLookUpEdit1.ValueMember = "DISCOUNT_PERCENT_ID";
+            this.repositoryItemLookUpEdit1.ValueMember = "PARTNERS_WAREHOUSE_ID";
             // 
             // DISCOUNT_PERCENT
             // 
@@ -407,6 +407,7 @@ namespace Acc_Partner
 
             SqlCommand comm = delcomm;
             comm.CommandText = "sp_up_partners_discount_percent";
+            comm.CommandType = CommandType.StoredProcedure;
             foreach (DataRow r in ds.Tables[tablename].Select(""))
             {
                 comm.Parameters.Clear();

@@ -37,7 +37,7 @@ namespace Acc_Partner
 
             bpDisCard._moduleName = "FPartnerDisCard";
             bpDisCard._sSQL = "SELECT Discard_id , Discode FROM dbo.ACC_DISCARD WHERE Discard_id=";
-            bpDisCard._sViewValue = "Title";
+            bpDisCard._sViewValue = "Discode";
             bpDisCard._topmost += new PluginInterface._btnEdit.topmost(bpDisCard__topmost);
 
             btePriceTable._moduleName = "FKPriceTable";
@@ -206,6 +206,7 @@ namespace Acc_Partner
             }
 
             SqlCommand cmd = new SqlCommand(string.Empty, Conn);
+            cmd.CommandType = CommandType.StoredProcedure;
 
             if (iPartner_ID > -1)
             {
@@ -699,7 +700,7 @@ namespace Acc_Partner
             new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Sector", "Sektör")});
             this.beSector.Properties.DisplayMember = "Sector";
             this.beSector.Properties.NullText = "";
-            this.beSector.Properties.ValueMember = "Discard_id";
+            this.beSector.Properties.ValueMember = "Sector_ID";
             this.beSector.Size = new System.Drawing.Size(207, 20);
             this.beSector.TabIndex = 0;
             // 

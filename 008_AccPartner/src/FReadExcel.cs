@@ -11,6 +11,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using PluginInterface;
 using System.IO;
 using System.Diagnostics;
+using ExcelDataReader;
 
 
 namespace Acc_Partner
@@ -97,34 +98,38 @@ namespace Acc_Partner
             strSheetName = tbSheetName.Text.Trim();
 
             // HDR=No makes the first sheet row a data row, so cells are read by position (F1, F2,
-            // ...) and never by header name.
-            string strConnection = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source="
-                + strPath
-                + ";Extended Properties=\"Excel 12.0;HDR=No;IMEX=2;\"";
-
-            // The "$" suffix selects the whole sheet. Dropping "]" keeps the name from closing the
-            // bracketed identifier early.
-            string strSqlSelect = "SELECT * FROM [" + strSheetName.Replace("]", string.Empty) + "$]";
-
-            OleDbConnection cn = new OleDbConnection(strConnection);
-            OleDbCommand comSelect = new OleDbCommand(strSqlSelect, cn);
-            OleDbDataAdapter da = new OleDbDataAdapter(comSelect);
-           
+            // ...) and never by header name. OLE DB Excel does not run on Mono, so ExcelDataReader
+            // reads the sheet the same way.
+            string strSheet = strSheetName.Replace("]", string.Empty);
 
             //add data to datatable
 
             try
             {
-                cn.Open();
-
                 // Drop the previous table before refilling. Otherwise Fill would add rows to the
                 // old table, and adding ErrorMsg a second time would throw for a duplicate column.
                 if (ds.Tables.Contains("dt"))
                 {
                     ds.Tables.Remove("dt");
                 }
-               
-                da.Fill(ds, "dt");//dt la data table
+
+                using (FileStream stream = File.Open(strPath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                using (IExcelDataReader reader = ExcelReaderFactory.CreateOpenXmlReader(stream))
+                {
+                    while (!string.Equals(reader.Name, strSheet, StringComparison.OrdinalIgnoreCase))
+                    {
+                        if (!reader.NextResult()) throw new Exception("The sheet '" + strSheet + "' was not found in the file.");
+                    }
+                    DataTable dt = new DataTable("dt");//dt la data table
+                    while (reader.Read())
+                    {
+                        while (dt.Columns.Count < reader.FieldCount) dt.Columns.Add("F" + (dt.Columns.Count + 1));
+                        DataRow row = dt.NewRow();
+                        for (int i = 0; i < reader.FieldCount; i++) row[i] = reader.GetValue(i) ?? DBNull.Value;
+                        dt.Rows.Add(row);
+                    }
+                    ds.Tables.Add(dt);
+                }
             }
             catch (Exception x)
             {
@@ -132,9 +137,6 @@ namespace Acc_Partner
                 return;
             }
 
-
-            comSelect.Dispose();
-            da.Dispose();
 
             // ErrorMsg must stay the last column, because Import writes errors to Columns.Count -
             // 1.

@@ -29,7 +29,8 @@ namespace PluginInterface
             ButtonClick += OnButtonClick;
         }
 
-        /// <summary>The select of the rows; setting it runs it on the host connection.</summary>
+        /// <summary>The select of the rows; setting it runs it on the host connection. A select ending in "WHERE id=" is a
+        /// prefix to which the host appends the chosen id: the list is that select without the condition.</summary>
         public string _sSQL
         {
             get => sql;
@@ -37,7 +38,7 @@ namespace PluginInterface
             {
                 sql = value ?? "";
                 if (sql.Trim().Length == 0 || FormPlugin.DBRes.conn == null) return;
-                FormPlugin.DBRes.Fill(ds, sql, "rows");
+                FormPlugin.DBRes.Fill(ds, System.Text.RegularExpressions.Regex.Replace(sql, @"\s+WHERE\s+[\w.\[\]]+\s*=\s*$", "", System.Text.RegularExpressions.RegexOptions.IgnoreCase), "rows");
                 DataTable rows = ds.Tables["rows"];
                 if (rows == null) return;
                 Properties.ValueMember = rows.Columns[0].ColumnName;

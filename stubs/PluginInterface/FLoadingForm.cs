@@ -32,7 +32,7 @@ namespace PluginInterface
         /// <summary>Runs the work to its end; an exception becomes the error message.</summary>
         public void Run()
         {
-            if (FormPlugin.Silent || !Environment.UserInteractive) { Work(); return; }
+            if (FormPlugin.Silent) { Work(); return; }
             Shown += (s, e) => { Application.DoEvents(); Work(); Close(); };
             ShowDialog();
         }

@@ -24,7 +24,7 @@ namespace PluginInterface
         public static void ShowPrint(GridControl grid, string title, PaperKind paperKind)
         {
             if (!(grid?.MainView is GridView view)) return;
-            GridExport.Print(view, title, paperKind, !Silent && Environment.UserInteractive);
+            GridExport.Print(view, title, paperKind, !Silent);
         }
 
         /// <summary>Writes the grid's visible columns and rows to an .xlsx file named after the title and opens it when interactive.</summary>
@@ -46,7 +46,7 @@ namespace PluginInterface
                 return;
             }
             LastExcelFile = path;
-            if (Silent || !Environment.UserInteractive) return;
+            if (Silent) return;
             try { Process.Start(new ProcessStartInfo(path) { UseShellExecute = true }); }
             catch (Exception) { MessageBox.Show(path, title); }
         }
