@@ -281,7 +281,7 @@ namespace Minovio_Drarevex
 
         /// <summary>
         /// Confirming saves the header, applies queued deletions, then runs
-        /// sp_DeleteDetailsByInventoryID and closes with OK. Unconfirming only toggles the flag and
+        /// sp_DeleteDetailsByInventoryID, sets the flag and closes with OK. Unconfirming only toggles the flag and
         /// leaves the form open. Each helper rolls back on failure, so a false result just returns.
         /// </summary>
         private void btnConfirm_Click(object sender, System.EventArgs e)
@@ -300,6 +300,10 @@ namespace Minovio_Drarevex
                     return;
                 }
                 if (!ApplyDefaultDetails(st))
+                {
+                    return;
+                }
+                if (!ToggleConfirmation(st))
                 {
                     return;
                 }

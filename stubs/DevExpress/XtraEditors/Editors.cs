@@ -262,6 +262,7 @@ namespace DevExpress.XtraEditors
                 ReadOnly = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false, RowHeadersVisible = false,
                 SelectionMode = DataGridViewSelectionMode.FullRowSelect, AutoGenerateColumns = false,
                 ColumnHeadersVisible = Properties.ShowHeader, Height = 160, MultiSelect = false,
+                BindingContext = new BindingContext(),
             };
             var columns = Properties.Columns.Count > 0 ? Properties.Columns.Where(c => c.Visible).ToList()
                 : new[] { new LookUpColumnInfo(Properties.DisplayMember, Properties.DisplayMember) }.ToList();
