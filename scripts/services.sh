@@ -89,3 +89,17 @@ start_filearchive() {
   (setsid dotnet "$out/FileArchive.dll" "$ERP_SETTINGS" "$ERP_TMP/filearchive" </dev/null >"$ERP_TMP/filearchive.log" 2>&1 &)
   wait_port "$port" 30 || { cat "$ERP_TMP/filearchive.log" >&2; return 1; }
 }
+
+# start_posapi3: the PosAPI 3.0 e-receipt stand-in (stubs/PosApi3) on 127.0.0.1, port PosApi3.Port; receipts are kept in memory.
+start_posapi3() {
+  local port proj="$ERP_ROOT/stubs/PosApi3" out="$ERP_ROOT/bin/PosApi3"
+  port="$(setting PosApi3.Port)"
+  port_open "$port" && return 0
+  mkdir -p "$ERP_TMP"
+  if [ ! -f "$out/PosApi3.dll" ] || [ -n "$(find "$proj" -name '*.cs' -newer "$out/PosApi3.dll" -o -name '*.csproj' -newer "$out/PosApi3.dll")" ]; then
+    dotnet build -c Release "$proj/PosApi3.csproj" >"$ERP_TMP/posapi3-build.log" 2>&1 \
+      || { tail -20 "$ERP_TMP/posapi3-build.log" >&2; return 1; }
+  fi
+  (setsid dotnet "$out/PosApi3.dll" "$ERP_SETTINGS" </dev/null >"$ERP_TMP/posapi3.log" 2>&1 &)
+  wait_port "$port" 30 || { cat "$ERP_TMP/posapi3.log" >&2; return 1; }
+}

@@ -843,6 +843,7 @@ namespace PosAPI3_Staffs
                     SqlCommand cmdUp = new SqlCommand(string.Empty, connInner);
 
                     cmdUp.Transaction = tran;
+                    cmdUp.CommandType = CommandType.StoredProcedure;
 
                     if (from_where == "SALE_INV")
                     {
@@ -996,6 +997,7 @@ namespace PosAPI3_Staffs
                         cmdUp = new SqlCommand("Erp_Vat_Update_Row_Id", connInner);
 
                         cmdUp.Transaction = tran;
+                        cmdUp.CommandType = CommandType.StoredProcedure;
 
                         // Request and response receipts are paired by index. This assumes the
                         // service returns its receipts in the order sent and at least as many as
@@ -1057,7 +1059,7 @@ namespace PosAPI3_Staffs
 
                     if (vatDataResult.message != null && vatDataResult.message.Length >= 0)
                     {
-                        ReturnVat.msg = (ReturnVat.msg != string.Empty ? "\n\n" : string.Empty) + vatDataResult.message;
+                        ReturnVat.msg += (ReturnVat.msg != string.Empty ? "\n\n" : string.Empty) + vatDataResult.message;
                     }
 
 
@@ -1094,7 +1096,7 @@ namespace PosAPI3_Staffs
 
                     if (strMyMsg != string.Empty)
                     {
-                        ReturnVat.msg = (ReturnVat.msg != string.Empty ? "\n\n" : string.Empty) + strMyMsg;
+                        ReturnVat.msg += (ReturnVat.msg != string.Empty ? "\n\n" : string.Empty) + strMyMsg;
                     }
 
 
@@ -1109,6 +1111,7 @@ namespace PosAPI3_Staffs
                         SqlCommand cmdUpLog = new SqlCommand("Erp_Vat_Log_Save", connInner);
 
                         cmdUpLog.Transaction = tran;
+                        cmdUpLog.CommandType = CommandType.StoredProcedure;
 
                         cmdUpLog.Parameters.Add("@Msg", SqlDbType.NVarChar, 1000).Value = vatData._billno + "; " + ReturnVat.msg;
                         cmdUpLog.Parameters.Add("@DateCreated", SqlDbType.DateTime).Value = DateTime.Now;
@@ -1132,7 +1135,7 @@ namespace PosAPI3_Staffs
 
                             cmdUpLog.Dispose();
 
-                            ReturnVat.msg = (ReturnVat.msg != string.Empty ? "\n\n" : string.Empty) +
+                            ReturnVat.msg += (ReturnVat.msg != string.Empty ? "\n\n" : string.Empty) +
                                                     "PUT_VAT Алдаа гарлаа #5. Customer ток DB хадгалах цэсэнд алдаа гарлаа: " + ex.Message;
 
                             return ReturnVat;
@@ -1164,6 +1167,7 @@ namespace PosAPI3_Staffs
                     // just been rolled back. Its own failure is ignored so the service message is
                     // still returned.
                     SqlCommand cmdUpLog = new SqlCommand("Erp_Vat_Log_Save", connInner);
+                    cmdUpLog.CommandType = CommandType.StoredProcedure;
 
                     cmdUpLog.Parameters.Add("@Msg", SqlDbType.NVarChar, 1000).Value = vatData._billno + "; " + vatDataResult.message;
                     cmdUpLog.Parameters.Add("@DateCreated", SqlDbType.DateTime).Value = DateTime.Now;
@@ -1177,7 +1181,7 @@ namespace PosAPI3_Staffs
                     }
 
 
-                    ReturnVat.msg = (ReturnVat.msg != string.Empty ? "\n\n" : string.Empty) +
+                    ReturnVat.msg += (ReturnVat.msg != string.Empty ? "\n\n" : string.Empty) +
                                         "#VAT_Status: " + vatDataResult.message;
 
                     return ReturnVat;
@@ -1340,7 +1344,7 @@ namespace PosAPI3_Staffs
 
                 if (vatDataResult.message != null && vatDataResult.message.Length >= 0)
                 {
-                    ReturnVat.msg = (ReturnVat.msg != string.Empty ? "\n\n" : string.Empty) + vatDataResult.message;
+                    ReturnVat.msg += (ReturnVat.msg != string.Empty ? "\n\n" : string.Empty) + vatDataResult.message;
                 }
 
 
@@ -1372,7 +1376,7 @@ namespace PosAPI3_Staffs
 
                 if (strMyMsg != string.Empty)
                 {
-                    ReturnVat.msg = (ReturnVat.msg != string.Empty ? "\n\n" : string.Empty) + strMyMsg;
+                    ReturnVat.msg += (ReturnVat.msg != string.Empty ? "\n\n" : string.Empty) + strMyMsg;
                 }
 
             }
@@ -1384,7 +1388,7 @@ namespace PosAPI3_Staffs
                     vatDataResult.message = ReturnVat.status_code.ToString() + ". " + vatDataResult.message;
                 }
 
-                ReturnVat.msg = (ReturnVat.msg != string.Empty ? "\n\n" : string.Empty) +
+                ReturnVat.msg += (ReturnVat.msg != string.Empty ? "\n\n" : string.Empty) +
                                     "#VAT_Status: " + vatDataResult.message;
 
                 return ReturnVat;

@@ -231,7 +231,7 @@ namespace PosAPI3_Staffs
         public bool _is_succeeded { get; set; }
         public string _nd_receipt_number { get; set; }
         public string _billno { get; set; }
-        public bool _is_novartis_Zenrito { get; set; }
+        public bool _is_dalrirex_Zenrito { get; set; }
         public bool _has_epos_kart_guilgee { get; set; }
     }
 
