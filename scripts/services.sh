@@ -103,3 +103,17 @@ start_posapi3() {
   (setsid dotnet "$out/PosApi3.dll" "$ERP_SETTINGS" </dev/null >"$ERP_TMP/posapi3.log" 2>&1 &)
   wait_port "$port" 30 || { cat "$ERP_TMP/posapi3.log" >&2; return 1; }
 }
+
+# start_epos: the card terminal's local ePOS service stand-in (stubs/EPos) on 127.0.0.1, port EPos.Port.
+start_epos() {
+  local port proj="$ERP_ROOT/stubs/EPos" out="$ERP_ROOT/bin/EPos"
+  port="$(setting EPos.Port)"
+  port_open "$port" && return 0
+  mkdir -p "$ERP_TMP"
+  if [ ! -f "$out/EPos.dll" ] || [ -n "$(find "$proj" -name '*.cs' -newer "$out/EPos.dll" -o -name '*.csproj' -newer "$out/EPos.dll")" ]; then
+    dotnet build -c Release "$proj/EPos.csproj" >"$ERP_TMP/epos-build.log" 2>&1 \
+      || { tail -20 "$ERP_TMP/epos-build.log" >&2; return 1; }
+  fi
+  (setsid dotnet "$out/EPos.dll" "$ERP_SETTINGS" </dev/null >"$ERP_TMP/epos.log" 2>&1 &)
+  wait_port "$port" 30 || { cat "$ERP_TMP/epos.log" >&2; return 1; }
+}

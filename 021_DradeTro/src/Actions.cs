@@ -33,7 +33,7 @@ namespace DradeTro
         /// </summary>
         static HttpClient client = null;
 
-        static string BaseURL = "http://localhost:";
+        static string BaseURL = PluginInterface.HostSettings.Get("EPos.BaseURL", "http://localhost:");
         public static string EPos_Gallator_Port = string.Empty;
         
 
@@ -69,7 +69,11 @@ namespace DradeTro
                 return result;
             }
             
-            if (sc.Status == ServiceControllerStatus.Running)
+            bool is_running;
+            // Mono has no service control manager: there the service counts as running when its local port answers.
+            try { is_running = sc.Status == ServiceControllerStatus.Running; }
+            catch (NotImplementedException) { Uri uri = new Uri(BaseURL); try { using (var tcp = new System.Net.Sockets.TcpClient(uri.Host, uri.Port)) { is_running = true; } } catch (System.Net.Sockets.SocketException) { is_running = false; } }
+            if (is_running)
             {
                 result.bool_result = true;
             }
@@ -1460,7 +1464,7 @@ namespace DradeTro
 
                     // The string is converted to DateTime by SqlClient when the command runs. Text
                     // that does not parse fails at ExecuteNonQuery, not here.
-                    string newdate = DateTime.Now.Year.ToString() + "-" + date.Substring(0, 2) + "-" + date.Substring(3, 2) + (time == string.Empty ? string.Empty : " " + time+" PM");
+                    string newdate = DateTime.Now.Year.ToString() + "-" + date.Substring(0, 2) + "-" + date.Substring(3, 2) + (time == string.Empty ? string.Empty : " " + time);
 
                     cmd.Parameters.Add("@date", System.Data.SqlDbType.DateTime).Value = newdate;
                 }
@@ -1596,7 +1600,7 @@ namespace DradeTro
                     string date = db.response.date.Trim();
                     string time = (db.response.time != null ? db.response.time.Trim() : string.Empty);
 
-                    string newdate = DateTime.Now.Year.ToString() + "-" + date.Substring(0, 2) + "-" + date.Substring(3, 2) + (time == string.Empty ? string.Empty : " " + time + " PM");
+                    string newdate = DateTime.Now.Year.ToString() + "-" + date.Substring(0, 2) + "-" + date.Substring(3, 2) + (time == string.Empty ? string.Empty : " " + time);
 
                     cmd.Parameters.Add("@date", System.Data.SqlDbType.DateTime).Value = newdate;
                 }

@@ -39,8 +39,8 @@ namespace DradeTro
         public bool resp_is_confirm_succeeded;
         public int vatps_bill_type = 1;
         public string db_ref_no_for_void = string.Empty;
-        public Common_Output ress_transaction;
-        public Common_Output ress_void;
+        public DradeTro.Common_Output ress_transaction;
+        public DradeTro.Common_Output ress_void;
 
         /// <summary>
         /// Stays -1 until a sale result has is_succeeded true. It then takes int_data, which can
@@ -200,7 +200,7 @@ namespace DradeTro
             {
                 // Status gate: a failed check or an init_mode other than "active" stops before any
                 // terminal call. If data is null but is_succeeded is true, the gate passes.
-                Common_Output ress_check_status = Actions.CheckStatus();
+                DradeTro.Common_Output ress_check_status = Actions.CheckStatus();
                 Check_Status_Output output_cs = null;
                 if (ress_check_status.data != null) { output_cs = (Check_Status_Output)ress_check_status.data; }
                 if (!ress_check_status.is_succeeded || (output_cs != null && output_cs.ret.init_mode.ToLower() != "active"))
@@ -231,7 +231,7 @@ namespace DradeTro
                     if (output != null && output.status.ToString().ToLower() == "error")
                     {
                         labelInfoFirst.Text += "Фискийг удирдах сервэрртэй холболт хийж байна түр хүлээнэ үү.";
-                        Common_Output ress_check_ping = Actions.CheckPing(Actions.EPos_Gallator_Port);
+                        DradeTro.Common_Output ress_check_ping = Actions.CheckPing(Actions.EPos_Gallator_Port);
                         if (!ress_check_ping.is_succeeded || !ress_check_ping.bool_result)
                         {
                             errmsg = "Фискийг удирдах сервэр ажиллахгүй байгаа эсэхийг шалгах ажиллагаа явагдсан хариу: " + ress_check_ping.msg;
@@ -265,7 +265,7 @@ namespace DradeTro
 
                     //
                     // Төлбөр төлөгдсөнөөр баталгаажуулалт хийнэ
-                    Common_Output ress_confirm = null;
+                    DradeTro.Common_Output ress_confirm = null;
                     try
                     {
                         ress_confirm = Actions.ConfirmSaleCompleted(output.response.db_ref_no, output.response.trace_no, amount, prg_name);
@@ -293,7 +293,7 @@ namespace DradeTro
 
             if (which_action == EPOS_ACTION.VOID)
             {
-                Common_Output ress_check_status = Actions.CheckStatus();
+                DradeTro.Common_Output ress_check_status = Actions.CheckStatus();
                 Check_Status_Output output = null;
                 if (ress_check_status.data != null) { output = (Check_Status_Output)ress_check_status.data; }
                 if (!ress_check_status.is_succeeded || (output != null && output.ret.init_mode.ToLower() != "active"))
@@ -327,7 +327,7 @@ namespace DradeTro
 
             if (which_action == EPOS_ACTION.SETTLEMENT)
             {
-                Common_Output ress_check_status = Actions.CheckStatus();
+                DradeTro.Common_Output ress_check_status = Actions.CheckStatus();
                 Check_Status_Output output = null;
                 if (ress_check_status.data != null) { output = (Check_Status_Output)ress_check_status.data; }
                 if (!ress_check_status.is_succeeded || (output != null && output.ret.init_mode.ToLower() != "active"))
@@ -336,7 +336,7 @@ namespace DradeTro
                     return;
                 }
 
-                Common_Output ress_settlement = null;
+                DradeTro.Common_Output ress_settlement = null;
                 try { ress_settlement = Actions.DoSettlement(Conn, string.Empty); }
                 catch (Exception exc)
                 {
@@ -355,7 +355,7 @@ namespace DradeTro
 
             if (which_action == EPOS_ACTION.CHECK_STATUS)
             {
-                Common_Output ress_check_status = null;
+                DradeTro.Common_Output ress_check_status = null;
                 try { ress_check_status = Actions.CheckStatus(); }
                 catch (Exception exc)
                 {
@@ -386,7 +386,7 @@ namespace DradeTro
                 // Without one, the ping stops here.
                 if (Actions.EPos_Gallator_Port == string.Empty) { errmsg = "ePOS ажиллах портын тохиргоог шалгах шаардлагатай байна."; return; }
 
-                Common_Output ress_check_ping = null;
+                DradeTro.Common_Output ress_check_ping = null;
                 try { ress_check_ping = Actions.CheckPing(Actions.EPos_Gallator_Port); }
                 catch (Exception exc)
                 {
@@ -406,7 +406,7 @@ namespace DradeTro
 
             if (which_action == EPOS_ACTION.GET_LAST_TRANSACTION)
             {
-                Common_Output ress_check_status = Actions.CheckStatus();
+                DradeTro.Common_Output ress_check_status = Actions.CheckStatus();
                 Check_Status_Output output = null;
                 if (ress_check_status.data != null) { output = (Check_Status_Output)ress_check_status.data; }
                 if (!ress_check_status.is_succeeded || (output != null && output.ret.init_mode.ToLower() != "active"))
@@ -415,7 +415,7 @@ namespace DradeTro
                     return;
                 }
 
-                Common_Output get_info = null;
+                DradeTro.Common_Output get_info = null;
                 try { get_info = Actions.GetLastTransationInfo(full_id, string.Empty, Conn); }
                 catch (Exception exc)
                 {

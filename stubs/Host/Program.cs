@@ -45,7 +45,7 @@ namespace Host
                 int eq = a.IndexOf('=');
                 string name = a.Substring(0, eq), value = a.Substring(eq + 1);
                 MemberInfo member = type.GetMember(name, BindingFlags.Public | BindingFlags.Instance).First();
-                if (member is FieldInfo f) f.SetValue(instance, Convert.ChangeType(value, f.FieldType, CultureInfo.InvariantCulture));
+                if (member is FieldInfo f) f.SetValue(instance, f.FieldType.IsEnum ? Enum.Parse(f.FieldType, value) : Convert.ChangeType(value, f.FieldType, CultureInfo.InvariantCulture));
                 else if (member is PropertyInfo p) p.SetValue(instance, Convert.ChangeType(value, p.PropertyType, CultureInfo.InvariantCulture));
             }
             return (Control)instance;
