@@ -63,57 +63,28 @@ start_mariadb() {
 
 load_db() { bash "$ERP_ROOT/db/load.sh" "$ERP_SETTINGS"; }
 
-start_sqlserver() {
-  local port proj="$ERP_ROOT/stubs/SqlServer" out="$ERP_TMP/sqlserver"
-  port="$(setting SqlServer.Port)"
+# start_stub NAME OUT [ARGS...]: builds stubs/NAME into OUT when its sources are newer, starts it in the background
+# with the settings file and ARGS, and waits until port NAME.Port answers; reuses one that already runs.
+start_stub() {
+  local name="$1" out="$2" port proj="$ERP_ROOT/stubs/$1" log="$ERP_TMP/${1,,}"
+  shift 2
+  port="$(setting "$name.Port")"
   port_open "$port" && return 0
   mkdir -p "$ERP_TMP"
-  if [ ! -f "$out/SqlServer.dll" ] || [ -n "$(find "$proj" -name '*.cs' -newer "$out/SqlServer.dll" -o -name '*.csproj' -newer "$out/SqlServer.dll")" ]; then
-    dotnet build -c Release -o "$out" "$proj/SqlServer.csproj" >"$ERP_TMP/sqlserver-build.log" 2>&1 \
-      || { tail -20 "$ERP_TMP/sqlserver-build.log" >&2; return 1; }
+  if [ ! -f "$out/$name.dll" ] || [ -n "$(find "$proj" -name '*.cs' -newer "$out/$name.dll" -o -name '*.csproj' -newer "$out/$name.dll")" ]; then
+    dotnet build -c Release -o "$out" "$proj/$name.csproj" >"$log-build.log" 2>&1 || { tail -20 "$log-build.log" >&2; return 1; }
   fi
-  (setsid dotnet "$out/SqlServer.dll" "$ERP_SETTINGS" </dev/null >"$ERP_TMP/sqlserver.log" 2>&1 &)
-  wait_port "$port" 30 || { cat "$ERP_TMP/sqlserver.log" >&2; return 1; }
+  (setsid dotnet "$out/$name.dll" "$ERP_SETTINGS" "$@" </dev/null >"$log.log" 2>&1 &)
+  wait_port "$port" 30 || { cat "$log.log" >&2; return 1; }
 }
+
+start_sqlserver() { start_stub SqlServer "$ERP_TMP/sqlserver"; }
 
 # start_filearchive: the file archive stand-in (stubs/FileArchive) on 127.0.0.1, port FileArchive.Port, files in $ERP_TMP/filearchive.
-start_filearchive() {
-  local port proj="$ERP_ROOT/stubs/FileArchive" out="$ERP_ROOT/bin/FileArchive"
-  port="$(setting FileArchive.Port)"
-  port_open "$port" && return 0
-  mkdir -p "$ERP_TMP"
-  if [ ! -f "$out/FileArchive.dll" ] || [ -n "$(find "$proj" -name '*.cs' -newer "$out/FileArchive.dll" -o -name '*.csproj' -newer "$out/FileArchive.dll")" ]; then
-    dotnet build -c Release "$proj/FileArchive.csproj" >"$ERP_TMP/filearchive-build.log" 2>&1 \
-      || { tail -20 "$ERP_TMP/filearchive-build.log" >&2; return 1; }
-  fi
-  (setsid dotnet "$out/FileArchive.dll" "$ERP_SETTINGS" "$ERP_TMP/filearchive" </dev/null >"$ERP_TMP/filearchive.log" 2>&1 &)
-  wait_port "$port" 30 || { cat "$ERP_TMP/filearchive.log" >&2; return 1; }
-}
+start_filearchive() { start_stub FileArchive "$ERP_ROOT/bin/FileArchive" "$ERP_TMP/filearchive"; }
 
 # start_posapi3: the PosAPI 3.0 e-receipt stand-in (stubs/PosApi3) on 127.0.0.1, port PosApi3.Port; receipts are kept in memory.
-start_posapi3() {
-  local port proj="$ERP_ROOT/stubs/PosApi3" out="$ERP_ROOT/bin/PosApi3"
-  port="$(setting PosApi3.Port)"
-  port_open "$port" && return 0
-  mkdir -p "$ERP_TMP"
-  if [ ! -f "$out/PosApi3.dll" ] || [ -n "$(find "$proj" -name '*.cs' -newer "$out/PosApi3.dll" -o -name '*.csproj' -newer "$out/PosApi3.dll")" ]; then
-    dotnet build -c Release "$proj/PosApi3.csproj" >"$ERP_TMP/posapi3-build.log" 2>&1 \
-      || { tail -20 "$ERP_TMP/posapi3-build.log" >&2; return 1; }
-  fi
-  (setsid dotnet "$out/PosApi3.dll" "$ERP_SETTINGS" </dev/null >"$ERP_TMP/posapi3.log" 2>&1 &)
-  wait_port "$port" 30 || { cat "$ERP_TMP/posapi3.log" >&2; return 1; }
-}
+start_posapi3() { start_stub PosApi3 "$ERP_ROOT/bin/PosApi3"; }
 
 # start_epos: the card terminal's local ePOS service stand-in (stubs/EPos) on 127.0.0.1, port EPos.Port.
-start_epos() {
-  local port proj="$ERP_ROOT/stubs/EPos" out="$ERP_ROOT/bin/EPos"
-  port="$(setting EPos.Port)"
-  port_open "$port" && return 0
-  mkdir -p "$ERP_TMP"
-  if [ ! -f "$out/EPos.dll" ] || [ -n "$(find "$proj" -name '*.cs' -newer "$out/EPos.dll" -o -name '*.csproj' -newer "$out/EPos.dll")" ]; then
-    dotnet build -c Release "$proj/EPos.csproj" >"$ERP_TMP/epos-build.log" 2>&1 \
-      || { tail -20 "$ERP_TMP/epos-build.log" >&2; return 1; }
-  fi
-  (setsid dotnet "$out/EPos.dll" "$ERP_SETTINGS" </dev/null >"$ERP_TMP/epos.log" 2>&1 &)
-  wait_port "$port" 30 || { cat "$ERP_TMP/epos.log" >&2; return 1; }
-}
+start_epos() { start_stub EPos "$ERP_ROOT/bin/EPos"; }
