@@ -20,7 +20,7 @@ namespace FileArchive
 
         public static void Main(string[] args)
         {
-            settings = ReadSettings(args.Length > 0 ? args[0] : "settings.ini");
+            settings = SettingsFile.Read(args.Length > 0 ? args[0] : "settings.ini");
             storage = Path.GetFullPath(args.Length > 1 ? args[1] : Path.Combine(Path.GetTempPath(), "erp-filearchive"));
             Directory.CreateDirectory(storage);
             user = Setting("DefaultSettings.Http_Upload_Username");
@@ -38,18 +38,6 @@ namespace FileArchive
 
         static string Setting(string name) => settings.TryGetValue(name, out var v) ? v : string.Empty;
 
-        static Dictionary<string, string> ReadSettings(string file)
-        {
-            var d = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-            foreach (string line in File.ReadAllLines(file))
-            {
-                string l = line.Trim();
-                int eq = l.IndexOf('=');
-                if (l.StartsWith("#") || eq < 0) continue;
-                d[l.Substring(0, eq).Trim()] = l.Substring(eq + 1).Trim();
-            }
-            return d;
-        }
 
         static async Task Handle(HttpContext c)
         {

@@ -39,7 +39,7 @@ namespace PosApi3
 
         public static void Main(string[] args)
         {
-            settings = ReadSettings(args.Length > 0 ? args[0] : "settings.ini");
+            settings = SettingsFile.Read(args.Length > 0 ? args[0] : "settings.ini");
             leftLotteries = int.Parse(Setting("PosApi3.Lotteries", "1000"), inv);
             var builder = WebApplication.CreateBuilder();
             builder.Logging.ClearProviders();
@@ -52,18 +52,6 @@ namespace PosApi3
 
         static string Setting(string name, string fallback = "") => settings.TryGetValue(name, out var v) && v != "" ? v : fallback;
 
-        static Dictionary<string, string> ReadSettings(string file)
-        {
-            var d = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-            foreach (string line in File.ReadAllLines(file))
-            {
-                string l = line.Trim();
-                int eq = l.IndexOf('=');
-                if (l.StartsWith("#") || eq < 0) continue;
-                d[l.Substring(0, eq).Trim()] = l.Substring(eq + 1).Trim();
-            }
-            return d;
-        }
 
         /// <summary>Merchants the POS is registered for: PosApi3.Merchants as "tin:name;tin:name".</summary>
         static List<(string tin, string name)> Merchants =>

@@ -10,7 +10,7 @@ static class Program
     static void Main(string[] args)
     {
         Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
-        var settings = LoadSettings(args.Length > 0 ? args[0] : "settings.ini");
+        var settings = SettingsFile.Read(args.Length > 0 ? args[0] : "settings.ini");
         int port = int.Parse(settings["SqlServer.Port"]);
         var listener = new TcpListener(IPAddress.Loopback, port);
         listener.Start();
@@ -20,17 +20,5 @@ static class Program
             var client = listener.AcceptTcpClient();
             new Thread(() => new Session(client, settings).Run()) { IsBackground = true }.Start();
         }
-    }
-
-    static Dictionary<string, string> LoadSettings(string path)
-    {
-        var d = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-        foreach (var line in File.ReadAllLines(path))
-        {
-            int eq = line.IndexOf('=');
-            if (line.TrimStart().StartsWith('#') || eq < 0) continue;
-            d[line[..eq].Trim()] = line[(eq + 1)..].Trim();
-        }
-        return d;
     }
 }
