@@ -71,7 +71,7 @@ start_stub() {
   port="$(setting "$name.Port")"
   port_open "$port" && return 0
   mkdir -p "$ERP_TMP"
-  if [ ! -f "$out/$name.dll" ] || [ -n "$(find "$proj" -name '*.cs' -newer "$out/$name.dll" -o -name '*.csproj' -newer "$out/$name.dll")" ]; then
+  if [ ! -f "$out/$name.dll" ] || [ -n "$(find "$proj" "$ERP_ROOT/stubs/SettingsFile.cs" -name '*.cs' -newer "$out/$name.dll" -o -name '*.csproj' -newer "$out/$name.dll")" ]; then
     dotnet build -c Release -o "$out" "$proj/$name.csproj" >"$log-build.log" 2>&1 || { tail -20 "$log-build.log" >&2; return 1; }
   fi
   (setsid dotnet "$out/$name.dll" "$ERP_SETTINGS" "$@" </dev/null >"$log.log" 2>&1 &)
