@@ -45,7 +45,7 @@ mariadb_ping() {
 }
 
 start_mariadb() {
-  local dir=/tmp/erp-mariadb port i
+  local dir="$ERP_TMP-mariadb" port i
   port="$(setting MariaDb.Port)"
   mariadb_ping && return 0
   mkdir -p "$dir"
