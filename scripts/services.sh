@@ -88,3 +88,6 @@ start_posapi3() { start_stub PosApi3 "$ERP_ROOT/bin/PosApi3"; }
 
 # start_epos: the card terminal's local ePOS service stand-in (stubs/EPos) on 127.0.0.1, port EPos.Port.
 start_epos() { start_stub EPos "$ERP_ROOT/bin/EPos"; }
+
+# start_taxinfo: the tax authority look-up stand-in (stubs/TaxInfo) on 127.0.0.1, port TaxInfo.Port.
+start_taxinfo() { start_stub TaxInfo "$ERP_ROOT/bin/TaxInfo"; }

@@ -181,7 +181,7 @@ namespace PluginForms
 		{
 			// Each Fill in this form is preceded by its own AddParam calls for that query.
 			FormPlugin.DBRes.AddParam(new SqlParameter("user_id", SqlDbType.Int)).Value = FormPlugin.UserID;
-			FormPlugin.DBRes.Fill(dsMaster, "Get-App-Warehouse", str02);
+			FormPlugin.DBRes.Fill(dsMaster, "Get-App-Warehouse", str02, CommandType.StoredProcedure);
 			lueWarehouse.Properties.DataSource = dsMaster.Tables[str02];
 			// A warehouse is chosen here only if none is set yet; lueWarehouse is public, so a
 			// caller may have preset it before Load. An active_warehouse_id of -1 falls back to
@@ -202,7 +202,7 @@ namespace PluginForms
 			// group_num has to be assigned before the form loads, because both this query and the
 			// search read it.
 			FormPlugin.DBRes.AddParam(new SqlParameter("GR_NUM", SqlDbType.NVarChar, 200)).Value = group_num;
-			FormPlugin.DBRes.Fill(dsMaster, "Get-Product-Prop", "dtBalance");
+			FormPlugin.DBRes.Fill(dsMaster, "Get-Product-Prop", "dtBalance", CommandType.StoredProcedure);
 			// If the product query returns no rows, the label keeps its "-" placeholder. Otherwise
 			// it shows the first column of the first row followed by the group number.
 			if (dsMaster.Tables["dtBalance"].Rows.Count > 0)
@@ -240,7 +240,7 @@ namespace PluginForms
 			// The lookup's EditValue is passed unchanged, so it is whatever value is currently
 			// selected.
 			FormPlugin.DBRes.AddParam(new SqlParameter("warehouse_id", SqlDbType.Int)).Value = lueWarehouse.EditValue;
-			FormPlugin.DBRes.Fill(dsMaster, cmdText, str);
+			FormPlugin.DBRes.Fill(dsMaster, cmdText, str, CommandType.StoredProcedure);
 		}
 
 		private void btnExport_Click(object sender, EventArgs e)

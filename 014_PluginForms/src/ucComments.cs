@@ -146,7 +146,7 @@ namespace PluginForms
             DBRes_UCComments.AddParam(new SqlParameter("@ModuleName", SqlDbType.NVarChar, 50)).Value = ModuleName;
 
             // Dataset refresh query
-            DBRes_UCComments.Fill(set, "SelectMyComment", datasetName);
+            DBRes_UCComments.Fill(set, "SelectMyComment", datasetName, CommandType.StoredProcedure);
 
             // Refresh grid data source
             gcComment.DataSource = set.Tables[datasetName];
@@ -404,6 +404,7 @@ namespace PluginForms
             if (e.Column.FieldName == "description")
             {
                 SqlCommand cmd = new SqlCommand("t_save_my_comment", conn);
+                cmd.CommandType = CommandType.StoredProcedure;
                 cmd.Parameters.Add("@t_my_comment_id", SqlDbType.Int).Value = dr["t_my_comment_id"];
                 // SqlParameter cuts values longer than its 500-character Size before sending. The
                 // text passes through ConvertAsciiToUnicode first, so legacy letters are stored as
@@ -582,7 +583,7 @@ namespace PluginForms
                     // Хэдэн удаа татаж авснийг бүртгэнэ.
                     string sqlCmd = "UPDATE t_my_comment SET download_count = download_count + 1, last_download_user_id = @UserID WHERE t_my_comment_id = @t_my_comment_id";
                     SqlCommand cmd = new SqlCommand(sqlCmd, conn);
-                    cmd.Parameters.Add("@t_my_comment_id", SqlDbType.Int).Value = dr["t_my_comment_file_id"];
+                    cmd.Parameters.Add("@t_my_comment_id", SqlDbType.Int).Value = dr["t_my_comment_id"];
                     cmd.Parameters.Add("@UserID", SqlDbType.Int).Value = UserID;
 
                     try
@@ -656,7 +657,7 @@ namespace PluginForms
                         // Хэдэн удаа татаж авснийг бүртгэнэ.
                         string sqlCmd = "UPDATE t_my_comment SET download_count = download_count + 1, last_download_user_id = @UserID WHERE t_my_comment_id = @t_my_comment_id";
                         SqlCommand cmd = new SqlCommand(sqlCmd, conn);
-                        cmd.Parameters.Add("@t_my_comment_id", SqlDbType.Int).Value = dr["t_my_comment_file_id"];
+                        cmd.Parameters.Add("@t_my_comment_id", SqlDbType.Int).Value = dr["t_my_comment_id"];
                         cmd.Parameters.Add("@UserID", SqlDbType.Int).Value = UserID;
 
                         try

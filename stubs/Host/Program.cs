@@ -1,12 +1,16 @@
 // The start (stand-in for the ERP host shell): loads a plug-in assembly, sets up the host API from the settings file and shows one class.
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Data.SqlClient;
+using System.Drawing.Printing;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Linq.Expressions;
 using System.Reflection;
 using System.Windows.Forms;
+using DevExpress.XtraGrid;
 using PluginInterface;
 
 namespace Host
@@ -27,7 +31,12 @@ namespace Host
             Control shown = Create(args[0], args[1], args.Skip(2));
             Form form = shown as Form ?? new Form { Text = args[1], ClientSize = shown.Size.IsEmpty ? new System.Drawing.Size(640, 160) : shown.Size, Controls = { shown } };
             if (!(shown is Form)) shown.Dock = DockStyle.Fill;
-            Application.Run(form);
+            if (!(shown is Form)) { Application.Run(form); return 0; }
+            // A plug-in form is opened as the host opens a dialog; what it returned is written to the console.
+            DialogResult result = form.ShowDialog();
+            Console.WriteLine("DialogResult: " + result);
+            foreach (FieldInfo f in shown.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly))
+                if (f.FieldType.IsPrimitive || f.FieldType == typeof(string) || f.FieldType == typeof(decimal)) Console.WriteLine(f.Name + ": " + f.GetValue(shown));
             return 0;
         }
 
@@ -40,15 +49,53 @@ namespace Host
             Assembly assembly = Assembly.LoadFrom(Path.Combine(dir, folder + ".dll"));
             Type type = assembly.GetType(className, true);
             object instance = typeof(FormPlugin).IsAssignableFrom(type) ? FormPlugin.CreateModule(type, null) : Activator.CreateInstance(type);
+            // A control gets the host's connection in its public Conn, as a module form does, and its events answered.
+            if (!(instance is FormPlugin) && type.GetMember("Conn").FirstOrDefault() is MemberInfo conn)
+            {
+                if (conn is FieldInfo cf && cf.FieldType == typeof(SqlConnection)) cf.SetValue(instance, FormPlugin.DBRes.conn);
+                else if (conn is PropertyInfo cp && cp.PropertyType == typeof(SqlConnection)) cp.SetValue(instance, FormPlugin.DBRes.conn);
+            }
+            if (!(instance is Form)) HookEvents(instance);
             foreach (string a in assignments)
             {
                 int eq = a.IndexOf('=');
+                // A word without '=' is the method the host calls once the fields are set (e.g. a control's UCLoad).
+                if (eq < 0) { type.GetMethod(a, Type.EmptyTypes).Invoke(instance, null); continue; }
                 string name = a.Substring(0, eq), value = a.Substring(eq + 1);
+                // dataSet.table=sql fills a table of a public DataSet, as the host does before it hands the set over.
+                int dot = name.IndexOf('.');
+                if (dot > 0 && type.GetField(name.Substring(0, dot))?.GetValue(instance) is DataSet ds)
+                {
+                    if (ds.Tables.Contains(name.Substring(dot + 1))) ds.Tables.Remove(name.Substring(dot + 1));
+                    FormPlugin.DBRes.Fill(ds, value, name.Substring(dot + 1));
+                    continue;
+                }
                 MemberInfo member = type.GetMember(name, BindingFlags.Public | BindingFlags.Instance).First();
                 if (member is FieldInfo f) f.SetValue(instance, f.FieldType.IsEnum ? Enum.Parse(f.FieldType, value) : Convert.ChangeType(value, f.FieldType, CultureInfo.InvariantCulture));
                 else if (member is PropertyInfo p) p.SetValue(instance, Convert.ChangeType(value, p.PropertyType, CultureInfo.InvariantCulture));
             }
             return (Control)instance;
+        }
+
+        /// <summary>Answers the public events a control declares: a print request (control, title, paper) goes to the
+        /// host's grid printing, any other event is written to the console with its arguments.</summary>
+        private static void HookEvents(object instance)
+        {
+            foreach (EventInfo ev in instance.GetType().GetEvents(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly))
+            {
+                var ps = ev.EventHandlerType.GetMethod("Invoke").GetParameters().Select(p => Expression.Parameter(p.ParameterType, p.Name)).ToArray();
+                var args = Expression.NewArrayInit(typeof(object), ps.Select(p => Expression.Convert(p, typeof(object))));
+                var call = Expression.Call(typeof(Program).GetMethod(nameof(Raised), BindingFlags.NonPublic | BindingFlags.Static), Expression.Constant(ev.Name), args);
+                ev.AddEventHandler(instance, Expression.Lambda(ev.EventHandlerType, call, ps).Compile());
+            }
+        }
+
+        private static void Raised(string name, object[] args)
+        {
+            if (args.Length == 3 && args[1] is string title && args[2] is PaperKind paper)
+                FormPlugin.ShowPrint(args[0] as GridControl, title, paper);
+            else
+                Console.WriteLine(name + ": " + string.Join(", ", args));
         }
     }
 }

@@ -117,6 +117,14 @@ namespace PluginInterface
             return form;
         }
 
+        /// <summary>Opens a stock movement's source document in the module of its document type; none of those modules is
+        /// in this tree, so it answers "not installed" and there is nothing for the caller to refresh.</summary>
+        public bool OpenExtForm(string documentId, string documentTypeId)
+        {
+            SetOrShowErrMsg("Модуль суулгаагүй байна: баримтын төрөл " + documentTypeId + ", баримт " + documentId);
+            return false;
+        }
+
         /// <summary>Set by unattended runs: receives a module opened by ShowModule instead of showing it.</summary>
         public static Action<FormPlugin> ModuleOpened;
 
