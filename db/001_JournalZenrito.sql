@@ -63,6 +63,7 @@ CREATE TABLE Journal_Unit (
 );
 
 INSERT INTO Journal_Unit (UnitID, UnitName, IsDefault) VALUES (1, '门诊', 1);
+INSERT INTO SheBao (full_id, SB_RegNo) VALUES ('SB1', '110100001'), ('SB2', '110100002');
 
 DELIMITER //
 

@@ -57,20 +57,44 @@ namespace Tests
             form.Close();
         }
 
-        [Fact]
-        public void New_document_is_saved_through_the_card_and_focused()
+        /// <summary>Picks the card in the host's search when it opens; another window (a refusal) is closed.</summary>
+        static void PickCard(string fullId) => Dialogs.OnShown<Form>(f =>
         {
+            if (!(f is SheBao_Search)) { f.Close(); return; }
+            var grid = Dialogs.Get<DataGridView>(f, "grid");
+            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => fullId.Equals(r.Cells[0].Value)).Cells[0];
+            Dialogs.Call(f, "Choose");
+        }, f => f is SheBao_Search || f.GetType().Name == "MessageBoxForm");
+
+        /// <summary>Sets the city on the next card of the journal and confirms it; a refused card is closed.</summary>
+        static void SaveCard(string city, Action<FManage> before = null) => Dialogs.OnShown<FManage>(card =>
+        {
+            before?.Invoke(card);
+            Dialogs.Get<ComboBoxEdit>(card, "cboCity").Text = city;
+            Dialogs.Get<SimpleButton>(card, "btnOK").PerformClick();
+            if (card.DialogResult != DialogResult.OK) card.Close();
+        }, card => Dialogs.Get<Panel>(card, "pnlMessage") == null);
+
+        [Fact]
+        public void New_document_takes_the_found_card_and_is_edited_from_the_journal()
+        {
+            string fullId = Unique("SB"), regNo = null;
+            Dialogs.Scalar("INSERT INTO SheBao (full_id, SB_RegNo) VALUES (@p0, @p1)", fullId, "R" + fullId);
             var form = Journal();
-            string fullId = Unique("SB");
-            Dialogs.OnShown<FManage>(card =>
+            SaveCard("Улаанбаатар", card =>
             {
-                card.full_id = fullId;
-                Dialogs.Get<ComboBoxEdit>(card, "cboCity").Text = "Улаанбаатар";
-                Dialogs.Get<SimpleButton>(card, "btnOK").PerformClick();
-            }, card => Dialogs.Get<Panel>(card, "pnlMessage") == null);
+                PickCard(fullId);
+                Dialogs.Get<SimpleButton>(card, "btnCrtRegNo").PerformClick();
+                regNo = Dialogs.Get<TextEdit>(card, "txtSB_From").Text;
+            });
             Dialogs.Get<SimpleButton>(form, "sb_Ins").PerformClick();
+            Assert.Equal("R" + fullId, regNo);
             Assert.Equal(fullId, Dialogs.Get<BandedGridView>(form, "gv_Main").GetFocusedDataRow()["full_id"]);
             Assert.True(form.IsDBChanged);
+
+            SaveCard("Дархан");
+            Dialogs.Get<SimpleButton>(form, "sb_Edit").PerformClick();
+            Assert.Equal("Дархан", Dialogs.Scalar("SELECT City FROM T_W_J_ARRIVE WHERE full_id = @p0", fullId));
             form.Close();
         }
 

@@ -246,6 +246,7 @@ namespace Journal_Zenrito
             FManage _FPkg = new FManage();
             _FPkg.Conn = this.Conn;
             _FPkg.i_ID = _id;
+            _FPkg.full_id = gv_Main.GetFocusedDataRow()["full_id"].ToString();
             _FPkg.isEditable = this.isEditable;
 
             if (_FPkg.ShowDialog() == DialogResult.OK)
