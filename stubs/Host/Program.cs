@@ -27,7 +27,8 @@ namespace Host
             Control shown = Create(args[0], args[1], args.Skip(2));
             Form form = shown as Form ?? new Form { Text = args[1], ClientSize = shown.Size.IsEmpty ? new System.Drawing.Size(640, 160) : shown.Size, Controls = { shown } };
             if (!(shown is Form)) shown.Dock = DockStyle.Fill;
-            Application.Run(form);
+            // The host shows a module as a dialog, so a form that sets its DialogResult closes.
+            form.ShowDialog();
             return 0;
         }
 
