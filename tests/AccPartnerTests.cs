@@ -52,6 +52,10 @@ namespace Tests
             Dialogs.Get<_btnEdit>(form, "bpDisCard")._choosed_id = Card("Standart");
             Dialogs.Get<_btnEdit>(form, "btePriceTable")._choosed_id = 1;
             Dialogs.Get<TextEdit>(form, "beePostalCode").Text = "AB85073012";
+            var store = Dialogs.Get<LookUpEdit>(form, "beWarehouse");
+            Assert.Equal("Төв агуулах", store.Text);
+            store.EditValue = null;
+            store.Text = "Төв агуулах";
             Save(form);
             Assert.Equal(DialogResult.OK, form.DialogResult);
             int id = form.iPartner_ID;
@@ -194,7 +198,7 @@ namespace Tests
         {
             string code = Unique();
             string path = Workbook(
-                new object[] { "Firma", code, "Kuzey Ltd", "Ali", "5551234", "", "k@example.com", "123", "Ankara", "Customer", "TR01" },
+                new object[] { "Firma", code, "Kuzey Ltd", "Ali", "5551234", "", "k@example.com", "123", "Ankara", "Customer", "TR01", "Peşin" },
                 new object[] { "Firma", "", "Kodsuz", "", "", "", "", "", "", "", "" },
                 new object[] { "Firma", code + "X", "Grup Hatalı", "", "", "", "", "", "", "Bayi", "" });
             var form = Reader(path);
@@ -207,8 +211,8 @@ namespace Tests
             Assert.Equal("You can't Insert list partner !", FormPlugin.LastErrorMessage);
             Assert.Equal("Partner Code must not be empty !", table.Rows[1]["ErrorMsg"]);
             Assert.Equal("Partner Group must be 'Customer' or 'Supplier' or empty !", table.Rows[2]["ErrorMsg"]);
-            Assert.Equal("Kuzey Ltd|Ankara|5551234|Customer|TR01|1", Dialogs.Scalar(
-                "SELECT CONCAT(PartnerName, '|', Address, '|', Phone, '|', PartnerGroup, '|', BankAccount, '|', LastUpdatedBy) FROM TbPartner_ByExcelFile WHERE PartnerCode = @p0", code));
+            Assert.Equal("Kuzey Ltd|Ankara|5551234|Customer|TR01|Peşin|1", Dialogs.Scalar(
+                "SELECT CONCAT(PartnerName, '|', Address, '|', Phone, '|', PartnerGroup, '|', BankAccount, '|', Note, '|', LastUpdatedBy) FROM TbPartner_ByExcelFile WHERE PartnerCode = @p0", code));
             Assert.Equal(0L, Convert.ToInt64(Dialogs.Scalar("SELECT COUNT(*) FROM TbPartner_ByExcelFile WHERE PartnerCode = @p0", code + "X")));
 
             Dialogs.Get<SimpleButton>(form, "btnPrint").PerformClick();

@@ -61,7 +61,8 @@ namespace Acc_Partner
             dSystemDate = DateTime.Now;
             
             DBRes.Fill(ds, "SELECT FirmType_ID, FirmType FROM ACC_FIRMTYPE ORDER BY FirmType", "tFirmType");
-            beWarehouse.Properties.DataSource = ds.Tables["tFirmType"];
+            DBRes.Fill(ds, "SELECT PARTNERS_WAREHOUSE_ID Discard_id, NAME Title FROM PARTNERS_WAREHOUSE ORDER BY NAME", "tWarehouse");
+            beWarehouse.Properties.DataSource = ds.Tables["tWarehouse"];
 
             DBRes.Fill(ds, "SELECT Sector_ID, Sector FROM ACC_SECTOR ORDER BY Sector", "tSector");
             beSector.Properties.DataSource = ds.Tables["tSector"];

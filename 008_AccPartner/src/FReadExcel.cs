@@ -302,6 +302,16 @@ namespace Acc_Partner
                     }
 
 
+                    if (!NULL.Contains(row[11]))
+                    {
+                        cmdInsert.Parameters.Add("@Note", SqlDbType.NVarChar, 200).Value = ConvertAsciiToUnicode(row[11].ToString().Trim());
+                    }
+                    else
+                    {
+                        cmdInsert.Parameters.Add("@Note", SqlDbType.NVarChar, 200).Value = DBNull.Value;
+                    }
+
+
                     // Also stamps LastUpdated, which the SQL fills with getdate().
                     cmdInsert.Parameters.Add("@LastUpdatedBy", SqlDbType.Int).Value = UserID;
 
