@@ -175,7 +175,8 @@ namespace DevExpress.XtraEditors
             content.Width = Math.Max(Width, popup);
             dropDown = new ToolStripDropDown { Padding = Padding.Empty, AutoClose = true };
             dropDown.Items.Add(new ToolStripControlHost(content) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = content.Size });
-            dropDown.Closed += (s, e) => Closed?.Invoke(this, new ClosedEventArgs(PopupCloseMode.Normal));
+            // The content is freed once closed: Mono's X11 driver fails when a finalizer frees its drawing buffer at exit.
+            dropDown.Closed += (s, e) => { Closed?.Invoke(this, new ClosedEventArgs(PopupCloseMode.Normal)); content.Dispose(); };
             dropDown.Show(this, new Point(0, Height));
         }
 
@@ -308,7 +309,7 @@ namespace DevExpress.XtraEditors
             var list = new ListBox { Height = 120, IntegralHeight = false };
             list.Items.AddRange(Properties.Items.ToArray());
             list.SelectedItem = EditValue;
-            list.Click += (s, e) => { ClosePopup(); if (list.SelectedIndex >= 0) SelectedIndex = list.SelectedIndex; };
+            list.Click += (s, e) => { int i = list.SelectedIndex; ClosePopup(); if (i >= 0) SelectedIndex = i; };
             return list;
         }
     }
@@ -361,7 +362,7 @@ namespace DevExpress.XtraEditors
         protected override Control CreatePopupControl()
         {
             var box = new TextBox { Text = Convert.ToString(EditValue) };
-            box.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) { ClosePopup(); Text = box.Text; } };
+            box.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) { string text = box.Text; ClosePopup(); Text = text; } };
             return box;
         }
     }
