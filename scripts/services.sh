@@ -88,3 +88,9 @@ start_posapi3() { start_stub PosApi3 "$ERP_ROOT/bin/PosApi3"; }
 
 # start_epos: the card terminal's local ePOS service stand-in (stubs/EPos) on 127.0.0.1, port EPos.Port.
 start_epos() { start_stub EPos "$ERP_ROOT/bin/EPos"; }
+
+# start_dravonix: the Dravonix web API stand-in (stubs/Dravonix) on 127.0.0.1, port Dravonix.Port; database copies in $ERP_TMP/dravonix.
+start_dravonix() { start_stub Dravonix "$ERP_ROOT/bin/Dravonix" "$ERP_TMP/dravonix"; }
+
+# start_emd: the EMD e-prescription stand-in (stubs/Emd) on 127.0.0.1, port Emd.Port; prescriptions and drug list from stubs/Emd/data.json.
+start_emd() { start_stub Emd "$ERP_ROOT/bin/Emd" "$ERP_ROOT/stubs/Emd/data.json"; }
