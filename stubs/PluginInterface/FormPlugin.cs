@@ -45,6 +45,7 @@ namespace PluginInterface
             conn.Open();
             com_server = conn.DataSource;
             DBRes.conn = conn;
+            if (dravonix_webapi_url != string.Empty) GetDravonixSuulgatsToken();
             return conn;
         }
 
