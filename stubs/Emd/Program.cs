@@ -38,6 +38,7 @@ namespace Emd
         static List<JsonObject> prescriptions, drugs;
         static List<string> fullDiscount;
         static readonly CultureInfo inv = CultureInfo.InvariantCulture;
+        static readonly JsonObject noSuchCall = new JsonObject();
 
         public static void Main(string[] args)
         {
@@ -89,9 +90,9 @@ namespace Emd
                     "/api/v3/getreceipt" => V3Receipt(JsonNode.Parse(body)),
                     "/api/v3/check100percentperson" => V3(fullDiscount.Contains(q["custRegno"].ToString().ToUpperInvariant()) ? 200 : 404, "person", null),
                     "/api/v3/checkposrno" => V3CheckPosRno(Str(JsonNode.Parse(body)["posRno"])),
-                    _ => null,
+                    _ => noSuchCall,
                 };
-                if (answer == null && status == 200) { status = 404; answer = new JsonObject { ["code"] = 404, ["description"] = "No such call: " + c.Request.Path }; }
+                if (answer == noSuchCall) { status = 404; answer = new JsonObject { ["code"] = 404, ["description"] = "No such call: " + c.Request.Path }; }
             }
             c.Response.StatusCode = status;
             c.Response.ContentType = "application/json; charset=utf-8";
