@@ -36,11 +36,11 @@ namespace EMD_Staffs
         public static EMD_Common_Output EMD_Get_Token(string username , string password)
         {
             EMD_Common_Output res = null;
-            if (FormPlugin.DefaultSettings.emdjor_Version == FormPlugin.DefaultSettings.EMDJOR_VERSION.V2)
+            if (FormPlugin.DefaultSettings.emdjor_Version == FormPlugin.DefaultSettings.EMDJOR_VERSION.EMDJOR_2X)
             {
                 res = emdv2_EMD_Get_Token(username, password);
             }
-            if (FormPlugin.DefaultSettings.emdjor_Version == FormPlugin.DefaultSettings.EMDJOR_VERSION.V3)
+            if (FormPlugin.DefaultSettings.emdjor_Version == FormPlugin.DefaultSettings.EMDJOR_VERSION.EMDJOR_3X)
             {
                 res = emdv3_EMD_Get_Token(username, password);
             }
@@ -56,7 +56,7 @@ namespace EMD_Staffs
             {
                 ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
                 HttpWebRequest sendingJsonRequest = (HttpWebRequest)WebRequest.Create(
-                    "https://api.ebarimt.mn/api/check/getToken");
+                    FormPlugin.DefaultSettings.emd_token_URL_base + "/api/check/getToken");
                 sendingJsonRequest.Method = "POST";
                 sendingJsonRequest.Headers.Add("Cache-Control", "no-cache");
                 sendingJsonRequest.ContentType = "application/x-www-form-urlencoded";
@@ -126,11 +126,11 @@ namespace EMD_Staffs
         public static EMD_Receipt EMD_Get_Receipt(string receiptNumber, string custRegno)
         {
             EMD_Receipt res = null;
-            if (FormPlugin.DefaultSettings.emdjor_Version == FormPlugin.DefaultSettings.EMDJOR_VERSION.V2)
+            if (FormPlugin.DefaultSettings.emdjor_Version == FormPlugin.DefaultSettings.EMDJOR_VERSION.EMDJOR_2X)
             {
                 res = emdv2_EMD_Get_Receipt(receiptNumber, custRegno);
             }
-            if (FormPlugin.DefaultSettings.emdjor_Version == FormPlugin.DefaultSettings.EMDJOR_VERSION.V3)
+            if (FormPlugin.DefaultSettings.emdjor_Version == FormPlugin.DefaultSettings.EMDJOR_VERSION.EMDJOR_3X)
             {
                 res = orionplugin_EMD_Get_Receipt(receiptNumber, custRegno);
             }
@@ -148,7 +148,7 @@ namespace EMD_Staffs
                 {
                     ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
                     HttpWebRequest sendingJsonRequest = (HttpWebRequest)WebRequest.Create(
-                        "http://emd-api.example:8080/api/rms/getReceipt?receiptNumber=" + receiptNumber + 
+                        FormPlugin.DefaultSettings.emd_rms_URL_base + "/api/rms/getReceipt?receiptNumber=" + receiptNumber + 
                         "&custRegno=" + custRegno +
                         "&token=" + emd_token.access_token);
                     sendingJsonRequest.Method = "GET";
@@ -260,6 +260,7 @@ namespace EMD_Staffs
             adp.Dispose();
 
             adp = new SqlDataAdapter("SP_GET_EBARIMT_RECEIPT_INFO", connInner);
+            adp.SelectCommand.CommandType = CommandType.StoredProcedure;
             adp.SelectCommand.Transaction = tran;
             if (ds.Tables.IndexOf("ReceiptInfoTbl") >= 0)
                 ds.Tables.Remove("ReceiptInfoTbl");
@@ -348,7 +349,7 @@ namespace EMD_Staffs
         public static EMD_Common_Output EMD_Send_Bill(string full_id, SqlConnection connInner, SqlTransaction tran, bool is_get_json)
         {
             EMD_Common_Output op = null;
-            if (FormPlugin.DefaultSettings.emdjor_Version == FormPlugin.DefaultSettings.EMDJOR_VERSION.V2)
+            if (FormPlugin.DefaultSettings.emdjor_Version == FormPlugin.DefaultSettings.EMDJOR_VERSION.EMDJOR_2X)
             {
                 if (is_get_json)
                 {
@@ -379,7 +380,7 @@ namespace EMD_Staffs
                 }
                 op = emdv2_EMD_Send_Bill(full_id, connInner, tran);
             }
-            if (FormPlugin.DefaultSettings.emdjor_Version == FormPlugin.DefaultSettings.EMDJOR_VERSION.V3)
+            if (FormPlugin.DefaultSettings.emdjor_Version == FormPlugin.DefaultSettings.EMDJOR_VERSION.EMDJOR_3X)
             {
                 op = new EMD_Common_Output();
                 op.is_succeeded = false;
@@ -479,7 +480,7 @@ namespace EMD_Staffs
                 {
                     ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
                     HttpWebRequest sendingJsonRequest = (HttpWebRequest)WebRequest.Create(
-                        "http://emd-api.example:8080/api/rms/putReceipt?token=" + emd_token.access_token);//Нэхэмжлэх дамжуулна.
+                        FormPlugin.DefaultSettings.emd_rms_URL_base + "/api/rms/putReceipt?token=" + emd_token.access_token);//Нэхэмжлэх дамжуулна.
                     sendingJsonRequest.ContentType = "application/json;charset=utf-8";
                     sendingJsonRequest.Method = "POST";
                     sendingJsonRequest.Timeout = 180000;
@@ -631,7 +632,7 @@ namespace EMD_Staffs
                 {
                     ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
                     HttpWebRequest sendingJsonRequest = (HttpWebRequest)WebRequest.Create(
-                        "http://emd-api.example:8080/api/rms/returnBill?token=" + emd_token.access_token + "&internal_rcpt_no=" + internal_rcpt_no);
+                        FormPlugin.DefaultSettings.emd_rms_URL_base + "/api/rms/returnBill?token=" + emd_token.access_token + "&internal_rcpt_no=" + internal_rcpt_no);
                     sendingJsonRequest.Method = "GET";
                     Stream responseStream = ((HttpWebResponse)sendingJsonRequest.GetResponse()).GetResponseStream();
                     StreamReader reader = new StreamReader(responseStream);
@@ -766,7 +767,7 @@ namespace EMD_Staffs
                 {
                     ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
                     HttpWebRequest sendingJsonRequest = (HttpWebRequest)WebRequest.Create(
-                        "http://emd-api.example:8080/api/rms/lists?token=" + emd_token.access_token + "&page=" + page.ToString() + 
+                        FormPlugin.DefaultSettings.emd_rms_URL_base + "/api/rms/lists?token=" + emd_token.access_token + "&page=" + page.ToString() + 
                         "&size=" + page_size.ToString());
                     sendingJsonRequest.Method = "POST";
                     sendingJsonRequest.ContentType = "application/json;charset=utf-8";
@@ -882,6 +883,7 @@ namespace EMD_Staffs
         {
             SqlCommand save_SP = new SqlCommand(string.Empty, connInner);
             save_SP.CommandText = "SP_SAVE_EMD_GOODS_SERVICE_API";
+            save_SP.CommandType = CommandType.StoredProcedure;
 
             foreach (EMD_List_item one_item in list_items.data)
             {
@@ -1048,11 +1050,11 @@ namespace EMD_Staffs
         public static EMD_Common_Output EMD_CheckPosRno(string posRno)
         {
             EMD_Common_Output res = null;
-            if (FormPlugin.DefaultSettings.posapi_Version == FormPlugin.DefaultSettings.POSAPI_VERSION.V2)
+            if (FormPlugin.DefaultSettings.posapi_Version == FormPlugin.DefaultSettings.POSAPI_VERSION.POSAPI_2X)
             {
                 res = emdv2_EMD_CheckPosRno(posRno);
             }
-            if (FormPlugin.DefaultSettings.posapi_Version == FormPlugin.DefaultSettings.POSAPI_VERSION.V3)
+            if (FormPlugin.DefaultSettings.posapi_Version == FormPlugin.DefaultSettings.POSAPI_VERSION.POSAPI_3X)
             {
                 if (emd_token == null || (emd_token != null && !emd_token.is_from_dravonix))
                     res = emdv3_EMD_CheckPosRno(posRno);
@@ -1072,7 +1074,7 @@ namespace EMD_Staffs
                 {
                     ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
                     HttpWebRequest sendingJsonRequest = (HttpWebRequest)WebRequest.Create(
-                        "http://emd-api.example:8080/api/rms/checkPOSRno?internal_rcpt_no=" + posRno + "&token=" + emd_token.access_token);
+                        FormPlugin.DefaultSettings.emd_rms_URL_base + "/api/rms/checkPOSRno?internal_rcpt_no=" + posRno + "&token=" + emd_token.access_token);
                     sendingJsonRequest.Method = "GET";
                     Stream responseStream = ((HttpWebResponse)sendingJsonRequest.GetResponse()).GetResponseStream();
                     StreamReader reader = new StreamReader(responseStream);
@@ -1150,11 +1152,11 @@ namespace EMD_Staffs
         public static EMD_Common_Output EMD_CheckIs100percentPerson(string custRegno)
         {
             EMD_Common_Output res = null;
-            if (FormPlugin.DefaultSettings.emdjor_Version == FormPlugin.DefaultSettings.EMDJOR_VERSION.V2)
+            if (FormPlugin.DefaultSettings.emdjor_Version == FormPlugin.DefaultSettings.EMDJOR_VERSION.EMDJOR_2X)
             {
                 res = emdv2_EMD_CheckIs100percentPerson(custRegno);
             }
-            if (FormPlugin.DefaultSettings.emdjor_Version == FormPlugin.DefaultSettings.EMDJOR_VERSION.V3)
+            if (FormPlugin.DefaultSettings.emdjor_Version == FormPlugin.DefaultSettings.EMDJOR_VERSION.EMDJOR_3X)
             {
                 res = emdv3_EMD_CheckIs100percentPerson(custRegno);
             }
@@ -1174,7 +1176,7 @@ namespace EMD_Staffs
                 {
                     ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
                     HttpWebRequest sendingJsonRequest = (HttpWebRequest)WebRequest.Create(
-                        "http://emd-api.example:8080/api/rms/check100PercentPerson?custRegno=" + custRegno.ToUpper() + "&token=" + emd_token.access_token);
+                        FormPlugin.DefaultSettings.emd_rms_URL_base + "/api/rms/check100PercentPerson?custRegno=" + custRegno.ToUpper() + "&token=" + emd_token.access_token);
                     sendingJsonRequest.Method = "GET";
                     Stream responseStream = ((HttpWebResponse)sendingJsonRequest.GetResponse()).GetResponseStream();
                     StreamReader reader = new StreamReader(responseStream);
@@ -1350,7 +1352,7 @@ namespace EMD_Staffs
             try
             {
                 ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
-                var response = HTTPclient.PostAsync("https://developer.ebarimt.mn/auth/token?username=" + Uri.EscapeDataString(username ?? string.Empty) + "&password=" + Uri.EscapeDataString(password ?? string.Empty),
+                var response = HTTPclient.PostAsync(FormPlugin.DefaultSettings.emd_v3_token_URL_base + "/auth/token?username=" + Uri.EscapeDataString(username ?? string.Empty) + "&password=" + Uri.EscapeDataString(password ?? string.Empty),
                                                         new System.Net.Http.FormUrlEncodedContent(values)).Result;
                 response.EnsureSuccessStatusCode();
                 emd_token = null;
@@ -1622,7 +1624,7 @@ namespace EMD_Staffs
                 {
                     var content = new StringContent("{\"receiptNumber\":\"" + receiptNumber + "\",\"custRegno\":\"" + custRegno.ToUpper() + "\"}", Encoding.UTF8, "application/json");
                     ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
-                    var response = HTTPclient.PostAsync("https://emd-api.example/api/v3/getReceipt?token=" + emd_token.access_token, content).Result;
+                    var response = HTTPclient.PostAsync(FormPlugin.DefaultSettings.emd_v3_URL_base + "/api/v3/getReceipt?token=" + emd_token.access_token, content).Result;
                     jsonResponse = response.Content.ReadAsStringAsync().Result;
                     if (!response.IsSuccessStatusCode)
                     {
@@ -1951,7 +1953,7 @@ namespace EMD_Staffs
                 try
                 {
                     ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
-                    var response = HTTPclient.GetAsync("https://emd-api.example/api/v3/check100PercentPerson?token=" + emd_token.access_token + "&custRegno=" + custRegno).Result;
+                    var response = HTTPclient.GetAsync(FormPlugin.DefaultSettings.emd_v3_URL_base + "/api/v3/check100PercentPerson?token=" + emd_token.access_token + "&custRegno=" + custRegno).Result;
                     jsonString = response.Content.ReadAsStringAsync().Result;
 
                     if (!response.IsSuccessStatusCode)
@@ -2067,7 +2069,7 @@ namespace EMD_Staffs
                 {
                     var content = new StringContent("{\"posRno\":\"" + posRno + "\"}", Encoding.UTF8, "application/json");
                     ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
-                    var response = HTTPclient.PostAsync("https://emd-api.example/api/v3/checkPosRno?token=" + emd_token.access_token, content).Result;
+                    var response = HTTPclient.PostAsync(FormPlugin.DefaultSettings.emd_v3_URL_base + "/api/v3/checkPosRno?token=" + emd_token.access_token, content).Result;
                     jsonString = response.Content.ReadAsStringAsync().Result;
                     if (!response.IsSuccessStatusCode)
                     {
