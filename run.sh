@@ -16,6 +16,7 @@ services() {
   if declare -F start_filearchive >/dev/null; then start_filearchive; fi
   if declare -F start_posapi3 >/dev/null; then start_posapi3; fi
   if declare -F start_epos >/dev/null; then start_epos; fi
+  start_taxauthority
   if [ -z "${DISPLAY:-}" ]; then
     export DISPLAY=:77
     pgrep -f "Xvfb :77" >/dev/null || { (setsid Xvfb :77 -screen 0 1280x1024x24 </dev/null >/dev/null 2>&1 &); sleep 1; }

@@ -88,3 +88,6 @@ start_posapi3() { start_stub PosApi3 "$ERP_ROOT/bin/PosApi3"; }
 
 # start_epos: the card terminal's local ePOS service stand-in (stubs/EPos) on 127.0.0.1, port EPos.Port.
 start_epos() { start_stub EPos "$ERP_ROOT/bin/EPos"; }
+
+# start_taxauthority: the tax authority's stand-in (stubs/TaxAuthority: ITC sign-in and merchant API, data-station login) on 127.0.0.1, port TaxAuthority.Port.
+start_taxauthority() { start_stub TaxAuthority "$ERP_ROOT/bin/TaxAuthority"; }

@@ -13,6 +13,7 @@ using System.Text.RegularExpressions;
 using System.Data.SqlClient;
 using System.Data.Common;
 using System.Web;
+using EMD_Staffs;
 
 namespace EBarimt_Staffs
 {
@@ -75,7 +76,7 @@ namespace EBarimt_Staffs
                 cl = value;
                 if (value == null)
                 {
-                    if (FormPlugin.DefaultSettings.posapi_Version == FormPlugin.DefaultSettings.POSAPI_VERSION.posapi_3)
+                    if (FormPlugin.DefaultSettings.posapi_Version == FormPlugin.DefaultSettings.POSAPI_VERSION.POSAPI_3X)
                     {
                         PosAPI3_Staffs.Actions.vatData = null;
                     }
@@ -98,7 +99,7 @@ namespace EBarimt_Staffs
                 cm = value;
                 if (value == null)
                 {
-                    if (FormPlugin.DefaultSettings.posapi_Version == FormPlugin.DefaultSettings.POSAPI_VERSION.posapi_3)
+                    if (FormPlugin.DefaultSettings.posapi_Version == FormPlugin.DefaultSettings.POSAPI_VERSION.POSAPI_3X)
                     {
                         PosAPI3_Staffs.Actions.vatDataResult = null;
                     }
@@ -126,7 +127,7 @@ namespace EBarimt_Staffs
 
         public static VAT_Common_Output ReturnBill(string ret_full_id, SqlConnection connInner, SqlTransaction tran)
         {
-            return ReturnBill(ret_full_id, connInner, tran, "VatDataResult");
+            return ReturnBill(ret_full_id, connInner, tran, "SALE_INV");
         }
 
         /// <summary>
@@ -137,7 +138,7 @@ namespace EBarimt_Staffs
         {
             VAT_Common_Output rt3_return = null;
 
-            if (FormPlugin.DefaultSettings.posapi_Version == FormPlugin.DefaultSettings.POSAPI_VERSION.posapi_3)
+            if (FormPlugin.DefaultSettings.posapi_Version == FormPlugin.DefaultSettings.POSAPI_VERSION.POSAPI_3X)
             {
                 PosAPI3_Staffs.VAT_Common_Output rt_3 = PosAPI3_Staffs.Actions.Delete_VAT(ret_full_id, connInner, tran, FromWhere);
                 rt3_return = new VAT_Common_Output(rt_3.is_succeeded, rt_3.status_code, rt_3.msg);
@@ -178,15 +179,15 @@ namespace EBarimt_Staffs
             SqlConnection connInner, SqlTransaction tran)
         {
             // Shorthand overload. Omitted arguments default to no return bill, source
-            // "VatDataResult", empty suffix, no JSON capture and no access token.
-            return PUT_VAT(full_id, connInner, tran, string.Empty, "VatDataResult", string.Empty, false, string.Empty);
+            // "SALE_INV", empty suffix, no JSON capture and no access token.
+            return PUT_VAT(full_id, connInner, tran, string.Empty, "SALE_INV", string.Empty, false, string.Empty);
         }
 
         public static VAT_Common_Output PUT_VAT(string full_id,
             SqlConnection connInner, SqlTransaction tran,
             string returnBillID)
         {
-            return PUT_VAT(full_id, connInner, tran, returnBillID, "VatDataResult", string.Empty, false, string.Empty);
+            return PUT_VAT(full_id, connInner, tran, returnBillID, "SALE_INV", string.Empty, false, string.Empty);
         }
 
         public static VAT_Common_Output PUT_VAT(string full_id,
@@ -247,32 +248,32 @@ namespace EBarimt_Staffs
                 return vatOutput;
             }
 
-            if (FormPlugin.DefaultSettings.posapi_Version == FormPlugin.DefaultSettings.POSAPI_VERSION.posapi_3)
+            if (FormPlugin.DefaultSettings.posapi_Version == FormPlugin.DefaultSettings.POSAPI_VERSION.POSAPI_3X)
             {
                 vatData = null;
                 vatDataResult = null;
 
                 SqlDataAdapter adapter = new SqlDataAdapter(string.Empty, connInner);
 
-                // Source "VatDataResult" finds the move by baka_hd_row_id and keeps only rows not
+                // Source "SALE_INV" finds the move by baka_hd_row_id and keeps only rows not
                 // yet marked non-VAT and not yet sent. Its customer columns are blank, so
                 // GetDistrictCodeFromRD returns at once and no data-station login happens. Any
                 // positive total_vat gives the tin type 'VAT'.
-                if (from_where == "VatDataResult")
+                if (from_where == "SALE_INV")
                 {
                     adapter.SelectCommand.CommandText = "select top 1 h.move_id,h.store_out,h.store_out_no, baka_hd_row_id=@ddtd, warehouse_merchantTin='',cust_regno='',cust_regno_TIN='', " +
                             "tin_type_of_cust_regno=case when h.total_vat>0 then 'VAT' else 'NOT_VAT' end  "
                             + "from [Hawb_mn_orderMove] h "
                             + "where h.store_out=0 and h.baka_hd_row_id=@ddtd and isnull(h.noat,0)=0 and isnull(h.is_dturuul_ub_send,0)=0";
-                    adapter.SelectCommand.Parameters.Add("@ddtd", SqlDbType.NVarChar, 50).Value = full_id;
                 }
                 else
                 {
-                    adapter.SelectCommand.CommandText = "select h.move_id,h.store_out,h.store_out_no,warehouse_merchantTin=w.regNum, fb.cust_regno,fb.cust_regno_TIN,fb.tin_type_of_cust_regno from [Hawb_mn_orderMove] h "
+                    adapter.SelectCommand.CommandText = "select h.move_id,h.store_out,h.store_out_no,warehouse_merchantTin=w.regNum, fb.cust_regno,fb.cust_regno_TIN,fb.tin_type_of_cust_regno,fb.writer_id from [Hawb_mn_orderMove] h "
                             + " inner join Warehouse w on h.warehouse_id=w.id "
                             + " inner join Hawb_mn_orderMove_Vat_BillData fb on h.move_id=fb.move_id "
                             + "where h.store_out=0 and h.move_id=@ddtd ";
                 }
+                adapter.SelectCommand.Parameters.Add("@ddtd", SqlDbType.NVarChar, 50).Value = full_id;
 
                 DataTable dt = new DataTable();
 
@@ -388,7 +389,7 @@ namespace EBarimt_Staffs
         {
             VAT_Common_Output vatOutput = null;
 
-            if (FormPlugin.DefaultSettings.posapi_Version == FormPlugin.DefaultSettings.POSAPI_VERSION.posapi_3)
+            if (FormPlugin.DefaultSettings.posapi_Version == FormPlugin.DefaultSettings.POSAPI_VERSION.POSAPI_3X)
             {
                 vatData = null;
                 vatDataResult = null;
@@ -528,7 +529,7 @@ namespace EBarimt_Staffs
             SendData_Output output = new SendData_Output();
             output.success = false;
 
-            if (_version == FormPlugin.DefaultSettings.POSAPI_VERSION.posapi_3)
+            if (_version == FormPlugin.DefaultSettings.POSAPI_VERSION.POSAPI_3X)
             {
                 PosAPI3_Staffs.VAT_Common_Output result = PosAPI3_Staffs.Actions.SendData();
                 output.success = result.is_succeeded;
@@ -651,7 +652,7 @@ namespace EBarimt_Staffs
                 return result;
             }
 
-            if (posapi_version == FormPlugin.DefaultSettings.POSAPI_VERSION.posapi_3)
+            if (posapi_version == FormPlugin.DefaultSettings.POSAPI_VERSION.POSAPI_3X)
             {
                 PosAPI3_Staffs.Service_Info info = null;
 
@@ -819,7 +820,7 @@ namespace EBarimt_Staffs
                 // ServicePointManager.SecurityProtocol is process-wide. This forces TLS 1.2 for
                 // every later connection in the process, not just this request.
                 System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls12;
-                System.Net.Http.HttpResponseMessage rt = co.PostAsync(@"https://emd.tatvar.mn/api/login?username=" + cust_regno + @"&password=" + writer_id, new System.Net.Http.FormUrlEncodedContent(values)).Result;
+                System.Net.Http.HttpResponseMessage rt = co.PostAsync(HostSettings.Get("TaxAuthority.DataStationURL", "https://emd.tatvar.mn") + @"/api/login?username=" + cust_regno + @"&password=" + writer_id, new System.Net.Http.FormUrlEncodedContent(values)).Result;
 
                 // A non-2xx status becomes an HttpRequestException whose message carries the
                 // status text matched below.
@@ -1543,7 +1544,7 @@ namespace EBarimt_Staffs
             string path;
 
             // 1st request : get encoding in state
-            path = @"http://" + authority + @"/login/oauth2/authorization/itc_dan";
+            path = HostSettings.Get("TaxAuthority.PosAuthURL", @"http://" + authority) + @"/login/oauth2/authorization/itc_dan";
             System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls12;
 
             System.Net.Http.HttpResponseMessage response = null;
@@ -1619,7 +1620,7 @@ namespace EBarimt_Staffs
                 return result;
             }
 
-            path = @"https://auth.itc.gov.mn/auth/login/oauth2/code/itc_dan";
+            path = HostSettings.Get("TaxAuthority.ItcAuthURL", @"https://auth.itc.gov.mn") + @"/auth/login/oauth2/code/itc_dan";
 
             // redirect_uri is built from the same host as full_url_base with port 7080.
             var values2 = new Dictionary<string, string>
@@ -1695,7 +1696,7 @@ namespace EBarimt_Staffs
                 cs.DefaultRequestHeaders.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", token);
                 System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls12;
 
-                using (Task<System.Net.Http.HttpResponseMessage> response = cs.PostAsync(new Uri("https://push.itc.gov.mn/api/merchant/v2/graphql"), is_medicine))
+                using (Task<System.Net.Http.HttpResponseMessage> response = cs.PostAsync(new Uri(HostSettings.Get("TaxAuthority.ItcPushURL", "https://push.itc.gov.mn") + "/api/merchant/v2/graphql"), is_medicine))
                 {
                     System.Net.Http.HttpResponseMessage rt = response.Result;
 
@@ -1762,7 +1763,7 @@ namespace EBarimt_Staffs
                 cs.DefaultRequestHeaders.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", token);
                 System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls12;
 
-                using (Task<System.Net.Http.HttpResponseMessage> response = cs.GetAsync(new Uri(@"https://push.itc.gov.mn/api/mdtax/v2/inquiry/byRegno/" + merchant_tin)))
+                using (Task<System.Net.Http.HttpResponseMessage> response = cs.GetAsync(new Uri(HostSettings.Get("TaxAuthority.ItcPushURL", "https://push.itc.gov.mn") + @"/api/mdtax/v2/inquiry/byRegno/" + merchant_tin)))
                 {
                     System.Net.Http.HttpResponseMessage rt = response.Result;
                     string contents = rt.Content.ReadAsStringAsync().Result;
@@ -1828,7 +1829,7 @@ namespace EBarimt_Staffs
                 cs.DefaultRequestHeaders.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue("Bearer", token);
                 System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls12;
 
-                using (Task<System.Net.Http.HttpResponseMessage> response = cs.PostAsync(new Uri(@"https://push.itc.gov.mn/api/merchant/api/update-merchant-batch"), mids))
+                using (Task<System.Net.Http.HttpResponseMessage> response = cs.PostAsync(new Uri(HostSettings.Get("TaxAuthority.ItcPushURL", "https://push.itc.gov.mn") + @"/api/merchant/api/update-merchant-batch"), mids))
                 {
                     System.Net.Http.HttpResponseMessage rt = response.Result;
 
@@ -1945,7 +1946,7 @@ namespace EBarimt_Staffs
 
             try
             {
-                if (servicey.Status == System.ServiceProcess.ServiceControllerStatus.Running)
+                if (Api3_IsRunning(servicey))
                 {
                     ot.bool_result = true;
                 }
@@ -1958,6 +1959,16 @@ namespace EBarimt_Staffs
             }
 
             return ot;
+        }
+
+        /// <summary>
+        /// Mono has no service control manager: there the service counts as running when the
+        /// local service's port answers.
+        /// </summary>
+        private static bool Api3_IsRunning(System.ServiceProcess.ServiceController servicey)
+        {
+            try { return servicey.Status == System.ServiceProcess.ServiceControllerStatus.Running; }
+            catch (NotImplementedException) { Uri uri = new Uri(FormPlugin.DefaultSettings.posapi3_URL_base); try { using (new System.Net.Sockets.TcpClient(uri.Host, uri.Port)) { return true; } } catch (System.Net.Sockets.SocketException) { return false; } }
         }
 
         public static VAT_Common_Output Api3_StartApiService()
@@ -2001,7 +2012,7 @@ namespace EBarimt_Staffs
 
             try
             {
-                if (servicey.Status == System.ServiceProcess.ServiceControllerStatus.Running)
+                if (Api3_IsRunning(servicey))
                 {
                     rt_running = true;
                 }

@@ -54,7 +54,7 @@ namespace PosAPI_Staffs
                 }
 
                 #region POSAPI 2.x.
-                if (DefaultSettings.posapi_Version == DefaultSettings.POSAPI_VERSION.v2_x)
+                if (DefaultSettings.posapi_Version == DefaultSettings.POSAPI_VERSION.POSAPI_2X)
                 {
                     string resp = Actions.sendData();
                     FSyncWithVAT.VAT_Send_Output VAT_Response=null;

@@ -1,15 +1,11 @@
-// Stand-in for the ERP host's card-terminal (ePOS) settings: the VAT switch, the e-receipt service version, the terminal's reader id and the installation id that the ePOS dialog reads and writes.
+// Stand-in for the ERP host's card-terminal (ePOS) settings: the VAT switch, the terminal's reader id and the installation id that the ePOS dialog reads and writes.
 namespace PluginInterface
 {
     public partial class FormPlugin
     {
         public static partial class DefaultSettings
         {
-            /// <summary>Versions of the e-receipt service; none until one is chosen.</summary>
-            public enum POSAPI_VERSION { none, New }
-
             public static bool is_enable_VAT;
-            public static POSAPI_VERSION posapi_Version;
             public static string epos_reader_id = string.Empty;
             public static int suulgats_id;
         }

@@ -1,4 +1,5 @@
-// Stand-in for the local PosAPI 3.0 e-receipt service: GET /info, POST /put (a receipt gets a bill id, receipt ids and a lottery number and is kept), DELETE /put (cancels a kept receipt) and GET / (sends the kept receipts to the tax office).
+// Stand-in for the local PosAPI 3.0 e-receipt service: GET /info, POST /put (a receipt gets a bill id, receipt ids and a lottery number and is kept), DELETE /put (cancels a kept receipt), GET / (sends the kept receipts to the tax office),
+// GET /statusinfo, the data-station exchange URLs (GET, POST /exchanger, DELETE /exchanger/{order}), the pharmacy flag (POST /info true|false) and the operator's set-up with an ITC token (POST /infos).
 // Usage: PosApi3 <settings.ini>. Port and the registered operator, POS and merchants: the PosApi3.* settings.
 using System;
 using System.Collections.Generic;
@@ -34,6 +35,9 @@ namespace PosApi3
         static readonly List<Bill> bills = new List<Bill>();
         static DateTime lastSentDate = DateTime.Now;
         static int leftLotteries, sequence;
+        static bool? isMedicine;
+        static string operatorToken;
+        static readonly List<JsonObject> exchangers = new List<JsonObject>();
         static readonly string[] types = { "B2C_RECEIPT", "B2B_RECEIPT", "B2C_INVOICE", "B2B_INVOICE" };
         static readonly CultureInfo inv = CultureInfo.InvariantCulture;
 
@@ -62,7 +66,7 @@ namespace PosApi3
         {
             string path = c.Request.Path.Value.TrimEnd('/').ToLowerInvariant();
             string body = await new StreamReader(c.Request.Body, Encoding.UTF8).ReadToEndAsync();
-            JsonObject answer;
+            JsonNode answer;
             int status = 200;
             lock (gate)
             {
@@ -70,11 +74,64 @@ namespace PosApi3
                 else if (path == "/info" && HttpMethods.IsGet(c.Request.Method)) answer = Info();
                 else if (path == "/put" && HttpMethods.IsPost(c.Request.Method)) answer = Put(body, ref status);
                 else if (path == "/put" && HttpMethods.IsDelete(c.Request.Method)) answer = Delete(body, ref status);
+                else if (path == "/statusinfo" && HttpMethods.IsGet(c.Request.Method)) answer = StatusInfo();
+                else if (path == "/exchanger" && HttpMethods.IsGet(c.Request.Method)) answer = new JsonArray(exchangers.Select(x => x.DeepClone()).ToArray());
+                else if (path == "/exchanger" && HttpMethods.IsPost(c.Request.Method)) answer = AddExchanger(body, ref status);
+                else if (path.StartsWith("/exchanger/") && HttpMethods.IsDelete(c.Request.Method)) answer = DeleteExchanger(path.Substring(11), ref status);
+                else if (path == "/info" && HttpMethods.IsPost(c.Request.Method)) answer = SetMedicine(body, ref status);
+                else if (path == "/infos" && HttpMethods.IsPost(c.Request.Method)) answer = SetUp(c.Request.Headers.Authorization.ToString(), body, ref status);
                 else { status = 404; answer = Error("No such call: " + c.Request.Method + " " + c.Request.Path); }
             }
             c.Response.StatusCode = status;
             c.Response.ContentType = "application/json; charset=utf-8";
             await c.Response.WriteAsync(answer.ToJsonString());
+        }
+
+        /// <summary>The service's state: whether it is set up, the receipts not yet sent and the last send.</summary>
+        static JsonObject StatusInfo() => new JsonObject
+        {
+            ["status"] = "SUCCESS",
+            ["configured"] = operatorToken != null,
+            ["unsentCount"] = bills.Count(b => !b.Sent),
+            ["lastSentDate"] = lastSentDate.ToString("yyyy-MM-dd HH:mm:ss", inv),
+        };
+
+        /// <summary>Registers a data-station exchange URL; its order is its key.</summary>
+        static JsonObject AddExchanger(string body, ref int status)
+        {
+            status = 400;
+            JsonObject r;
+            try { r = JsonNode.Parse(body).AsObject(); }
+            catch (Exception e) { return Error("Invalid JSON: " + e.Message); }
+            if (Str(r["exchangeUrl"]) == "") return Error("exchangeUrl is required");
+            if (exchangers.Any(x => Str(x["order"]) == Str(r["order"]))) return Error("An exchange URL with order " + Str(r["order"]) + " exists");
+            exchangers.Add(r);
+            status = 200;
+            return new JsonObject { ["status"] = "SUCCESS" };
+        }
+
+        static JsonObject DeleteExchanger(string order, ref int status)
+        {
+            if (exchangers.RemoveAll(x => Str(x["order"]) == order) == 0) { status = 404; return Error("No exchange URL with order " + order); }
+            return new JsonObject { ["status"] = "SUCCESS" };
+        }
+
+        /// <summary>Sets the pharmacy (medicine) flag from a bare true or false.</summary>
+        static JsonObject SetMedicine(string body, ref int status)
+        {
+            if (!bool.TryParse(body.Trim(), out bool flag)) { status = 400; return Error("true or false expected"); }
+            isMedicine = flag;
+            return new JsonObject { ["status"] = "SUCCESS", ["isMedicine"] = flag };
+        }
+
+        /// <summary>Sets the service up for the operator whose ITC token comes in the Authorization header.</summary>
+        static JsonObject SetUp(string token, string body, ref int status)
+        {
+            if (token.Trim() == "") { status = 401; return Error("An ITC token is required"); }
+            try { JsonNode.Parse(body).AsObject(); }
+            catch (Exception e) { status = 400; return Error("Invalid JSON: " + e.Message); }
+            operatorToken = token;
+            return new JsonObject { ["status"] = "SUCCESS" };
         }
 
         static JsonObject Error(string message) => new JsonObject { ["status"] = "ERROR", ["message"] = message };
@@ -104,7 +161,7 @@ namespace PosApi3
                 ["appInfo"] = new JsonObject { ["applicationDir"] = AppContext.BaseDirectory, ["currentDir"] = Environment.CurrentDirectory, ["database"] = "memory", ["workDir"] = AppContext.BaseDirectory },
                 ["paymentTypes"] = new JsonArray(new JsonObject { ["code"] = "CASH", ["name"] = "Бэлэн" }, new JsonObject { ["code"] = "PAYMENT_CARD", ["name"] = "Карт" }),
                 ["merchants"] = merchants,
-                ["condition"] = new JsonObject { ["isMedicine"] = Setting("PosApi3.IsMedicine", "false") == "true" },
+                ["condition"] = new JsonObject { ["isMedicine"] = isMedicine ?? Setting("PosApi3.IsMedicine", "false") == "true" },
             };
         }
 
