@@ -91,3 +91,9 @@ start_epos() { start_stub EPos "$ERP_ROOT/bin/EPos"; }
 
 # start_taxauthority: the tax authority's stand-in (stubs/TaxAuthority: ITC sign-in and merchant API, data-station login) on 127.0.0.1, port TaxAuthority.Port.
 start_taxauthority() { start_stub TaxAuthority "$ERP_ROOT/bin/TaxAuthority"; }
+
+# start_dravonix: the Dravonix web API stand-in (stubs/Dravonix) on 127.0.0.1, port Dravonix.Port; database copies in $ERP_TMP/dravonix.
+start_dravonix() { start_stub Dravonix "$ERP_ROOT/bin/Dravonix" "$ERP_TMP/dravonix"; }
+
+# start_emd: the EMD e-prescription stand-in (stubs/Emd) on 127.0.0.1, port Emd.Port; prescriptions and drug list from stubs/Emd/data.json.
+start_emd() { start_stub Emd "$ERP_ROOT/bin/Emd" "$ERP_ROOT/stubs/Emd/data.json"; }
