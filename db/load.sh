@@ -12,7 +12,7 @@ value() { awk -v k="$1" 'index($0, "=") { n = substr($0, 1, index($0, "=") - 1);
 main_db="$(value SqlServer.Database)"
 sql() { mariadb --no-defaults --protocol=tcp -h 127.0.0.1 -P "$(value MariaDb.Port)" -u root \
   --default-character-set=utf8mb4 "$@"; }
-for db in "$main_db" tKass report ebarimt route_mongo; do
+for db in "$main_db" tKass report ebarimt route_mongo DM; do
   sql -e "DROP DATABASE IF EXISTS \`$db\`; CREATE DATABASE \`$db\` CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci;"
 done
 for f in "$here/common.sql" $(ls "$here"/*.sql | grep -v '/common\.sql$' | sort); do

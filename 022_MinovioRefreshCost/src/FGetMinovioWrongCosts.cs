@@ -21,6 +21,8 @@ namespace Minovio_Refresh_Cost {
       //Local vars
       private bool myStop;
       private bool result;
+      // Items moved in the period (at the warehouse, when one is given); bgw_DoWork checks each for wrong costs.
+      private string SQLSelect = "SELECT DISTINCT item_id AS Item_ID FROM dbo.doc_pc WHERE line_id > 0 AND int_doc_date >= @d_start AND int_doc_date <= @d_end AND (@p_i_warehouse_id IS NULL OR wh_id = @p_i_warehouse_id)";
 
       //winforms
       private IContainer components = null;
@@ -70,7 +72,7 @@ namespace Minovio_Refresh_Cost {
                 else
                     DBRes.AddParam(new SqlParameter("@p_i_warehouse_id", SqlDbType.Int)).Value = DBNull.Value;
 
-                DBRes.Fill(ds, "sp_join_costinfo_history", "ds_CostInfo_History", CommandType.Text, false, this.Conn, null);
+                DBRes.Fill(ds, "sp_join_costinfo_history", "ds_CostInfo_History", CommandType.StoredProcedure, false, this.Conn, null);
 
                 //Refresh start date
                 if (ds.Tables["ds_CostInfo_History"].Rows.Count > 0 && !NULL.Contains(ds.Tables["ds_CostInfo_History"].Rows[0][0]))
@@ -150,12 +152,13 @@ namespace Minovio_Refresh_Cost {
             // With Step = 1, Value counts rows, for example 250 rows and 3 steps give "共 250 条,已处理
             // 3 条". The step is taken before the update, so the count includes the row in
             // progress.
-            this.pbw.Maximum = ds.Tables[0].Rows.Count;
+            this.pbw.Maximum = ds.Tables["Table"].Rows.Count;
 
             System.Data.SqlClient.SqlCommand Comm = new SqlCommand(string.Empty, Conn);
             Comm.CommandText = "sp_update_stowrongcosts";
+            Comm.CommandType = CommandType.StoredProcedure;
 
-            foreach (DataRow dr in ds.Tables[0].Rows)
+            foreach (DataRow dr in ds.Tables["Table"].Rows)
             {
                 if (this.myStop) return;
                 this.pbw.PerformStep();

@@ -285,7 +285,7 @@ namespace Minovio_Refresh_Cost
                     AddParam(doc_parameters, new SqlParameter("@DocId", SqlDbType.NVarChar, 200)).Value =
                         minovio_receipt_id;
                     fillQuery12(myDataSet,
-                        "SELECT int_doc_date as int_doc_date FROM dbo.doc_pc WHERE doc_id = @DocId and line_id = 0",
+                        "SELECT int_doc_date as int_doc_date, wh_id FROM dbo.doc_pc WHERE doc_id = @DocId and line_id = 0",
                         "RefreshCost_last", Conn, doc_parameters, null, CommandType.Text);
                 }
                 if (minovio_cost_corr_id != string.Empty)
@@ -294,7 +294,7 @@ namespace Minovio_Refresh_Cost
                     AddParam(doc_parameters, new SqlParameter("@DocId", SqlDbType.NVarChar, 200)).Value =
                         minovio_cost_corr_id;
                     fillQuery12(myDataSet,
-                        "SELECT dbo.get_new_cost_corr_date(@DocId) as int_doc_date ",
+                        "SELECT dbo.get_new_cost_corr_date(@DocId) as int_doc_date, wh_id FROM dbo.minovio_cost_corr WHERE doc_id = @DocId and line_id = 0",
                         "RefreshCost_last", Conn, doc_parameters, null, CommandType.Text);
                 }
 
@@ -848,6 +848,7 @@ namespace Minovio_Refresh_Cost
         private bool write_correction_to_dm_LOG()
         {
             var query = new SqlCommand("spWriteLogAutoCorrect", Conn);
+            query.CommandType = CommandType.StoredProcedure;
             query.Parameters.Add("@RefreshTime", SqlDbType.DateTime).Value = log_Date;
             query.Parameters.Add("@Who", SqlDbType.Int).Value = UserID;
             for (var i = 0; i < 3; i++)
@@ -1018,6 +1019,7 @@ namespace Minovio_Refresh_Cost
             query.CommandTimeout = 60000;
             query.Parameters.Clear();
             query.CommandText = "RefreshAvCost_Prepare_Rows";
+            query.CommandType = CommandType.StoredProcedure;
             // In manual mode no times are sent, and the receipt or correction id selects the rows
             // instead.
             if (DMServiceMethodName == "%name%Refresh_Av_cost" && !NULL.Contains(start_time))
@@ -1374,7 +1376,7 @@ namespace Minovio_Refresh_Cost
             }
             var parameters = new List<SqlParameter>();
             AddParam(parameters, new SqlParameter("@LogId", SqlDbType.Int)).Value = log_id;
-            if (!fillQuery12(myDataSet, "SELECT doc_pc_id FROM dbo.minovio_cost_corr_log (nolock)",
+            if (!fillQuery12(myDataSet, "SELECT doc_pc_id, count_row, count_row_step FROM dbo.minovio_cost_corr_log (nolock) WHERE log_id = @LogId",
                 progress_table, conn_inner, parameters, null, CommandType.Text))
             {
                 try

@@ -31,7 +31,7 @@ namespace Host
             return 0;
         }
 
-        /// <summary>Loads every plug-in assembly beside the program (so modules can open each other), creates the class and sets the given public fields.</summary>
+        /// <summary>Loads every plug-in assembly beside the program (so modules can open each other), creates the class and sets the given public fields (an object[] field such as paramList from comma-separated values).</summary>
         public static Control Create(string folder, string className, IEnumerable<string> assignments)
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
@@ -45,7 +45,8 @@ namespace Host
                 int eq = a.IndexOf('=');
                 string name = a.Substring(0, eq), value = a.Substring(eq + 1);
                 MemberInfo member = type.GetMember(name, BindingFlags.Public | BindingFlags.Instance).First();
-                if (member is FieldInfo f) f.SetValue(instance, f.FieldType.IsEnum ? Enum.Parse(f.FieldType, value) : Convert.ChangeType(value, f.FieldType, CultureInfo.InvariantCulture));
+                if (member is FieldInfo l && l.FieldType == typeof(object[])) l.SetValue(instance, value.Split(',').ToArray<object>());
+                else if (member is FieldInfo f) f.SetValue(instance, f.FieldType.IsEnum ? Enum.Parse(f.FieldType, value) : Convert.ChangeType(value, f.FieldType, CultureInfo.InvariantCulture));
                 else if (member is PropertyInfo p) p.SetValue(instance, Convert.ChangeType(value, p.PropertyType, CultureInfo.InvariantCulture));
             }
             return (Control)instance;

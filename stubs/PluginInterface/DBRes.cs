@@ -50,6 +50,11 @@ namespace PluginInterface
             {
                 SqlParameter[] ps;
                 lock (queued) { ps = queued.ToArray(); queued.Clear(); }
+                return Fill(ds, sql, tableName, commandType, notRemoveTable, connection, tran, ps);
+            }
+
+            internal static bool Fill(DataSet ds, string sql, string tableName, CommandType commandType, bool notRemoveTable, SqlConnection connection, SqlTransaction tran, SqlParameter[] ps)
+            {
                 using (var da = new SqlDataAdapter(sql, connection ?? conn))
                 {
                     da.SelectCommand.CommandType = commandType;

@@ -11,6 +11,9 @@ namespace PluginInterface
         public static partial class DefaultSettings
         {
             public static int active_warehouse_id;
+            /// <summary>The database keeps the average cost itself (written by the cost refresh) and the DM inventory database is joined, under the name DM_DBName.</summary>
+            public static bool is_OF_DB, IsConnectedDM;
+            public static string DM_DBName;
 
             private static IEnumerable<FieldInfo> Fields => typeof(DefaultSettings).GetFields(BindingFlags.Public | BindingFlags.Static);
 
