@@ -787,8 +787,9 @@ namespace Minovio_Refresh_Cost
         private void bgw_ActiveCart_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // A manual run reports Cancel unless it ends without error or stop, in which case OK
-            // replaces it.
-            if (DMServiceMethodName == "Manual_Correction") DialogResult = DialogResult.Cancel;
+            // is set below. (Mono closes a modal form as soon as DialogResult is set, so Cancel is
+            // set only when OK will not follow.)
+            if (DMServiceMethodName == "Manual_Correction" && (is_finished || was_error)) DialogResult = DialogResult.Cancel;
             if (!is_finished)
                 if (!was_error)
                 {
