@@ -36,6 +36,11 @@ namespace Tests
             return wh;
         }
 
+        /// <summary>A change made now to the line of a posted receipt of item T.</summary>
+        static void Changed(string doc, int daysAgo, int wh, decimal qtyOld, decimal qtyNew, decimal costOld, decimal costNew) => Dialogs.Scalar(
+            "INSERT INTO costinfo_history (doc_id, line_id, wh_id, item_id, doc_date, qty_old, qty_new, cost_old, cost_new, changed_at) " +
+            "VALUES (@p0, 1, @p1, 'T', CURDATE() - INTERVAL @p2 DAY, @p3, @p4, @p5, @p6, NOW())", doc, wh, daysAgo, qtyOld, qtyNew, costOld, costNew);
+
         static decimal Cost(string doc) => Convert.ToDecimal(Dialogs.Scalar("SELECT cost FROM doc_pc WHERE doc_id = @p0 AND line_id = 1", doc));
 
         static object InDM(string doc) => Dialogs.Scalar("SELECT cost_new FROM DM.cost_correction WHERE doc_pc_id = @p0", doc);
@@ -126,8 +131,7 @@ namespace Tests
         public void Receipts_whose_quantity_changed_without_container_or_consumption_correction_block_the_run()
         {
             int wh = Stock();
-            Dialogs.Scalar("INSERT INTO costinfo_history (doc_id, line_id, wh_id, item_id, doc_date, qty_old, qty_new, cost_old, cost_new, changed_at) " +
-                           "VALUES (@p0, 1, @p1, 'T', CURDATE() - INTERVAL 10 DAY, 8, 6, 120, 120, NOW())", "R2-" + wh, wh);
+            Changed("R2-" + wh, 10, wh, 8, 6, 120, 120);
             var form = Open(wh);
             string message = null;
             Answer(DialogResult.OK, t => message = t);
@@ -198,8 +202,7 @@ namespace Tests
         public void A_changed_receipt_moves_the_search_back_and_a_new_search_disposes_of_the_last()
         {
             int wh = Stock();
-            Dialogs.Scalar("INSERT INTO costinfo_history (doc_id, line_id, wh_id, item_id, doc_date, qty_old, qty_new, cost_old, cost_new, changed_at) " +
-                           "VALUES (@p0, 1, @p1, 'T', CURDATE() - INTERVAL 20 DAY, 10, 10, 80, 100, NOW())", "R1-" + wh, wh);
+            Changed("R1-" + wh, 20, wh, 10, 10, 80, 100);
             DialogResult Search(DateTime at) => new FGetMinovioWrongCosts
             {
                 Conn = FormPlugin.DBRes.conn, warehouse_id = wh, systemdate = at, date_start = DateTime.Now.AddDays(-2), date_end = DateTime.Now,
