@@ -117,6 +117,15 @@ namespace Tests
         }
 
         [Fact]
+        public void Escape_in_the_journal_grid_closes_the_journal()
+        {
+            PMain form = Journal();
+            Dialogs.Call(Dialogs.Get<BandedGridView>(form, "gv_Main"), "HandleKeyDown", new KeyEventArgs(Keys.Escape));
+            Assert.Equal(DialogResult.Cancel, form.DialogResult);
+            form.Close();
+        }
+
+        [Fact]
         public void Journal_grid_is_exported_to_excel()
         {
             var form = Journal();

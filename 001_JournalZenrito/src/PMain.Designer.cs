@@ -348,6 +348,8 @@ namespace Journal_Zenrito
             this.gv_Main.CellMerge += new DevExpress.XtraGrid.Views.Grid.CellMergeEventHandler(this.gv_Main_CellMerge);
             this.gv_Main.CustomSummaryCalculate += new DevExpress.Data.CustomSummaryEventHandler(this.gv_Main_CustomSummaryCalculate);
             this.gv_Main.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.gv_Main_FocusedRowChanged);
+            this.gv_Main.RowCellStyle += new DevExpress.XtraGrid.Views.Grid.RowCellStyleEventHandler(this._gv_RowCellStyle);
+            this.gv_Main.KeyDown += new System.Windows.Forms.KeyEventHandler(this._gv_KeyDown);
             // 
             // colrn
             // 
