@@ -31,16 +31,19 @@ namespace Host
             Control shown = Create(args[0], args[1], args.Skip(2));
             Form form = shown as Form ?? new Form { Text = args[1], ClientSize = shown.Size.IsEmpty ? new System.Drawing.Size(640, 160) : shown.Size, Controls = { shown } };
             if (!(shown is Form)) shown.Dock = DockStyle.Fill;
-            if (!(shown is Form)) { Application.Run(form); return 0; }
-            // A plug-in form is opened as the host opens a dialog; what it returned is written to the console.
+            // The host shows a module as a dialog, so a form that sets its DialogResult closes; what a plug-in form returned
+            // is written to the console.
             DialogResult result = form.ShowDialog();
-            Console.WriteLine("DialogResult: " + result);
-            foreach (FieldInfo f in shown.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly))
-                if (f.FieldType.IsPrimitive || f.FieldType == typeof(string) || f.FieldType == typeof(decimal)) Console.WriteLine(f.Name + ": " + f.GetValue(shown));
+            if (shown is Form)
+            {
+                Console.WriteLine("DialogResult: " + result);
+                foreach (FieldInfo f in shown.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly))
+                    if (f.FieldType.IsPrimitive || f.FieldType == typeof(string) || f.FieldType == typeof(decimal)) Console.WriteLine(f.Name + ": " + f.GetValue(shown));
+            }
             return 0;
         }
 
-        /// <summary>Loads every plug-in assembly beside the program (so modules can open each other), creates the class and sets the given public fields.</summary>
+        /// <summary>Loads every plug-in assembly beside the program (so modules can open each other), creates the class and sets the given public fields (an object[] field such as paramList from comma-separated values).</summary>
         public static Control Create(string folder, string className, IEnumerable<string> assignments)
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
@@ -71,7 +74,8 @@ namespace Host
                     continue;
                 }
                 MemberInfo member = type.GetMember(name, BindingFlags.Public | BindingFlags.Instance).First();
-                if (member is FieldInfo f) f.SetValue(instance, f.FieldType.IsEnum ? Enum.Parse(f.FieldType, value) : Convert.ChangeType(value, f.FieldType, CultureInfo.InvariantCulture));
+                if (member is FieldInfo l && l.FieldType == typeof(object[])) l.SetValue(instance, value.Split(',').ToArray<object>());
+                else if (member is FieldInfo f) f.SetValue(instance, f.FieldType.IsEnum ? Enum.Parse(f.FieldType, value) : Convert.ChangeType(value, f.FieldType, CultureInfo.InvariantCulture));
                 else if (member is PropertyInfo p) p.SetValue(instance, Convert.ChangeType(value, p.PropertyType, CultureInfo.InvariantCulture));
             }
             return (Control)instance;
