@@ -409,3 +409,403 @@ BEGIN
 END //
 
 DELIMITER ;
+
+-- ---------------------------------------------------------------- receipts, invoices and vouchers (reports, SharedActions)
+
+-- The slips' own settings (one row): the country (MN prints Mongolian captions), the company and branch, the handler line.
+CREATE TABLE tal_info (
+  country_code NVARCHAR(10) NOT NULL DEFAULT 'MN',
+  company_name NVARCHAR(200) NOT NULL,
+  company_regno NVARCHAR(20) NULL,
+  branch_code NVARCHAR(20) NULL,
+  handler NVARCHAR(200) NULL
+);
+
+-- A sale as its slips print it; full_id is the sale's id, the same as 019's Erp_Invoice_h.invoice_order_id and 004's
+-- order move baka_hd_row_id, through which the VAT slips issue its receipt. The VAT buyer (buyer_regno, buyer_tin)
+-- and the e-receipt date (ebarimt_date, changed once: on_attribute02) are kept here by SharedActions.
+CREATE TABLE talon (
+  full_id NVARCHAR(50) NOT NULL PRIMARY KEY,
+  bill_no NVARCHAR(50) NOT NULL,
+  sale_date DATETIME NOT NULL,
+  warehouse_id INT NULL,
+  cashier_id INT NULL,
+  shift_no NVARCHAR(20) NULL,
+  amount DECIMAL(18,2) NOT NULL DEFAULT 0,
+  vat DECIMAL(18,2) NOT NULL DEFAULT 0,
+  city_tax DECIMAL(18,2) NOT NULL DEFAULT 0,
+  city_tax_percent DECIMAL(5,2) NULL,
+  discount DECIMAL(18,2) NULL,
+  deduction DECIMAL(18,2) NULL,
+  ebarimt_discount DECIMAL(18,2) NULL,
+  cash_paid DECIMAL(18,2) NOT NULL DEFAULT 0,
+  card_paid DECIMAL(18,2) NOT NULL DEFAULT 0,
+  buyer_regno NVARCHAR(20) NULL,
+  buyer_tin NVARCHAR(20) NULL,
+  buyer_tin_by NVARCHAR(50) NULL,
+  buyer_tin_user_id INT NULL,
+  receiver_regno NVARCHAR(20) NULL,
+  receiver_tin NVARCHAR(20) NULL,
+  ins_card_no NVARCHAR(50) NULL,
+  ins_lastname NVARCHAR(100) NULL,
+  ins_firstname NVARCHAR(100) NULL,
+  ins_regno NVARCHAR(20) NULL,
+  phone NVARCHAR(20) NULL,
+  note_title NVARCHAR(200) NULL,
+  note NVARCHAR(500) NULL,
+  note_accountant NVARCHAR(500) NULL,
+  ext_order NVARCHAR(50) NULL,
+  ebarimt_date DATETIME NULL,
+  date_user_id INT NULL,
+  on_attribute01 DATETIME NULL,
+  on_attribute02 DATETIME NULL,
+  on_attribute04 DATETIME NULL
+);
+
+-- The sale's items; sale=1 marks an item sold at a discount (the slips then print the discount section).
+CREATE TABLE so_item (
+  id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  full_id NVARCHAR(50) NOT NULL,
+  product_name NVARCHAR(200) NOT NULL,
+  qty DECIMAL(18,4) NOT NULL DEFAULT 1,
+  price DECIMAL(18,2) NOT NULL,
+  item_type INT NULL,
+  over_barter_banktype NVARCHAR(50) NULL,
+  sale TINYINT(1) NOT NULL DEFAULT 0
+);
+
+-- The card payment of a sale (bank section of the slips).
+CREATE TABLE talon_bank (
+  full_id NVARCHAR(50) NOT NULL PRIMARY KEY,
+  bank_name NVARCHAR(100) NULL,
+  bill_type_name NVARCHAR(100) NULL,
+  rrn NVARCHAR(50) NULL,
+  terminal_id NVARCHAR(50) NULL,
+  merchant_tin NVARCHAR(20) NULL,
+  customer_tin NVARCHAR(20) NULL,
+  customer_no NVARCHAR(50) NULL,
+  account_no NVARCHAR(50) NULL,
+  amount DECIMAL(18,2) NOT NULL DEFAULT 0,
+  vat DECIMAL(18,2) NOT NULL DEFAULT 0,
+  city_tax DECIMAL(18,2) NOT NULL DEFAULT 0,
+  pay_date DATETIME NULL,
+  operator_name NVARCHAR(100) NULL,
+  is_customer_vat TINYINT(1) NOT NULL DEFAULT 0,
+  not_center_copy TINYINT(1) NOT NULL DEFAULT 0
+);
+
+-- Discount-card and wallet transactions of a sale.
+CREATE TABLE cart_gerult (
+  id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  talon_full_id NVARCHAR(50) NOT NULL,
+  altan_ognoo DATETIME NULL,
+  wallet_type_name NVARCHAR(100) NULL,
+  amount_type_name NVARCHAR(100) NULL,
+  angilal NVARCHAR(100) NULL,
+  bank_name NVARCHAR(100) NULL,
+  account_number NVARCHAR(50) NULL,
+  acct_agent_name NVARCHAR(100) NULL,
+  txn_amount DECIMAL(18,2) NOT NULL DEFAULT 0,
+  uitl_num NVARCHAR(50) NULL,
+  txn_date DATE NULL,
+  txn_time TIME NULL
+);
+
+CREATE VIEW vw_cart_gerult AS SELECT * FROM cart_gerult;
+CREATE VIEW POS_SERVICE_TRAN AS SELECT CONCAT(talon_full_id, '_01') AS FULL_ID, c.* FROM cart_gerult c;
+CREATE VIEW talon_detail_cart AS SELECT full_id, qty * price AS cart_amount FROM so_item WHERE sale = 1;
+
+-- The 75 mm VAT slip's row of a sale.
+CREATE VIEW vw_talon_list AS
+SELECT t.full_id, w.name AS keshTxt, i.company_regno AS aimag_code, i.company_regno AS org_regno,
+       t.ins_card_no AS jornum, t.buyer_tin AS citizen_regno, IFNULL(t.ebarimt_date, t.sale_date) AS san_date,
+       u.USER_NAME AS user_check, t.phone AS plate_number, i.company_name AS place_name, b.account_no AS account_name,
+       t.vat AS val_VAT, t.city_tax AS val_NHAT, t.discount AS val_15ners_co, t.deduction AS val_gesegguud,
+       t.ebarimt_discount AS val_drarevex, t.amount AS hudunguilultTalbrog,
+       ROUND(t.discount * 100 / NULLIF(t.amount, 0), 2) AS huvi_15ners_co, t.card_paid AS talon_altan,
+       t.note_title AS remark_title, t.note AS TAILBAR, t.note_accountant AS tailbarBuh,
+       t.ins_lastname AS lastname, t.ins_firstname AS firstname
+FROM talon t
+CROSS JOIN tal_info i
+LEFT JOIN Warehouse w ON w.id = t.warehouse_id
+LEFT JOIN TB_SC_USER u ON u.USER_ID = t.cashier_id
+LEFT JOIN talon_bank b ON b.full_id = t.full_id;
+
+-- The 75 mm plain slip's row of a sale (the host's psOrder query reads it).
+CREATE VIEW vw_ps_order AS
+SELECT t.full_id, CONCAT('Баримт №: ', t.bill_no) AS branch_marge, i.company_name AS organ_name,
+       t.ins_card_no AS hv_pcode, i.branch_code, t.shift_no AS cashier_token, u.USER_NAME AS cashier_id,
+       CAST(NULL AS CHAR) AS lottery, t.ext_order, b.account_no AS user_mail, t.city_tax, t.discount AS member_fee,
+       t.deduction AS val_other_hasah, t.cash_paid AS db_cashAmount, t.amount AS niit_dun,
+       t.city_tax_percent AS itax_percent, t.ebarimt_discount, t.buyer_tin AS pcrno, t.note AS merchant_name,
+       t.buyer_regno AS rno, t.ins_lastname AS hv_lname, t.ins_firstname AS hv_fname, t.ins_regno AS hv_regno
+FROM talon t
+CROSS JOIN tal_info i
+LEFT JOIN TB_SC_USER u ON u.USER_ID = t.cashier_id
+LEFT JOIN talon_bank b ON b.full_id = t.full_id;
+
+-- The payments of a sale (cash, card), one row each.
+CREATE VIEW vw_talon_tulsun AS
+SELECT full_id, 1 AS pay_order, 'Бэлэн' AS pay_name, cash_paid AS amount FROM talon WHERE cash_paid <> 0
+UNION ALL
+SELECT full_id, 2, 'Карт', card_paid FROM talon WHERE card_paid <> 0;
+
+-- The last printed receipt (56 mm VAT slip header).
+CREATE VIEW BARIMT_PRINT AS
+SELECT '1.12.0' AS SERV_PROG_VER_CODE, IFNULL(ebarimt_date, sale_date) AS DB_DATE, bill_no AS FULL_ID FROM talon;
+
+CREATE VIEW ebarimt.talon_bank AS SELECT * FROM talon_bank;
+
+-- The bank account of a warehouse that its invoices print.
+CREATE TABLE warehouse_dans (
+  id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  warehouse_id INT NOT NULL,
+  bank_name NVARCHAR(100) NOT NULL,
+  dans NVARCHAR(50) NOT NULL
+);
+
+-- The compact invoice: the company, the sale (op, one row a line) and its customer.
+CREATE TABLE company (
+  company_name NVARCHAR(200) NOT NULL,
+  company_phone NVARCHAR(50) NULL,
+  company_address NVARCHAR(300) NULL,
+  company_rd NVARCHAR(20) NULL
+);
+
+CREATE TABLE customer (
+  customer_id INT NOT NULL PRIMARY KEY,
+  customer_code NVARCHAR(50) NULL,
+  customer_name NVARCHAR(200) NULL,
+  customer_rd NVARCHAR(20) NULL,
+  customer_wh_address NVARCHAR(300) NULL,
+  customer_phone NVARCHAR(50) NULL,
+  customer_contact_person NVARCHAR(100) NULL
+);
+
+CREATE TABLE op (
+  order_id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  movement_id NVARCHAR(50) NOT NULL,
+  customer_id INT NULL,
+  warehouse_id INT NULL,
+  order_number INT NULL,
+  order_code NVARCHAR(50) NULL,
+  order_name NVARCHAR(200) NULL,
+  unit_name NVARCHAR(50) NULL,
+  dis_vat_price_sellquantity DECIMAL(18,4) NULL,
+  dis_vat_price_cost DECIMAL(18,2) NULL,
+  warehouse_price DECIMAL(18,2) NULL,
+  total_amount_dis_vat DECIMAL(18,2) NULL,
+  order_date DATETIME NULL,
+  request_date DATETIME NULL
+);
+
+CREATE TABLE file_of_reason_sell (
+  file_of_reason_sell_id NVARCHAR(50) NOT NULL PRIMARY KEY,
+  movement_id NVARCHAR(50) NOT NULL
+);
+
+-- The cash voucher: the cash accounts (s_config2, 205 = the company's cash account) and a cash document's postings.
+CREATE TABLE s_config2 (
+  id INT NOT NULL PRIMARY KEY,
+  value NVARCHAR(200) NULL,
+  account_number NVARCHAR(50) NULL
+);
+
+CREATE TABLE document_general (
+  line_id INT NOT NULL PRIMARY KEY,
+  document_number NVARCHAR(50) NULL,
+  document_date DATETIME NULL
+);
+
+CREATE TABLE document_lines (
+  id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  line_id INT NOT NULL,
+  d_general_id INT NOT NULL,
+  account_number NVARCHAR(50) NULL,
+  account_number_contra NVARCHAR(50) NULL,
+  debet_c DECIMAL(18,2) NOT NULL DEFAULT 0,
+  credit_c DECIMAL(18,2) NOT NULL DEFAULT 0
+);
+
+-- Card-terminal slips by the terminal transaction's id (epos_id): the void slip's print data and the day settlement.
+CREATE TABLE print_inventory_movement_table (
+  epos_id INT NOT NULL PRIMARY KEY,
+  branch_no INT NULL,
+  _unit NVARCHAR(100) NULL,
+  print_device_code NVARCHAR(50) NULL,
+  invoice_no NVARCHAR(50) NULL,
+  meta_data NVARCHAR(200) NULL,
+  supplier NVARCHAR(200) NULL,
+  _void_type NVARCHAR(50) NULL,
+  used_date DATETIME NULL,
+  createddate DATETIME NULL
+);
+
+CREATE TABLE route_mongo.pos_settlement (
+  epos_id INT NOT NULL PRIMARY KEY,
+  settle_date DATETIME NOT NULL,
+  cashier_name NVARCHAR(100) NULL,
+  district_code NVARCHAR(20) NULL,
+  sub_total DECIMAL(18,2) NOT NULL DEFAULT 0,
+  receivable DECIMAL(18,2) NOT NULL DEFAULT 0,
+  tax DECIMAL(18,2) NOT NULL DEFAULT 0,
+  total DECIMAL(18,2) NOT NULL DEFAULT 0
+);
+
+-- The cart threshold (maximum discount) promotion of a cart, and the amounts saved from it.
+CREATE TABLE password_orlogo_cart (
+  cart_id INT NOT NULL PRIMARY KEY,
+  bosgo_promotion_wizard_max_id INT NULL,
+  discount_amount_again_for_couponcode DECIMAL(18,2) NULL,
+  msg_After_save NVARCHAR(500) NULL
+);
+
+CREATE TABLE password_orlogo_kind_max_discount (
+  id INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  cart_id INT NOT NULL,
+  kind_wizard_max_discount_amount DECIMAL(18,2) NULL,
+  user_id INT NULL,
+  text01 NVARCHAR(500) NULL,
+  created_at DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
+);
+
+INSERT INTO tal_info (country_code, company_name, company_regno, branch_code, handler)
+  VALUES ('MN', 'Эрүүл Эм ХХК', '5012345', '001', 'Эрүүл Эм ХХК, Төв салбар');
+INSERT INTO company (company_name, company_phone, company_address, company_rd)
+  VALUES ('Эрүүл Эм ХХК', '77001122', 'Улаанбаатар, СБД, 1-р хороо', '5012345');
+INSERT INTO warehouse_dans (warehouse_id, bank_name, dans) VALUES (1, 'Хаан банк', '5012345678'), (1, 'Голомт банк', '1105012345');
+INSERT INTO s_config2 (id, value, account_number) VALUES (101, '030002187', '1010-01'), (205, '5012345678', '1010');
+
+-- Example documents (the README's start lines print them): sale 7001 with a discounted item, paid by cash and card;
+-- sale 7002 to a VAT buyer whose TIN is not known yet (019's invoices of both are in db/019); invoice 7101 of a
+-- customer; cash voucher line 501; terminal transaction 9001's void slip and settlement.
+INSERT INTO talon (full_id, bill_no, sale_date, warehouse_id, cashier_id, shift_no, amount, vat, city_tax,
+                   city_tax_percent, discount, cash_paid, card_paid, phone, note)
+  VALUES ('7001', 'B7001', NOW(), 1, 1, '12', 3300, 300, 0, 0, 200, 1300, 2000, '99112233', 'Баярлалаа!');
+INSERT INTO talon (full_id, bill_no, sale_date, warehouse_id, cashier_id, amount, vat, cash_paid, buyer_regno)
+  VALUES ('7002', 'B7002', NOW(), 1, 1, 2200, 200, 2200, 'УБ99112233');
+INSERT INTO Hawb_mn_orderMove (move_id, baka_hd_row_id, warehouse_id, store_out_no, total_vat)
+  VALUES (7001, '7001', 1, 'B7001', 300), (7002, '7002', 1, 'B7002', 200);
+INSERT INTO so_item (full_id, product_name, qty, price, sale) VALUES
+  ('7001', 'Парацетамол 500мг', 2, 1100, 0), ('7001', 'Витамин C', 1, 1100, 1), ('7002', 'Парацетамол 500мг', 2, 1100, 0);
+INSERT INTO talon_bank (full_id, bank_name, bill_type_name, rrn, terminal_id, merchant_tin, customer_no, account_no,
+                        amount, vat, pay_date, operator_name)
+  VALUES ('7001', 'Хаан банк', 'Карт', '612345678901', 'T0012', '5012345', '4400', '5012345678', 2000, 181.82, NOW(), 'Дорж');
+INSERT INTO cart_gerult (talon_full_id, wallet_type_name, amount_type_name, account_number, txn_amount, txn_date)
+  VALUES ('7001', 'Хөнгөлөлтийн карт', 'Оноо', '88001234', 200, CURDATE());
+INSERT INTO customer (customer_id, customer_code, customer_name, customer_rd, customer_wh_address, customer_phone)
+  VALUES (1, 'C001', 'Сайн Эм ХХК', '6001234', 'Дархан, 3-р баг', '88112233');
+INSERT INTO op (movement_id, customer_id, warehouse_id, order_number, order_code, order_name, unit_name,
+                dis_vat_price_sellquantity, dis_vat_price_cost, warehouse_price, total_amount_dis_vat, order_date, request_date)
+  VALUES ('7101', 1, 1, 1, '4006381333931', 'Парацетамол 500мг', 'ширхэг', 10, 900, 1000, 10000, NOW(), NOW()),
+         ('7101', 1, 1, 2, '4006381333948', 'Витамин C', 'шил', 5, 1800, 2000, 10000, NOW(), NOW());
+INSERT INTO document_general (line_id, document_number, document_date) VALUES (501, 'КЗ-501', NOW());
+INSERT INTO document_lines (line_id, d_general_id, account_number, account_number_contra, debet_c, credit_c)
+  VALUES (501, 501, '1010', '3110', 0, 12500.50);
+INSERT INTO print_inventory_movement_table (epos_id, branch_no, _unit, print_device_code, invoice_no, meta_data,
+                                            supplier, _void_type, used_date, createddate)
+  VALUES (9001, 42, 'ПОС терминал', 'T0012', 'B7001', 'RRN 612345678901', 'Хаан банк', 'VOID', NOW(), NOW());
+INSERT INTO route_mongo.pos_settlement (epos_id, settle_date, cashier_name, district_code, sub_total, receivable, tax, total)
+  VALUES (9001, NOW(), 'Дорж', '2501', 30000, 2000, 2727.27, 32000);
+
+DELIMITER //
+
+-- The discounted items of a sale, with the receipt's header fields, for the slips' sale-detail section.
+CREATE PROCEDURE rep_sale75_detail_sale_sel(IN sales_id NVARCHAR(50))
+BEGIN
+  SELECT t.bill_no AS receipt_no, s.product_name AS mini_header, i.branch_code AS out_branch_code,
+         i.company_name AS out_company_name, t.cashier_id AS staff_name, t.bill_no AS eBarimtCode,
+         s.qty * s.price AS manualCode
+  FROM so_item s JOIN talon t ON t.full_id = s.full_id CROSS JOIN tal_info i
+  WHERE s.full_id = sales_id AND s.sale = 1 ORDER BY s.id;
+END //
+
+-- The 75 mm bank section of a sale's card payment.
+CREATE PROCEDURE ebarimt.Bank_Bill_75(IN DocumentID NVARCHAR(50))
+BEGIN
+  SELECT b.rrn AS lot_number, b.pay_date AS Date_Calculation, b.terminal_id AS `count`, b.bank_name AS price,
+         b.amount, b.bill_type_name AS position, b.customer_no AS other, DATE_FORMAT(b.pay_date, '%Y-%m-%d') AS sdate,
+         b.operator_name AS operator, b.not_center_copy AS IsNotCenterCopy, b.customer_tin AS ReceiverTinNumber,
+         b.amount AS TotalAmount, b.pay_date AS CreatedDate, b.account_no AS BankAccountNumber
+  FROM talon_bank b WHERE b.full_id = DocumentID;
+END //
+
+-- The 56 mm bank section of a sale's card payment.
+CREATE PROCEDURE sp_get_talon_like_bank(IN full_id NVARCHAR(50))
+BEGIN
+  SELECT b.rrn AS scldrreceiptnumber, b.merchant_tin AS merchantTin, b.customer_tin AS customerTin,
+         b.account_no AS bankAccountNo, b.amount AS totalAmount, b.vat AS totalVATAmount,
+         b.city_tax AS totalCityTaxAmount, b.customer_no AS customerNo, b.bill_type_name AS bt_name,
+         b.is_customer_vat AS isCustomerVAT, b.customer_tin AS ReceiverTinNumber, b.pay_date AS CreatedDate,
+         b.account_no AS BankAccountNumber
+  FROM talon_bank b WHERE b.full_id = full_id;
+END //
+
+-- The 56 mm VAT slip's row of a sale.
+CREATE PROCEDURE BarimtChd_GetbarimtOwn(IN FullID NVARCHAR(50))
+BEGIN
+  SELECT v.san_date AS DB_DATE, v.user_check AS WORKER, t.bill_no AS BRANCH_CODE, v.jornum AS CUST_CP_NO,
+         t.shift_no AS EEJ_ID, v.place_name AS COMPANY_DESCRIPTION, t.amount AS SUM_TOTAL, v.keshTxt AS COMPUTER,
+         v.remark_title AS SALE_COND_NAME, v.TAILBAR AS BARIMT_POSS, v.account_name AS BARIMT_OTHER,
+         t.vat AS ADDITIONAL_VAT, t.city_tax AS ADDITIONAL_CTAX, t.discount AS DISCOUNT, t.deduction AS ADD_CTAX,
+         t.ebarimt_discount AS ADD_VAT, t.amount AS TOTAL_WO, v.huvi_15ners_co AS TOT_DSCPERCENT,
+         t.amount AS Total_Amount, t.card_paid AS ADDITIONAL_PROMO, b.bank_name AS BANK_NAME,
+         b.bill_type_name AS BANK_DESCRIPTION, b.rrn AS BANK_TYPE_CODE, t.ins_lastname AS CUST_LNAME,
+         t.ins_firstname AS CUST_FNAME, t.ins_regno AS CUST_REGNO
+  FROM vw_talon_list v JOIN talon t ON t.full_id = v.full_id LEFT JOIN talon_bank b ON b.full_id = v.full_id
+  WHERE v.full_id = FullID;
+END //
+
+CREATE PROCEDURE BarimtChd_GetbarimtOwn_Detail(IN FullID NVARCHAR(50))
+BEGIN
+  SELECT s.product_name, s.qty, s.price FROM so_item s WHERE s.full_id = FullID AND s.sale = 1;
+END //
+
+-- A terminal's day settlement report.
+CREATE PROCEDURE route_mongo.rcp_POSAPI_POSRCPRPT_20170414(IN epos_id INT)
+BEGIN
+  SELECT settle_date AS `Date`, cashier_name AS CashierName, district_code AS District_Code,
+         sub_total AS SubTotalAmount, receivable AS Receivable_Amount, tax AS TaxAmount, total AS TotalAmount
+  FROM pos_settlement s WHERE s.epos_id = epos_id;
+END //
+
+-- A cart's threshold promotion, and saving its maximum discount amount.
+CREATE PROCEDURE password_orlogo_cart_table_select(IN cart_id INT)
+BEGIN
+  SELECT c.* FROM password_orlogo_cart c WHERE c.cart_id = cart_id;
+END //
+
+CREATE PROCEDURE password_orlogo_kind_max_discount_amount_insert(IN kind_wizard_max_discount_amount DECIMAL(18,2),
+                                                                 IN cart_id INT, IN user_id INT, IN text01 NVARCHAR(500))
+BEGIN
+  INSERT INTO password_orlogo_kind_max_discount (cart_id, kind_wizard_max_discount_amount, user_id, text01)
+    VALUES (cart_id, kind_wizard_max_discount_amount, user_id, text01);
+END //
+
+DELIMITER ;
+
+-- The warehouses registered in the "Эм байна уу" medicine-availability service (the web API's database): sql_select
+-- registers a warehouse (when new) and answers whether it is registered, sql_delete removes it.
+CREATE TABLE em_bainuu_warehouse (
+  regno NVARCHAR(20) NOT NULL,
+  db_name NVARCHAR(50) NOT NULL,
+  warehouse_id INT NOT NULL,
+  registered_at DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  PRIMARY KEY (regno, db_name, warehouse_id)
+);
+
+DELIMITER //
+
+CREATE PROCEDURE sql_select(IN in_regno NVARCHAR(50), IN in_db_name NVARCHAR(50), IN in_warehouse_id INT)
+BEGIN
+  INSERT IGNORE INTO em_bainuu_warehouse (regno, db_name, warehouse_id) VALUES (in_regno, in_db_name, in_warehouse_id);
+  SELECT COUNT(*) > 0 AS is_exist FROM em_bainuu_warehouse
+    WHERE regno = in_regno AND db_name = in_db_name AND warehouse_id = in_warehouse_id;
+END //
+
+CREATE PROCEDURE sql_delete(IN in_regno NVARCHAR(50), IN in_db_name NVARCHAR(50), IN in_warehouse_id INT)
+BEGIN
+  DELETE FROM em_bainuu_warehouse WHERE regno = in_regno AND db_name = in_db_name AND warehouse_id = in_warehouse_id;
+END //
+
+DELIMITER ;

@@ -225,3 +225,10 @@ BEGIN
 END //
 
 DELIMITER ;
+
+-- The example sales that 014's slips print and issue receipts for (their slip rows are in db/014).
+INSERT INTO Erp_Invoice_h (invoice_order_id, BillNo, BillDate, Business_Unit_Id, Merchant_TIN, CashPaidAmount, CardPaidAmount)
+  VALUES (7001, 'B7001', NOW(), 1, '5012345', 1300, 2000), (7002, 'B7002', NOW(), 1, '5012345', 2200, 0);
+INSERT INTO Erp_Invoice_d (invoice_order_id, Group_Num, SubjectName, Barcode, Qty, UnitPrice) VALUES
+  (7001, '1', 'Парацетамол 500мг', '4006381333931', 2, 1100), (7001, '2', 'Витамин C', '4006381333948', 1, 1100),
+  (7002, '1', 'Парацетамол 500мг', '4006381333931', 2, 1100);

@@ -225,7 +225,7 @@ namespace PluginForms
                     }
                     else
                     {
-                        ShowPrint(new repTalon56mm()
+                        ShowPrint(new repTalon75mm()
                         {
                             Margins = {
                                 Left = DefaultSettings.BarimtMarginLeft,
@@ -275,7 +275,7 @@ namespace PluginForms
                 }
                 if (papes_size == 56)
                 {
-                    ShowPrint(new repTalon56mm()
+                    ShowPrint(new repTalon75mm()
                     {
                         Margins = {
                             Left = DefaultSettings.BarimtMarginLeft,
@@ -501,8 +501,8 @@ namespace PluginForms
             if (ds.Tables["tbl_Cart_Header"].Rows.Count > 0 && ds.Tables["tbl_Cart_Header"].Rows[0]["bosgo_promotion_wizard_max_id"] != DBNull.Value && ds.Tables["tbl_Cart_Header"].Rows[0]["bosgo_promotion_wizard_max_id"] != null)
             {
                 var dr = ds.Tables["tbl_Cart_Header"].Rows[0];
-                // This insert keeps the default CommandType.Text, unlike the select above.
                 var com_Pri = new SqlCommand(Electronic.password_orlogo_kind_max_discount_amount_insert, connInner);
+                com_Pri.CommandType = CommandType.StoredProcedure;
                 // A DBNull amount is sent as SQL NULL.
                 com_Pri.Parameters.Add("@kind_wizard_max_discount_amount", SqlDbType.Decimal).Value = dr["discount_amount_again_for_couponcode"];
                 com_Pri.Parameters.Add("@cart_id", SqlDbType.Int).Value = cart_id;

@@ -31,9 +31,9 @@ namespace PluginForms
             this.division_place.Text = "Харъяалагдах байгууллагын код: " + string.Format("{0:D8}", row["branch_no"]);
             this.char_unit.Text = "Хувилах хэрэгслийн төрөл: " + row["_unit"].ToString();
             this.device_code.Text = "Хувилах хэрэгслийн дугаар: " + row["print_device_code"].ToString();
-            this.xrTableCell70.Text = "Нэхэмжлэх: " + row[""].ToString();
+            this.xrTableCell70.Text = "Нэхэмжлэх: " + row["invoice_no"].ToString();
             this.invoiceno1.Text = "Нэхэмжлэх: " + row["meta_data"].ToString();
-            this.supplier.Text = "Нийлүүлэгч: " + row[""].ToString();
+            this.supplier.Text = "Нийлүүлэгч: " + row["supplier"].ToString();
             this.xrTableCell1.Text = "Ажилтны код: " + row["_void_type"].ToString();
             this.xrTableCell2.Text = "Авсан татварын нэгдсэн хуудасны огноо: " + row["used_date"].ToString();
             // Prints as, for example, 2021.06.10 14:01:06 when createddate holds a date.

@@ -169,6 +169,17 @@ namespace PluginForms{
 		}
 
 		/// <summary>
+		/// A click on one of the five fields (the accounts, the contra accounts and the names) copies
+		/// its text, an account number for instance, to the clipboard.
+		/// </summary>
+		private void repCash2_PreviewClick(object sender, DevExpress.XtraReports.UI.PreviewMouseEventArgs e) {
+			string text = ((DevExpress.XtraReports.UI.XRLabel)sender).Text;
+			if (text.Trim() != string.Empty) {
+				Clipboard.SetText(text.Trim());
+			}
+		}
+
+		/// <summary>
 		/// Shows a hand cursor over the clickable preview labels.
 		/// </summary>
 		private void repCash2_PreviewMouseMove(object sender, DevExpress.XtraReports.UI.PreviewMouseEventArgs e) {
@@ -254,7 +265,7 @@ namespace PluginForms{
 			xrLabel31.Text = Dugaar;
 			xrLabel20.Text = string.Format("Огноо: {0}", date);
 			FormPlugin.DBRes.Fill(ds,"SELECT [value] FROM s_config2 WHERE id = 205",  "cfg");
-			xrLabel27.Text = ds.Tables["cfg"].Rows[0]["account_number"].ToString();
+			xrLabel27.Text = ds.Tables["cfg"].Rows[0]["value"].ToString();
 			// IsDotood picks which posting lines of document line_id are read: the credit side
 			// (credit_c > 0) when true, the debit side (debet_c > 0) when false.
 			if (IsDotood) {

@@ -97,7 +97,7 @@ namespace PluginForms {
             // Every query here fills the same table name "t", and each block reads "t" right after
             // its own fill, so a query cannot be moved without also moving the code that reads its
             // result.
-            if (!PluginInterface.FormPlugin.DBRes.Fill(DS, "SELECT company_name '-', company_phone '-', company_address '-', company_rd '-' from company", "t"))
+            if (!PluginInterface.FormPlugin.DBRes.Fill(DS, "SELECT company_name, company_phone, company_address, company_rd from company", "t"))
             {
                 return;
             }
@@ -113,7 +113,7 @@ namespace PluginForms {
             this.lbCntPerson.Text = "Байгууллагын & агуулахын хаяг: " + DS.Tables["t"].Rows[0]["company_address"].ToString();
             // The @movement_id parameter is added again before each query that uses it.
             PluginInterface.FormPlugin.DBRes.AddParam(new SqlParameter("@movement_id", SqlDbType.NVarChar, 50)).Value = this.full_id;
-            if (!PluginInterface.FormPlugin.DBRes.Fill(DS, "SELECT c.customer_code '-', c.customer_name '-', c.customer_rd '-', c.customer_wh_address '-', c.customer_phone '-', c.customer_contact_person '-' FROM [op] o LEFT JOIN [customer] c ON c.customer_id = o.customer_id WHERE o.movement_id = @movement_id", "t"))
+            if (!PluginInterface.FormPlugin.DBRes.Fill(DS, "SELECT c.customer_code, c.customer_name, c.customer_rd, c.customer_wh_address, c.customer_phone, c.customer_contact_person, o.warehouse_id, o.total_amount_dis_vat, o.request_date, o.order_date FROM [op] o LEFT JOIN [customer] c ON c.customer_id = o.customer_id WHERE o.movement_id = @movement_id", "t"))
             {
                 return;
             }

@@ -88,7 +88,7 @@ namespace PluginForms
                 // Any other id must start with two 2-digit numbers, and each becomes the character
                 // at code (n + 1036). For example "10" becomes code 1046, then the remaining 8
                 // characters follow.
-                id = row_move[DataGetter.posapi_id_colname].ToString().Substring(0, 12); if (FormPlugin.DefaultSettings.posapi_Version == FormPlugin.DefaultSettings.POSAPI_VERSION.POSAPI3) { if (id.Substring(0, 5) != "HQDUX") { char char1 = (char)(Convert.ToInt32(id.Substring(0, 2)) + 1036); char char2 = (char)(Convert.ToInt32(id.Substring(2, 2)) + 1036); id = char1.ToString() + char2.ToString() + id.Substring(4, 8); } else id = id.Substring(5, 7); }
+                id = row_move[DataGetter.posapi_id_colname].ToString().Substring(0, 12); if (FormPlugin.DefaultSettings.posapi_Version == FormPlugin.DefaultSettings.POSAPI_VERSION.POSAPI_3X) { if (id.Substring(0, 5) != "HQDUX") { char char1 = (char)(Convert.ToInt32(id.Substring(0, 2)) + 1036); char char2 = (char)(Convert.ToInt32(id.Substring(2, 2)) + 1036); id = char1.ToString() + char2.ToString() + id.Substring(4, 8); } else id = id.Substring(5, 7); }
                 xrLId.Text = id;
                 xrLPosapiId.Text = row_move[DataGetter.posapi_id_colname].ToString();
             }

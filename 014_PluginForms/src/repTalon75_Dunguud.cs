@@ -105,9 +105,9 @@ namespace PluginForms
 			// "#,#.00" groups thousands and drops a leading zero: 1234.5 prints as 1,234.50 and
 			// 0.5 as .50.
 			var_dun1.DataBindings.Add("Text", ds, "var_dun", "{0:#,#.00}");
-			// The percent format multiplies by 100, so percentages are stored as fractions: 0.15
-			// prints as 15.00%. Rows with a null percent leave this cell blank.
-			var_dun2.DataBindings.Add("Text", ds, "percent", "{0:0.00%}");
+			// The callers give percentages (5 for 5 %), so 5 prints as 5.00%. Rows with a null
+			// percent leave this cell blank.
+			var_dun2.DataBindings.Add("Text", ds, "percent", "{0:0.00}%");
 		}
 
 		protected override void Dispose(bool disposing)

@@ -167,7 +167,7 @@ namespace PluginForms
                 }
                 else
                 {
-                    repTalon75_Detail rp_detail = new repTalon75_Detail();
+                    repTalon75_DetailSale rp_detail = new repTalon75_DetailSale();
                     rp_detail.full_id = full_id;
                     rp_detail.country_code = country_code;
                     this.sbDetail.ReportSource = rp_detail;
@@ -186,7 +186,7 @@ namespace PluginForms
                 }
                 else
                 {
-                    repTalon75_DetailShort rp_detailshort = new repTalon75_DetailShort();
+                    repTalon75_DetailSale rp_detailshort = new repTalon75_DetailSale();
                     rp_detailshort.full_id = full_id;
                     rp_detailshort.country_code = country_code;
                     this.sbDetail.ReportSource = rp_detailshort;
@@ -261,7 +261,7 @@ namespace PluginForms
                     rp_dunguud.percent_other_hasah = iproduct / System.Convert.ToDecimal(dr["niit_dun"]) * System.Convert.ToDecimal(100);
                 }
 
-                rp_dunguud.country_code = country_code;
+                rp_dunguud.country_code = country_code == "MN" ? "mng" : country_code;
                 this.sbTotal.ReportSource = rp_dunguud;
             }
 

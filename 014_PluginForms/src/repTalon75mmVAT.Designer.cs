@@ -163,7 +163,7 @@ namespace PluginForms
                 }
                 else
                 {
-                    repTalon75_Detail chulukList = new repTalon75_Detail();
+                    repTalon75_DetailSale chulukList = new repTalon75_DetailSale();
                     chulukList.full_id = this.full_id;
                     this.xr_shopping.ReportSource = chulukList;
                 }
@@ -179,7 +179,7 @@ namespace PluginForms
                 }
                 else
                 {
-                    repTalon75_DetailShort chulukList = new repTalon75_DetailShort();
+                    repTalon75_DetailSale chulukList = new repTalon75_DetailSale();
                     chulukList.full_id = this.full_id;
                     this.xr_shopping.ReportSource =chulukList;
                 }

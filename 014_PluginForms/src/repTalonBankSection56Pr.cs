@@ -57,9 +57,9 @@ namespace PluginForms
             // Only this field is trimmed. The other three go through string.Format with one shared
             // format string, so changing that string changes all three at once.
             ХэрэглэгчийнЕБ.Text = rr[Encoding.UTF8.GetString(Convert.FromBase64String("UmVjZWl2ZXJUaW5OdW1iZXI="))].ToString().Trim();
-            ДүнтхөлбөрийнДүн.Text = string.Format(Encoding.UTF8.GetString(Convert.FromBase64String("eDA=")), rr[Encoding.UTF8.GetString(Convert.FromBase64String("VG90YWxBbW91bnQ="))]);
-            ҮүсгэсэнОгноо.Text = string.Format(Encoding.UTF8.GetString(Convert.FromBase64String("eDA=")), rr[Encoding.UTF8.GetString(Convert.FromBase64String("Q3JlYXRlZERhdGU="))]);
-            Дансныдугаар.Text = string.Format(Encoding.UTF8.GetString(Convert.FromBase64String("eDA=")), rr[Encoding.UTF8.GetString(Convert.FromBase64String("QmFua0FjY291bnROdW1iZXI="))]);
+            ДүнтхөлбөрийнДүн.Text = string.Format(Encoding.UTF8.GetString(Convert.FromBase64String("ezB9")), rr[Encoding.UTF8.GetString(Convert.FromBase64String("VG90YWxBbW91bnQ="))]);
+            ҮүсгэсэнОгноо.Text = string.Format(Encoding.UTF8.GetString(Convert.FromBase64String("ezB9")), rr[Encoding.UTF8.GetString(Convert.FromBase64String("Q3JlYXRlZERhdGU="))]);
+            Дансныдугаар.Text = string.Format(Encoding.UTF8.GetString(Convert.FromBase64String("ezB9")), rr[Encoding.UTF8.GetString(Convert.FromBase64String("QmFua0FjY291bnROdW1iZXI="))]);
         }
 
         protected override void Dispose(bool disposing)

@@ -29,6 +29,7 @@ namespace Host
             try { FormPlugin.Connect(); }
             catch (SqlException e) { Console.Error.WriteLine("database: " + e.Message); }
             Control shown = Create(args[0], args[1], args.Skip(2));
+            if (shown == null) return 0;
             Form form = shown as Form ?? new Form { Text = args[1], ClientSize = shown.Size.IsEmpty ? new System.Drawing.Size(640, 160) : shown.Size, Controls = { shown } };
             if (!(shown is Form)) shown.Dock = DockStyle.Fill;
             // The host shows a module as a dialog, so a form that sets its DialogResult closes; what a plug-in form returned
@@ -43,7 +44,7 @@ namespace Host
             return 0;
         }
 
-        /// <summary>Loads every plug-in assembly beside the program (so modules can open each other), creates the class and sets the given public fields (an object[] field such as paramList from comma-separated values).</summary>
+        /// <summary>Loads every plug-in assembly beside the program (so modules can open each other), creates the class and sets the given public fields (an object[] field such as paramList from comma-separated values); a report opens in the print preview and gives no control.</summary>
         public static Control Create(string folder, string className, IEnumerable<string> assignments)
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
@@ -75,9 +76,18 @@ namespace Host
                 }
                 MemberInfo member = type.GetMember(name, BindingFlags.Public | BindingFlags.Instance).First();
                 if (member is FieldInfo l && l.FieldType == typeof(object[])) l.SetValue(instance, value.Split(',').ToArray<object>());
+                // A DataRow field takes the first row of a query, a List<DataRow> field all its rows (rows a POS holds in memory).
+                else if (member is FieldInfo r && (r.FieldType == typeof(DataRow) || r.FieldType == typeof(List<DataRow>)))
+                {
+                    var rows = new DataSet();
+                    FormPlugin.DBRes.Fill(rows, value, "rows");
+                    r.SetValue(instance, r.FieldType == typeof(DataRow) ? (object)rows.Tables["rows"].Rows[0] : rows.Tables["rows"].Rows.Cast<DataRow>().ToList());
+                }
                 else if (member is FieldInfo f) f.SetValue(instance, f.FieldType.IsEnum ? Enum.Parse(f.FieldType, value) : Convert.ChangeType(value, f.FieldType, CultureInfo.InvariantCulture));
                 else if (member is PropertyInfo p) p.SetValue(instance, Convert.ChangeType(value, p.PropertyType, CultureInfo.InvariantCulture));
             }
+            // A report is shown as the host shows it: built (its BeforePrint loads the data) in the print preview.
+            if (instance is DevExpress.XtraReports.UI.XtraReport report) { FormPlugin.ShowPrint(report); return null; }
             return (Control)instance;
         }
 

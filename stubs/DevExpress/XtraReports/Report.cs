@@ -69,6 +69,8 @@ namespace DevExpress.XtraReports.UI
         }
 
         public BandCollection Bands => bands ?? (bands = new BandCollection(this));
+        /// <summary>The report's name: its class name unless one is set.</summary>
+        public new string Name { get => base.Name ?? GetType().Name; set => base.Name = value; }
         public Margins Margins { get; set; } = new Margins(100, 100, 100, 100);
         public int PageWidth { get; set; } = 850;
         public int PageHeight { get; set; } = 1100;
