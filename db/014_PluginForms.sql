@@ -697,8 +697,8 @@ INSERT INTO customer (customer_id, customer_code, customer_name, customer_rd, cu
   VALUES (1, 'C001', 'Сайн Эм ХХК', '6001234', 'Дархан, 3-р баг', '88112233');
 INSERT INTO op (movement_id, customer_id, warehouse_id, order_number, order_code, order_name, unit_name,
                 dis_vat_price_sellquantity, dis_vat_price_cost, warehouse_price, total_amount_dis_vat, order_date, request_date)
-  VALUES ('7101', 1, 1, 1, '4006381333931', 'Парацетамол 500мг', 'ширхэг', 10, 900, 1000, 10000, NOW(), NOW()),
-         ('7101', 1, 1, 2, '4006381333948', 'Витамин C', 'шил', 5, 1800, 2000, 10000, NOW(), NOW());
+  VALUES ('7101', 1, 1, 1, '4006381333931', 'Парацетамол 500мг', 'ширхэг', 10, 900, 1000, 20000, NOW(), NOW()),
+         ('7101', 1, 1, 2, '4006381333948', 'Витамин C', 'шил', 5, 1800, 2000, 20000, NOW(), NOW());
 INSERT INTO document_general (line_id, document_number, document_date) VALUES (501, 'КЗ-501', NOW());
 INSERT INTO document_lines (line_id, d_general_id, account_number, account_number_contra, debet_c, credit_c)
   VALUES (501, 501, '1010', '3110', 0, 12500.50);

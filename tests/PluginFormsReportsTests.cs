@@ -174,7 +174,7 @@ namespace Tests
             Assert.Contains("Байгууллагын нэр: Эрүүл Эм ХХК/5012345", text);
             Assert.Contains("Нэхэмжлэгч: Сайн Эм ХХК/6001234", text);
             Assert.Contains("Хаан банк\n5012345678", text);
-            Assert.Contains("(бичиг үсгээр) Арван мянган төгрөг", text);
+            Assert.Contains("(бичиг үсгээр) Хорин мянган төгрөг", text);
             Assert.Contains("4006381333948", text);
             Assert.Contains("2,000.00", text);
         }

@@ -223,7 +223,7 @@ namespace PluginForms
             }
 
             #endregion
-            this.xr_userAddress.Text = String.Format("{0:##,###,###,###,###0.00}", dr["san_date"]);
+            this.xr_userAddress.Text = String.Format("{0:##,###,###,###,###0.00}", dr["hudunguilultTalbrog"]);
 
             repTalonTulsun75 detailTulsun = new repTalonTulsun75();
             detailTulsun.full_id = this.full_id;
