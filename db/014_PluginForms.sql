@@ -1,6 +1,6 @@
 -- Stand-in for the ERP database objects of 014_PluginForms' forms and controls: the product master (types, units,
 -- groups, products and their barcodes), the tax GS1 barcode list, stock movements with their reports, product photos,
--- the record archive (TB_EB_*) and the comments on a record. Warehouses and users come from common.sql, the file
+-- the record archive (TB_EB_*), the comments on a record, the state drug registry and the e-receipt districts. Warehouses and users come from common.sql, the file
 -- register TB_ARCHIVE_INFO from 012. The report.* procedures live in the database `report` (see db/README.md).
 
 -- ---------------------------------------------------------------- product master (FCreateProduct)
@@ -208,7 +208,68 @@ CREATE TABLE t_my_comment (
 
 INSERT INTO O_Officials (o_user_id, lastname, firstname) VALUES (1, 'Бат', 'Дорж');
 
+-- ---------------------------------------------------------------- state drug registry (FXYP_Druginfo_Suggest)
+
+-- The state (XYP) drug registry as its web API answers it (GET_XYR_DRUGINFO through the Dravonix stand-in): trade name,
+-- international name, form, dose, registry and programme codes, barcode, maker, packing, expiry, lot and payment type.
+CREATE TABLE XYR_DRUGINFO (
+  Code NVARCHAR(50) NOT NULL PRIMARY KEY,
+  name NVARCHAR(200) NOT NULL,
+  DrugInterName NVARCHAR(200) NULL,
+  medecine_form_name NVARCHAR(100) NULL,
+  Dosage NVARCHAR(100) NULL,
+  take_amount_type_name NVARCHAR(100) NULL,
+  standard_take_amount_name NVARCHAR(100) NULL,
+  day_take_amount NVARCHAR(100) NULL,
+  htmleh_code NVARCHAR(50) NULL,
+  BarCode NVARCHAR(50) NULL,
+  Company NVARCHAR(200) NULL,
+  BagsIent NVARCHAR(100) NULL,
+  OnExpire DATETIME NULL,
+  DateLotNo NVARCHAR(50) NULL,
+  MethodOfPayID INT NULL
+);
+
+INSERT INTO XYR_DRUGINFO VALUES
+  ('XY-0001', 'Амоксициллин', 'Amoxicillin', 'капсул', '500мг', 'уух', '1 капсул', '3 удаа', 'ЭМД-101', '8650000001014',
+   'Монос фарм', '20 капсул/хайрцаг', '2027-06-30', 'L2401', 1),
+  ('XY-0002', 'Ибупрофен', 'Ibuprofen', 'шахмал', '200мг', 'уух', '1 шахмал', '2 удаа', 'ЭМД-102', '8650000001021',
+   'Эм Импекс', '10 шахмал/хайрцаг', '2026-11-30', 'L2402', 2);
+
+-- ---------------------------------------------------------------- e-receipt districts (FPosapi3_InstallerInstall)
+
+CREATE TABLE district_province (
+  code NVARCHAR(2) NOT NULL PRIMARY KEY,
+  name NVARCHAR(100) NOT NULL
+);
+
+CREATE TABLE khoroo_soum (
+  parent_code NVARCHAR(2) NOT NULL,
+  code NVARCHAR(2) NOT NULL,
+  name NVARCHAR(100) NOT NULL,
+  PRIMARY KEY (parent_code, code)
+);
+
+INSERT INTO district_province (code, name) VALUES ('25', 'Улаанбаатар'), ('01', 'Архангай');
+INSERT INTO khoroo_soum (parent_code, code, name) VALUES
+  ('25', '01', 'Баянгол'), ('25', '02', 'Сүхбаатар'), ('01', '01', 'Эрдэнэбулган');
+
 DELIMITER //
+
+-- ---------------------------------------------------------------- drug registry procedures
+
+-- The registry's answer (GET_XYR_DRUGINFO, asked through the web API).
+CREATE PROCEDURE GET_XYR_DRUGINFO()
+BEGIN
+  SELECT x.* FROM XYR_DRUGINFO x ORDER BY x.name;
+END //
+
+-- The registry for creating a product: its rows with the product's name, barcode and remark.
+CREATE PROCEDURE xyr_load()
+BEGIN
+  SELECT x.*, x.name AS PRODUCT_NAME, x.BarCode AS BAR_CODE, CONCAT_WS(', ', x.medecine_form_name, x.Dosage) AS ADD_INFO
+  FROM XYR_DRUGINFO x ORDER BY x.name;
+END //
 
 -- ---------------------------------------------------------------- product master procedures
 

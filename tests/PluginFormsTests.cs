@@ -550,5 +550,133 @@ namespace Tests
             });
             Dialogs.Call(tile, "panel_scroll_Click", null, null);
         }
+
+        // ---------------------------------------------------------------- product creation and the drug registry
+
+        static T Field<T>(object o, string name) => Dialogs.Get<T>(o, name);
+
+        /// <summary>The product dialog of warehouse 1 with a full entry; the group number is the one it proposes.</summary>
+        static FCreateProduct NewProduct(string barcode, string name)
+        {
+            var form = Open<FCreateProduct>("warehouse_id=1");
+            Field<TextEdit>(form, "tbBarCode").Text = barcode;
+            Field<TextEdit>(form, "tbName").Text = name;
+            Field<_btnEdit>(form, "btnGroupEdit")._choosed_id = 3;
+            Field<LookUpEdit>(form, "lupGroup").EditValue = 1;
+            Field<LookUpEdit>(form, "lupUnit").EditValue = 2;
+            Field<CalcEdit>(form, "tbTransferPrice").Value = 1500;
+            Field<CalcEdit>(form, "tbServerProductID").Value = 10;
+            Field<CalcEdit>(form, "tbQuantityPerUnit").Value = 12;
+            Field<TextEdit>(form, "tbSeriesNumber").Text = "SR-77";
+            return form;
+        }
+
+        [Fact]
+        public void Product_is_created_with_its_group_type_unit_price_and_series()
+        {
+            string group = (string)Dialogs.Scalar("SELECT CONCAT('G', LPAD(MAX(CAST(SUBSTRING(GROUP_NUM, 2) AS UNSIGNED)) + 1, 4, '0')) FROM TABLE_GROUP WHERE GROUP_NUM REGEXP '^G[0-9]+$'");
+            string barcode = Unique("86");
+            var form = NewProduct(barcode, "Цетиризин 10мг");
+            Assert.Equal(group, Field<TextEdit>(form, "tbGroupNum").Text);
+            Dialogs.Get<SimpleButton>(form, "btnOK").PerformClick();
+            Assert.Equal(DialogResult.OK, form.DialogResult);
+            form.Close();
+            Assert.Equal("Цетиризин 10мг|1|3|10.00|SR-77", Dialogs.Scalar("SELECT CONCAT_WS('|', GROUP_NAME, PRODUCT_TYPE_ID, START_PRODUCT_ID, PRODUCT_QTY, SERIES_NUMBER) FROM TABLE_GROUP WHERE GROUP_NUM = @p0", group));
+            Assert.Equal("1500.00|2|12.00|1", Dialogs.Scalar("SELECT CONCAT_WS('|', MIN_PRICE, UNIT_ID, QUANTITY_PER_UNIT, PRODUCT_TYPE_ID) FROM TABLE_PRODUCT WHERE GROUP_NUM = @p0", group));
+        }
+
+        [Fact]
+        public void Product_is_refused_for_a_missing_entry_or_a_barcode_or_group_in_use()
+        {
+            var form = NewProduct("8650000000017", "Давхар");
+            var ok = Dialogs.Get<SimpleButton>(form, "btnOK");
+            ok.PerformClick();
+            Assert.Equal("8650000000017 бар код Бараа материалын таблицд бүртгэлтэй байна.", FormPlugin.LastErrorMessage);
+            Field<TextEdit>(form, "tbBarCode").Text = Unique("86");
+            Field<TextEdit>(form, "tbGroupNum").Text = "G0001";
+            ok.PerformClick();
+            Assert.Equal("G0001 бүлгийн дугаар Бүлгийн таблицд бүртгэлтэй байна.", FormPlugin.LastErrorMessage);
+            Field<CalcEdit>(form, "tbTransferPrice").Value = 0;
+            ok.PerformClick();
+            Assert.Equal(@"""Шилжүүлгийн үнэ""-ийг оруулна уу", FormPlugin.LastErrorMessage);
+            Assert.NotEqual(DialogResult.OK, form.DialogResult);
+            form.Close();
+        }
+
+        [Fact]
+        public void Existing_group_fills_the_product_and_the_type_and_group_modules_are_not_installed()
+        {
+            var form = Open<FCreateProduct>("warehouse_id=1");
+            var num = Field<TextEdit>(form, "tbGroupNum");
+            num.Text = "G0001";
+            Dialogs.Call(form, "tbGroupNum_Leave", num, EventArgs.Empty);
+            Assert.Equal("Парацетамол 500мг", Field<TextEdit>(form, "tbName").Text);
+            Assert.Equal(1, Field<LookUpEdit>(form, "lupGroup").EditValue);
+            Assert.Equal(10m, Field<CalcEdit>(form, "tbServerProductID").Value);
+            Assert.Equal(10m, Field<CalcEdit>(form, "tbQuantityPerUnit").Value);
+            Assert.True(Field<LookUpEdit>(form, "lupGroup").Properties.ReadOnly);
+
+            var type = Field<LookUpEdit>(form, "lupGroup");
+            Dialogs.Call(form, "lupGroup_ButtonClick", type, new ButtonPressedEventArgs(new EditorButton(ButtonPredefines.Ellipsis)));
+            Assert.Equal("Төрөл нэмээгүй байна.", FormPlugin.LastErrorMessage);
+            Dialogs.Get<SimpleButton>(form, "btnMergerConfirmationDocument").PerformClick();
+            Assert.Equal("Дефолт бүлэг оруулаагүй байна.", FormPlugin.LastErrorMessage);
+            form.Close();
+        }
+
+        /// <summary>Chooses the registry drug named name in the next drug picker.</summary>
+        static void ChooseDrug(string name) => Dialogs.OnShown<FXYP_Druginfo_Suggest>(d =>
+        {
+            var view = Dialogs.Get<GridView>(d, "gvSuggest");
+            Until(() => view.RowCount > 0);
+            view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).First(h => (string)view.GetRowCellValue(h, "name") == name);
+            Dialogs.Get<SimpleButton>(d, "btnSelect").PerformClick();
+        });
+
+        [Fact]
+        public void New_product_takes_its_name_and_barcode_from_the_drug_registry()
+        {
+            var form = Open<FCreateProduct>("warehouse_id=1");
+            ChooseDrug("Ибупрофен");
+            Dialogs.Get<Control>(form, "hintUpdateConfirmationDocument").Select();
+            Dialogs.Call(form, "hintUpdateConfirmationDocument_Click", null, EventArgs.Empty);
+            Assert.Equal("Ибупрофен", Field<TextEdit>(form, "tbName").Text);
+            Assert.Equal("8650000001021", Field<TextEdit>(form, "tbBarCode").Text);
+            Assert.Equal("шахмал, 200мг", Field<MemoEdit>(form, "tbRemark").Text);
+            form.Close();
+        }
+
+        [Fact]
+        public void Drug_registry_is_read_through_the_web_api_and_filtered_on_every_listed_field()
+        {
+            var form = Open<FXYP_Druginfo_Suggest>("is_for_ehnii_uld=true");
+            var view = Dialogs.Get<GridView>(form, "gvSuggest");
+            Until(() => view.RowCount > 0);
+            Assert.Equal(2, view.RowCount);
+            Dialogs.Get<TextEdit>(form, "tbFilter").Text = "капсул";
+            Assert.Equal(1, view.RowCount);
+            Dialogs.Get<TextEdit>(form, "tbFilter").Text = "100%";
+            Assert.Equal(0, view.RowCount);
+            Dialogs.Get<TextEdit>(form, "tbFilter").Text = "ЭМД-102";
+            Dialogs.Get<SimpleButton>(form, "btnSelect").PerformClick();
+            Assert.Equal(DialogResult.OK, form.DialogResult);
+            Assert.Equal("XY-0002", form.chosen_row["Code"]);
+            Assert.Equal("Ibuprofen", form.chosen_row["DrugInterName"]);
+            form.Close();
+        }
+
+        // ---------------------------------------------------------------- PosAPI 3.0 set-up
+
+        [Fact]
+        public void PosApi3_setup_lists_the_districts_and_stops_at_the_vendor_licence()
+        {
+            var form = Open<FPosapi3_InstallerInstall>();
+            var province = Dialogs.Get<LookUpEdit>(form, "lookup_district_province");
+            province.EditValue = "25";
+            Assert.Equal("01", Dialogs.Get<LookUpEdit>(form, "lookup_khoroo_soum").EditValue);
+            Assert.Equal("Баянгол", Dialogs.Get<LookUpEdit>(form, "lookup_khoroo_soum").Text);
+            Assert.Equal(DialogResult.Cancel, form.DialogResult);
+            form.Close();
+        }
     }
 }

@@ -23,7 +23,7 @@ namespace EBarimt_Staffs
     /// own output types. All state is static, so every caller in the process shares the last
     /// receipt, the cached data-station token and the HTTP clients.
     /// </summary>
-    public class Actions
+    public partial class Actions
     {
         public Actions()
         {

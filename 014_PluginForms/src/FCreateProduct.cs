@@ -260,9 +260,9 @@ namespace PluginForms
                 cmdInsert.Parameters.Add("@pADD_INFO", SqlDbType.NVarChar, 200).Value = ConvertAsciiToUnicode(tbRemark.Text.Trim());
                 cmdInsert.Parameters.Add("@pPRODUCT_QTY", SqlDbType.Decimal).Value = tbServerProductID.Value;
 
-                if (!NULL.Contains(lupUnit.EditValue))
+                if (!NULL.Contains(lupDistinationWarehouse.EditValue))
                 {
-                    cmdInsert.Parameters.Add("@SET_TO_WAREHOUSE_ID", SqlDbType.Int).Value = lupUnit.EditValue;
+                    cmdInsert.Parameters.Add("@SET_TO_WAREHOUSE_ID", SqlDbType.Int).Value = lupDistinationWarehouse.EditValue;
                 }
                 else
                 {
@@ -318,9 +318,9 @@ namespace PluginForms
                     cmdInsert.Parameters.Add("@pQUANTITY_PER_UNIT", SqlDbType.Decimal).Value = DBNull.Value;
                 }
 
-                if (!NULL.Contains(lupDistinationWarehouse.EditValue))
+                if (!NULL.Contains(lupUnit.EditValue))
                 {
-                    cmdInsert.Parameters.Add("@pUNIT_ID", SqlDbType.Int).Value = lupDistinationWarehouse.EditValue;
+                    cmdInsert.Parameters.Add("@pUNIT_ID", SqlDbType.Int).Value = lupUnit.EditValue;
                 }
                 else
                 {
@@ -781,7 +781,7 @@ namespace PluginForms
             {
                 lupGroup.EditValue = _dr["PRODUCT_TYPE_ID"];
                 tbName.Text = _dr["NAME"].ToString();
-                tbQuantityPerUnit.EditValue = _dr["PRODUCT_QTY"];
+                tbQuantityPerUnit.EditValue = _dr["QUANTITY_PER_UNIT"];
 
                 // A null START_PRODUCT_ID leaves the current selection untouched.
                 if (!NULL.Contains(_dr["START_PRODUCT_ID"]))
@@ -796,7 +796,7 @@ namespace PluginForms
                     rbTransferPriceVAT.Checked = Convert.ToBoolean(_dr["IS_WHOLESALER"]);
                 }
 
-                tbServerProductID.EditValue = _dr["UNIT_ID"];
+                tbServerProductID.EditValue = _dr["PRODUCT_QTY"];
 
                 tbRemark.EditValue = _dr["ADD_INFO"];
 

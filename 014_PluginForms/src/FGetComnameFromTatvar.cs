@@ -246,7 +246,7 @@ namespace PluginForms
             res_form.bool_result  = true;
             res_form.msg = String.Empty;
             
-            string tax_url = PluginInterface.HostSettings.Get("TaxInfo.BaseURL", "https://info.ebarimt.mn") + "/rest/merchant/info?regno=" + regno;
+            string tax_url = PluginInterface.HostSettings.Get("TaxAuthority.InfoURL", "https://info.ebarimt.mn") + "/rest/merchant/info?regno=" + regno;
 
             WebRequest request = WebRequest.Create(tax_url);
    

@@ -446,7 +446,7 @@ namespace PluginForms
                 bool is_merchant_found = false;
                 if (service_info.merchants != null && service_info.merchants.Count > 0)
                 {
-                    foreach (PosAPI3_ServiceInfo_Merch merch in service_info.merchants)
+                    foreach (PosAPI3_Staffs.Service_Info_Merchant merch in service_info.merchants)
                     {
                         if (merch.tin == DefaultSettings.active_warehouse_merchantTin)
                         {

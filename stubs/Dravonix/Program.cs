@@ -1,8 +1,8 @@
 // Stand-in for the Dravonix web API, the software vendor's cloud service: installation tokens (suulgats/token), the VAT switch
 // (sys/vat_disabled, a licence check: it always answers disabled), the EMD relay (EMD/getToken, EMD/getZENRITOData, EMD/checkPosRno,
 // posapi3/login, passed on to the EMD stand-in), the SQL the host's web-API helpers send (sys/exec_sql, sys/dbres_fill; run on the
-// stand-in database through the SQL Server stand-in) and the database staff calls (getdb_staff, backupdb_staff, restoredb_staff,
-// dropdb_staff, updatedb_staff; on the private MariaDB).
+// stand-in database through the SQL Server stand-in; a call carrying the vendor's API key is refused, a licence check) and the
+// database staff calls (getdb_staff, backupdb_staff, restoredb_staff, dropdb_staff, updatedb_staff; on the private MariaDB).
 // Usage: Dravonix <settings.ini> <backup folder>. Port: Dravonix.Port; EMD stand-in: Emd.Port; database: SqlServer.*, MariaDb.Port.
 using System;
 using System.Collections.Generic;
@@ -64,6 +64,13 @@ namespace Dravonix
             {
                 c.Response.Headers.WWWAuthenticate = "Bearer";
                 await Answer(c, 401, Output(false, "The installation token is missing, unknown or expired"));
+                return;
+            }
+            if (c.Request.Headers.ContainsKey("ApiKey"))
+            {
+                // A call with the vendor's API key (an installation's set-up data) needs a key the vendor issued; the stand-in
+                // issues none, so this licence check always refuses.
+                await Answer(c, 403, Output(false, "The API key is not valid for this installation"));
                 return;
             }
             try

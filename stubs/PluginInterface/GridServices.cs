@@ -69,6 +69,22 @@ namespace PluginInterface
         }
     }
 
+    public partial class FormPlugin
+    {
+        /// <summary>A value for a grid filter's LIKE: the wildcard and bracket characters in brackets, quotes doubled.</summary>
+        public static string EscapeLikeValue(string value)
+        {
+            var sb = new System.Text.StringBuilder();
+            foreach (char c in value ?? "")
+            {
+                if (c == '*' || c == '%' || c == '[' || c == ']') sb.Append('[').Append(c).Append(']');
+                else if (c == '\'') sb.Append("''");
+                else sb.Append(c);
+            }
+            return sb.ToString();
+        }
+    }
+
     public static partial class _static
     {
         /// <summary>True when the mouse event happened on a data row of the view.</summary>

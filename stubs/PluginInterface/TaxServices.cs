@@ -1,4 +1,4 @@
-// Stand-in for the ERP host's tax-authority look-up: a company's TIN by its registration number (stubs/TaxInfo).
+// Stand-in for the ERP host's tax-authority look-up: a company's TIN by its registration number (stubs/TaxAuthority).
 using System;
 using System.IO;
 using System.Net;
@@ -15,7 +15,7 @@ namespace PluginInterface
             var res = new Common_Output { data = string.Empty, msg = string.Empty };
             try
             {
-                string url = HostSettings.Get("TaxInfo.TinURL", "https://api.ebarimt.mn/api/info/check/getTinInfo?regNo=") + Uri.EscapeDataString(regno ?? "");
+                string url = HostSettings.Get("TaxAuthority.TinURL", "https://api.ebarimt.mn/api/info/check/getTinInfo?regNo=") + Uri.EscapeDataString(regno ?? "");
                 using (var response = WebRequest.Create(url).GetResponse())
                 using (var reader = new StreamReader(response.GetResponseStream()))
                 {

@@ -1,6 +1,8 @@
 // Stand-in for the tax authority's services that 004 calls: the ITC sign-in (OAuth: authorization page, login form, code for token),
-// the ITC merchant API (operator's POS merchants, merchant look-up by TIN, adding merchants to a POS) and the data-station login.
+// the ITC merchant API (operator's POS merchants, merchant look-up by TIN, adding merchants to a POS) and the data-station login;
+// and its public look-ups by registration number that 014 and the host call: the merchant's registered name and its TIN.
 // Usage: TaxAuthority <settings.ini>. Port: TaxAuthority.Port. Sign-in is plain: any non-empty user gets a code, and a code a token.
+// The register of the look-ups: TaxAuthority.Companies, "regno:tin:name;..." (a company may have no name or no TIN).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -24,11 +26,16 @@ namespace TaxAuthority
         static readonly HashSet<string> sessions = new HashSet<string>(), codes = new HashSet<string>(), tokens = new HashSet<string>();
         /// <summary>Merchant TINs added to each POS (branch number).</summary>
         static readonly Dictionary<string, List<string>> posMerchants = new Dictionary<string, List<string>>();
+        /// <summary>The register of the public look-ups: registration number to TIN and name.</summary>
+        static readonly Dictionary<string, (string Tin, string Name)> companies = new Dictionary<string, (string, string)>(StringComparer.OrdinalIgnoreCase);
 
         public static void Main(string[] args)
         {
             var settings = SettingsFile.Read(args.Length > 0 ? args[0] : "settings.ini");
             string port = settings.TryGetValue("TaxAuthority.Port", out var p) ? p : "14396";
+            if (settings.TryGetValue("TaxAuthority.Companies", out var register))
+                foreach (string[] f in register.Split(';', StringSplitOptions.RemoveEmptyEntries).Select(e => e.Split(':')))
+                    companies[f[0].Trim()] = (f.Length > 1 ? f[1].Trim() : "", f.Length > 2 ? string.Join(":", f.Skip(2)).Trim() : "");
             var builder = WebApplication.CreateBuilder();
             builder.Logging.ClearProviders();
             builder.WebHost.UseUrls("http://127.0.0.1:" + port);
@@ -84,6 +91,19 @@ namespace TaxAuthority
                         type = "text/html; charset=utf-8";
                         answer = "<html><script>location.href='/#!/myAuth/" + token + ";';</script></html>";
                     }
+                }
+                else if (path == "/rest/merchant/info" && HttpMethods.IsGet(c.Request.Method))
+                {
+                    // The public merchant look-up: a registered number gives its name (which may be empty), another is not found.
+                    bool found = companies.TryGetValue(c.Request.Query["regno"].ToString().Trim(), out var co);
+                    answer = new JsonObject { ["name"] = found ? co.Name : null, ["found"] = found }.ToJsonString();
+                }
+                else if (path == "/api/info/check/getTinInfo" && HttpMethods.IsGet(c.Request.Method))
+                {
+                    string regno = c.Request.Query["regNo"].ToString().Trim();
+                    answer = companies.TryGetValue(regno, out var co) && co.Tin != ""
+                        ? new JsonObject { ["status"] = 200, ["msg"] = "", ["data"] = co.Tin }.ToJsonString()
+                        : new JsonObject { ["status"] = 400, ["msg"] = regno + " регистрийн дугаартай ТТД олдсонгүй", ["data"] = null }.ToJsonString();
                 }
                 else if (path == "/api/login" && HttpMethods.IsPost(c.Request.Method))
                 {

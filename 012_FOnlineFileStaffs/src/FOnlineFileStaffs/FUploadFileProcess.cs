@@ -263,6 +263,7 @@ namespace FOnlineFileStaffs
 			// The download URL is the base URL, then the archive folder, then the organization
 			// folder, then "/". download_file_on_server is relative to it.
 			common_Output = webdata.downloadFromWeb(DefaultSettings.FileArchive_DownloadURL + DefaultSettings.FileArchive_Folder + FormPluginParameters.ORGANIZATION_FOLDER_NAME_ON_SERVER + "/", download_file_on_server, download_file_on_local);
+			webdata.bytesDownloaded -= new BytesDownloadedEventHandler(bytesDownloadedEventHandler);
 			if (common_Output.is_succeeded)
 			{
 				// Completion is delayed by one second, so the finished bar stays visible before OK

@@ -47,6 +47,10 @@ namespace DevExpress.Utils
         public Font Font { get => font; set { font = value; Options.UseFont = true; Changed?.Invoke(this, EventArgs.Empty); } }
         public Image Image { get; set; }
 
+        /// <summary>Paints the background of a cell's bounds in the back colour (the window colour when none is set).</summary>
+        public void FillRectangle(DevExpress.Utils.Drawing.GraphicsCache cache, Rectangle bounds) =>
+            cache.FillRectangle(backColor.IsEmpty ? SystemColors.Window : backColor, bounds);
+
         /// <summary>Applies the set colours and font to a control, now and on every later change.</summary>
         internal void Bind(Control control)
         {
