@@ -305,7 +305,7 @@ namespace com_settings
             {
                 archive_id = frm.archive_id;
 
-                SqlCommand cmd = new SqlCommand("update [lend_man_hangan] set [archive_id] =" + archive_id.ToString(), Conn);
+                SqlCommand cmd = new SqlCommand("update [lend_man_hangan] set [archive_id] =" + archive_id.ToString() + " where [id] = " + i_ID.ToString(), Conn);
                 try
                 {
                     cmd.ExecuteNonQuery();
@@ -382,7 +382,7 @@ namespace com_settings
 
                 this.IsDBChanged = true;
 
-                SqlCommand cmd = new SqlCommand("update [lend_man_hangan] set [archive_id] = 0 where [id] = " + archive_id.ToString(), Conn);
+                SqlCommand cmd = new SqlCommand("update [lend_man_hangan] set [archive_id] = 0 where [id] = " + i_ID.ToString(), Conn);
                 try
                 {
                     cmd.ExecuteNonQuery();

@@ -377,7 +377,7 @@ namespace com_settings
             f.Dispose();
 
             webapi_add_sql_param("@com_regno", "NVarChar", 50, com_regno.ToString());
-            webapi_add_sql_param("@product_name", "NVarChar", 50, teFullName.Text.Trim());
+            webapi_add_sql_param("@product_name", "NVarChar", 50, teProduct_name.Text.Trim());
             // If the procedure fails, archive_id and teFileLink stay unchanged.
             Common_Output output = webapi_dbres_fill_full("set_fplend_product_file_remove", "user_id", "work_fplendproduct");
             if (!output.is_succeeded)
@@ -389,7 +389,7 @@ namespace com_settings
 
             IsDBChanged = true;
 
-            SqlCommand sqlcmd = new SqlCommand("update work_fplendproduct set file_archive_id = NULL where product_id = " + archive_id.ToString(), Conn);
+            SqlCommand sqlcmd = new SqlCommand("update work_fplendproduct set file_archive_id = NULL where product_id = " + product_id.ToString(), Conn);
             try
             {
                 sqlcmd.ExecuteNonQuery();

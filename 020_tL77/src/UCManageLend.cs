@@ -50,7 +50,7 @@ namespace tL77
             CurrencyDataController.DisableThreadingProblemsDetection = true;
         }
 
-        public event TOnLendCreated onLendCreated;
+        public event UCRequestLend.TOnLendCreated onLendCreated;
 
         /// <summary>
         /// Fills the DataSet only and never touches the controls. The panel shows nothing until

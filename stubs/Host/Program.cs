@@ -43,6 +43,8 @@ namespace Host
             foreach (string a in assignments)
             {
                 int eq = a.IndexOf('=');
+                // A word without '=' is a method the host calls once the fields before it are set: Name or Name(arg,...).
+                if (eq < 0) { Call(instance, a); continue; }
                 string name = a.Substring(0, eq), value = a.Substring(eq + 1);
                 MemberInfo member = type.GetMember(name, BindingFlags.Public | BindingFlags.Instance).First();
                 if (member is FieldInfo l && l.FieldType == typeof(object[])) l.SetValue(instance, value.Split(',').ToArray<object>());
@@ -50,6 +52,15 @@ namespace Host
                 else if (member is PropertyInfo p) p.SetValue(instance, Convert.ChangeType(value, p.PropertyType, CultureInfo.InvariantCulture));
             }
             return (Control)instance;
+        }
+
+        private static void Call(object instance, string call)
+        {
+            int open = call.IndexOf('(');
+            string name = open < 0 ? call : call.Substring(0, open);
+            string[] args = open < 0 ? new string[0] : call.Substring(open + 1).TrimEnd(')').Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+            MethodInfo m = instance.GetType().GetMethods().First(x => x.Name == name && x.GetParameters().Length == args.Length);
+            m.Invoke(instance, m.GetParameters().Select((p, i) => Convert.ChangeType(args[i], p.ParameterType, CultureInfo.InvariantCulture)).ToArray());
         }
     }
 }

@@ -12,6 +12,8 @@ namespace PluginInterface
             public const string Int32_underbar = "Int";
             /// <summary>The web API's main database.</summary>
             public const string True_underbar_alias = "default";
+            /// <summary>The id column of the row a procedure created.</summary>
+            public const string id = "id";
         }
 
         public const string StoredHeadProcedureName__SELECT_tL_DB_server_name_of_DB_s3885_selector_by_DB_name_underbar = "SELECT_tL_DB_server_name_of_DB_s3885_selector_by_DB_name";

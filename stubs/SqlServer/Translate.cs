@@ -31,6 +31,8 @@ public static class Translate
         s = Regex.Replace(s, @"\bGETDATE\s*\(\s*\)", "NOW()", I);
         s = Regex.Replace(s, @"\bGETUTCDATE\s*\(\s*\)", "UTC_TIMESTAMP()", I);
         s = Regex.Replace(s, @"\bSCOPE_IDENTITY\s*\(\s*\)|@@IDENTITY\b", "LAST_INSERT_ID()", I);
+        s = Regex.Replace(s, @"\bCHARINDEX\s*\(", "LOCATE(", I);
+        s = Concat(s);
         s = Regex.Replace(s, @"\bDELETE\s+(?!FROM\b)(" + Name + @")(?=\s+WHERE\b|\s*;|\s*$)", "DELETE FROM $1", I);
         s = Convert(s, literals);
         s = Top(s);
@@ -104,6 +106,15 @@ public static class Translate
         int end = StatementEnd(s, from);
         while (end > from && char.IsWhiteSpace(s[end - 1])) end--;
         return s.Insert(end, text);
+    }
+
+    /// <summary>'a' + x + 'b' (a chain of + that holds a string literal) → CONCAT('a', x, 'b').</summary>
+    static string Concat(string s)
+    {
+        const string Word = @"(?:@?[\w#$]+|\[[^\]]+\])(?:\s*\.\s*(?:[\w#$]+|\[[^\]]+\]))*";
+        string operand = "(?:" + Open + @"\d+" + Close + "|" + Word + ")";
+        return Regex.Replace(s, @"(?<![\w.\]@])" + operand + @"(?:\s*\+\s*" + operand + ")+", m =>
+            m.Value.Contains(Open) ? "CONCAT(" + string.Join(", ", Regex.Split(m.Value, @"\s*\+\s*")) + ")" : m.Value);
     }
 
     /// <summary>SELECT [DISTINCT] TOP n / TOP (n) → … LIMIT n at the end of the statement or sub-query.</summary>
