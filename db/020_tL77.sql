@@ -159,11 +159,12 @@ END //
 
 DELIMITER ;
 
--- Seed: a buyer (5012399) with its database b2s_buyer and manager, a seller partner (1) with two lender products and
+-- Seed: a buyer (5012399) with its database b2s_buyer, its manager and its lender's owner data, a seller partner (1) with two lender products and
 -- three orders of the buyer, and one loan with its staff rows.
 INSERT INTO tbl_person (person_id, person_name, person_ids) VALUES (1, '김민수', '800101-1234567');
 INSERT INTO tbl_employee (employee_regno, person_id) VALUES ('5012399', 1);
 INSERT INTO tbl_database (db_name, db_server_name, db_manager_regno) VALUES ('b2s_buyer', 'DBSRV01', '5012399');
+INSERT INTO tL_partner_b2s (ownerRegno, ownerPhone, ownerLastName, ownerFirstName) VALUES ('6012345', '99112233', '박', '지훈');
 INSERT INTO tL77 (partner_id_seller, product_name, annual_interest_rate_percent, lend_limit_money_in_won, memo, pdf_path) VALUES
   (1, '상품대출 A', 12.5, 50000000, '월 상환, 담보 없음', '/tmp/tL77_geree_A.pdf'),
   (1, '상품대출 B', 9.8, 20000000, '분기 상환, 담보 필요', '');

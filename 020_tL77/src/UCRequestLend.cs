@@ -296,7 +296,7 @@ namespace tL77 {
             b2s.webapi_add_sql_param( "@user_biz_regno" , PluginInterface.FormPlugin.True_false.True_alias_underbar , 50 , PluginInterface.FormPlugin.com_regno );
             b2s.webapi_add_sql_param( "@userId" , PluginInterface.FormPlugin.True_false.Int32_underbar , 0 , PluginInterface.FormPlugin.UserID );
             b2s.webapi_add_sql_param( "@userName" , PluginInterface.FormPlugin.True_false.True_alias_underbar , 50 , PluginInterface.FormPlugin.UserLoginName );
-            PluginInterface.FormPlugin.Common_Output @out2 = b2s.webapi_dbres_fill_full ( ds , "a_tL77_T_lend_buy_req_IUp" , true , PluginInterface.FormPlugin.True_false.True_underbar_alias ,  PluginInterface.FormPlugin.table_for_DB_server_name__of__DB_server_selector_underbar ,  "out_tL75_IUp" );
+            PluginInterface.FormPlugin.Common_Output @out2 = b2s.webapi_dbres_fill_full ( ds , "a_tL77_T_lend_buy_req_IUp" , false , PluginInterface.FormPlugin.True_false.True_underbar_alias ,  PluginInterface.FormPlugin.table_for_DB_server_name__of__DB_server_selector_underbar ,  "out_tL75_IUp" );
             b2s.Dispose();
             if( ! @out2.is_succeeded ) {
                 @out1.is_succeeded = false;

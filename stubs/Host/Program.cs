@@ -46,6 +46,14 @@ namespace Host
                 // A word without '=' is a method the host calls once the fields before it are set: Name or Name(arg,...).
                 if (eq < 0) { Call(instance, a); continue; }
                 string name = a.Substring(0, eq), value = a.Substring(eq + 1);
+                // owner.Property=value sets a property of a public field, as a caller sets a control's button (btChooseOrders.Visible=true).
+                int of = name.IndexOf('.');
+                if (of > 0 && type.GetField(name.Substring(0, of))?.GetValue(instance) is object owner)
+                {
+                    PropertyInfo op = owner.GetType().GetProperty(name.Substring(of + 1));
+                    op.SetValue(owner, Convert.ChangeType(value, op.PropertyType, CultureInfo.InvariantCulture));
+                    continue;
+                }
                 MemberInfo member = type.GetMember(name, BindingFlags.Public | BindingFlags.Instance).First();
                 if (member is FieldInfo l && l.FieldType == typeof(object[])) l.SetValue(instance, value.Split(',').ToArray<object>());
                 else if (member is FieldInfo f) f.SetValue(instance, f.FieldType.IsEnum ? Enum.Parse(f.FieldType, value) : Convert.ChangeType(value, f.FieldType, CultureInfo.InvariantCulture));

@@ -161,10 +161,12 @@ namespace PluginInterface
             return output;
         }
 
-        /// <summary>The SqlDbType name of a parameter: its type when that names a SqlDbType or a .NET type, else the type of its value.</summary>
+        /// <summary>The SqlDbType name of a parameter: its type when that names a SqlDbType or a .NET type, else (also for a value
+        /// given as the type, such as a number) the type of its value.</summary>
         private static string SqlTypeName(webapi_sql_param p)
         {
-            if (p.type != null && Enum.TryParse(p.type, true, out SqlDbType named)) return named.ToString();
+            string named = Enum.GetNames(typeof(SqlDbType)).FirstOrDefault(n => n.Equals(p.type, StringComparison.OrdinalIgnoreCase));
+            if (named != null) return named;
             Type t = (p.type != null ? Type.GetType(p.type) : null) ?? (p.value == null || p.value is DBNull ? typeof(string) : p.value.GetType());
             if (t == typeof(int) || t == typeof(short) || t == typeof(byte)) return "Int";
             if (t == typeof(long)) return "BigInt";

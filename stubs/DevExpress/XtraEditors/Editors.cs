@@ -237,14 +237,14 @@ namespace DevExpress.XtraEditors
             if (value == null || value == DBNull.Value) return Properties.NullText ?? "";
             foreach (object row in Rows)
                 if (SameValue(Field(row, Properties.ValueMember), value))
-                    return Convert.ToString(Field(row, Properties.DisplayMember ?? Properties.ValueMember));
+                    return Convert.ToString(Field(row, string.IsNullOrEmpty(Properties.DisplayMember) ? Properties.ValueMember : Properties.DisplayMember));
             return Properties.DataSource == null ? Convert.ToString(value) : Properties.NullText ?? "";
         }
 
         protected override object ParseText(string text)
         {
             foreach (object row in Rows)
-                if (string.Equals(Convert.ToString(Field(row, Properties.DisplayMember ?? Properties.ValueMember)), text, StringComparison.CurrentCultureIgnoreCase))
+                if (string.Equals(Convert.ToString(Field(row, string.IsNullOrEmpty(Properties.DisplayMember) ? Properties.ValueMember : Properties.DisplayMember)), text, StringComparison.CurrentCultureIgnoreCase))
                     return Field(row, Properties.ValueMember);
             return EditValue;
         }
