@@ -350,6 +350,8 @@ namespace tL77 {
             // Does nothing when no contract path is stored. Otherwise the path is handed to the
             // shell, which opens it with the program associated with the file.
             if( "" == array[0]["pdf_path"].ToString().Trim() ) return;
+            // Mono has no shell that opens a document: there the desktop's opener (xdg-open) opens it.
+            if( Environment.OSVersion.Platform == PlatformID.Unix ) Process.Start("xdg-open", "\"" + array[0]["pdf_path"].ToString().Trim() + "\"" ); else
             Process.Start(array[0]["pdf_path"].ToString().Trim() ) ;
         }
 
