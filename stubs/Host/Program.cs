@@ -62,15 +62,22 @@ namespace Host
             foreach (string a in assignments)
             {
                 int eq = a.IndexOf('=');
-                // A word without '=' is the method the host calls once the fields are set (e.g. a control's UCLoad).
-                if (eq < 0) { type.GetMethod(a, Type.EmptyTypes).Invoke(instance, null); continue; }
+                // A word without '=' is a method the host calls once the fields before it are set: Name or Name(arg,...).
+                if (eq < 0) { Call(instance, a); continue; }
                 string name = a.Substring(0, eq), value = a.Substring(eq + 1);
+                // owner.Property=value sets a property of a public field, as a caller sets a control's button (btChooseOrders.Visible=true);
                 // dataSet.table=sql fills a table of a public DataSet, as the host does before it hands the set over.
-                int dot = name.IndexOf('.');
-                if (dot > 0 && type.GetField(name.Substring(0, dot))?.GetValue(instance) is DataSet ds)
+                int of = name.IndexOf('.');
+                if (of > 0 && type.GetField(name.Substring(0, of))?.GetValue(instance) is object owner)
                 {
-                    if (ds.Tables.Contains(name.Substring(dot + 1))) ds.Tables.Remove(name.Substring(dot + 1));
-                    FormPlugin.DBRes.Fill(ds, value, name.Substring(dot + 1));
+                    if (owner is DataSet ds)
+                    {
+                        if (ds.Tables.Contains(name.Substring(of + 1))) ds.Tables.Remove(name.Substring(of + 1));
+                        FormPlugin.DBRes.Fill(ds, value, name.Substring(of + 1));
+                        continue;
+                    }
+                    PropertyInfo op = owner.GetType().GetProperty(name.Substring(of + 1));
+                    op.SetValue(owner, Convert.ChangeType(value, op.PropertyType, CultureInfo.InvariantCulture));
                     continue;
                 }
                 MemberInfo member = type.GetMember(name, BindingFlags.Public | BindingFlags.Instance).First();
@@ -100,6 +107,15 @@ namespace Host
                 FormPlugin.ShowPrint(args[0] as GridControl, title, paper);
             else
                 Console.WriteLine(name + ": " + string.Join(", ", args));
+        }
+
+        private static void Call(object instance, string call)
+        {
+            int open = call.IndexOf('(');
+            string name = open < 0 ? call : call.Substring(0, open);
+            string[] args = open < 0 ? new string[0] : call.Substring(open + 1).TrimEnd(')').Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+            MethodInfo m = instance.GetType().GetMethods().First(x => x.Name == name && x.GetParameters().Length == args.Length);
+            m.Invoke(instance, m.GetParameters().Select((p, i) => Convert.ChangeType(args[i], p.ParameterType, CultureInfo.InvariantCulture)).ToArray());
         }
     }
 }
