@@ -337,6 +337,8 @@ namespace PluginForms
                     {
                         // UseShellExecute opens the file in whatever program Windows has
                         // associated with its extension.
+                        // Mono has no shell that opens a document: there the desktop's opener (xdg-open) opens it.
+                        if (Environment.OSVersion.Platform == PlatformID.Unix) System.Diagnostics.Process.Start("xdg-open", "\"" + ftp1.download_file_on_local.Replace('\\', '/') + "\""); else
                         System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(ftp1.download_file_on_local) { UseShellExecute = true });
                     }
                 }
@@ -405,6 +407,7 @@ namespace PluginForms
                     return;
                 }
                 command.Dispose();
+                if (Environment.OSVersion.Platform == PlatformID.Unix) System.Diagnostics.Process.Start("xdg-open", "\"" + ServerFile.Replace('\\', '/') + "\""); else
                 System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(ServerFile) { UseShellExecute = true });
             }
             ftp1.Dispose();

@@ -367,6 +367,8 @@ namespace PluginForms
                 {
                     // ProcessStartInfo defaults to shell execution on .NET Framework, so the file
                     // opens in the program registered for .xlsx.
+                    // Mono has no shell that opens a document: there the desktop's opener (xdg-open) opens it.
+                    if (Environment.OSVersion.Platform == PlatformID.Unix) System.Diagnostics.Process.Start("xdg-open", "\"" + file_path + "\""); else
                     System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo { FileName = file_path });
                 }
             }
@@ -605,6 +607,7 @@ namespace PluginForms
                     // Shell execution opens the downloaded file in the program Windows associates
                     // with its extension.
                     psi.UseShellExecute = true;
+                    if (Environment.OSVersion.Platform == PlatformID.Unix) Process.Start("xdg-open", "\"" + save_to_local.Replace('\\', '/') + "\""); else
                     Process.Start(psi);
                 }
                 form.Dispose();
@@ -680,6 +683,7 @@ namespace PluginForms
                         {
                             System.Diagnostics.ProcessStartInfo psi = new ProcessStartInfo(frm.download_file_on_local);
                             psi.UseShellExecute = true;
+                            if (Environment.OSVersion.Platform == PlatformID.Unix) Process.Start("xdg-open", "\"" + frm.download_file_on_local + "\""); else
                             Process.Start(psi);
                         }
                     }
