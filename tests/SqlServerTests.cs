@@ -183,6 +183,7 @@ namespace Tests
         [InlineData("INSERT INTO sqlserver_test (code) VALUES (UUID()); SELECT @@IDENTITY = MAX(id) FROM sqlserver_test", "1")]
         [InlineData("INSERT INTO sqlserver_test (code) OUTPUT INSERTED.code VALUES ('output')", "output")]
         [InlineData("INSERT INTO sqlserver_test (code) VALUES ('deleted'); DELETE sqlserver_test WHERE code = 'deleted'; SELECT COUNT(*) FROM sqlserver_test WHERE code = 'deleted'", "0")]
+        [InlineData("IF NOT EXISTS (SELECT 1 FROM sqlserver_test WHERE code = 'once') INSERT INTO sqlserver_test (code) VALUES ('once'); IF NOT EXISTS (SELECT 1 FROM sqlserver_test WHERE code = 'once') INSERT INTO sqlserver_test (code) VALUES ('once'); SELECT COUNT(*) FROM sqlserver_test WHERE code = 'once'", "1")]
         public void T_SQL_form_runs_on_MariaDB(string sql, string expected)
         {
             using (var c = Open())

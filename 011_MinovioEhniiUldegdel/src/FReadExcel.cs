@@ -6,6 +6,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.IO;
 using DevExpress.XtraEditors;
+using ExcelDataReader;
 
 namespace Minovio_EhniiUldegdel
 {
@@ -58,30 +59,39 @@ namespace Minovio_EhniiUldegdel
             // Removing "]" keeps the sheet name from closing the bracketed table name early. Jet
             // needs the "$" suffix to address a worksheet.
             SheetName = tbSheetName.Text.Trim().Replace("]", string.Empty);
-            OleDbConnectionStringBuilder connBuilder = new OleDbConnectionStringBuilder();
-            connBuilder.Provider = "Microsoft.Jet.OLEDB.4.0";
-            connBuilder.DataSource = file_name;
-            connBuilder["Extended Properties"] = "Excel 8.0";
-            OleDbConnection myConnection = new OleDbConnection(connBuilder.ConnectionString);
+            // OLE DB Excel does not run on Mono, so ExcelDataReader reads the .xls sheet as Jet did:
+            // the first row names the columns.
             // Rows whose tailbar column is null are filtered out here and never reach validation.
-            OleDbCommand myCommand = new OleDbCommand("SELECT * FROM [" + SheetName + "$] WHERE tailbar is not null", myConnection);
-            OleDbDataAdapter myDataAdapter = new OleDbDataAdapter(myCommand);
             // Drop the previous "Ex" table so that a second read replaces the rows instead of
             // merging into them.
             if (myDataSet.Tables.IndexOf("Ex") >= 0)
                 myDataSet.Tables.Remove("Ex");
             try
             {
-                myConnection.Open();
-                myDataAdapter.Fill(myDataSet, "Ex");
+                using (FileStream stream = File.Open(file_name, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                using (IExcelDataReader reader = ExcelReaderFactory.CreateBinaryReader(stream))
+                {
+                    while (!string.Equals(reader.Name, SheetName, StringComparison.OrdinalIgnoreCase))
+                    {
+                        if (!reader.NextResult()) throw new Exception("The sheet '" + SheetName + "' was not found in the file.");
+                    }
+                    DataTable dt = new DataTable("Ex");
+                    reader.Read();
+                    for (int i = 0; i < reader.FieldCount; i++) dt.Columns.Add(NULL.Contains(reader.GetValue(i)) ? "F" + (i + 1) : reader.GetValue(i).ToString(), typeof(object));
+                    while (reader.Read())
+                    {
+                        DataRow row = dt.NewRow();
+                        for (int i = 0; i < reader.FieldCount && i < dt.Columns.Count; i++) row[i] = reader.GetValue(i) ?? DBNull.Value;
+                        if (!NULL.Contains(row["tailbar"])) dt.Rows.Add(row);
+                    }
+                    myDataSet.Tables.Add(dt);
+                }
             }
-            catch (OleDbException exc)
+            catch (Exception exc)
             {
                 SetOrShowErrMsg(exc.Message);
                 return;
             }
-            myCommand.Dispose();
-            myDataAdapter.Dispose();
             // checkResult must stay the last column. The worker writes each row's reason through
             // Columns.Count - 1, so a column added after it would receive the messages instead.
             myDataSet.Tables["Ex"].Columns.Add("checkResult", typeof(string));
@@ -208,6 +218,7 @@ namespace Minovio_EhniiUldegdel
                     // must be cleared first.
                     myComm.Parameters.Clear();
                     myComm.CommandText = "MH_EHNII_ULDEGDEL_OGNOO";
+                    myComm.CommandType = CommandType.StoredProcedure;
                     try
                     {
                         myComm.Parameters.Add("@tailbar", SqlDbType.NVarChar, 200).Value = ConvertAsciiToUnicode(dRow[1].ToString().Trim());

@@ -179,7 +179,7 @@ namespace Minovio_EhniiUldegdel
             // Each AddParam sits right before the Fill whose query names that parameter; keep the
             // pairs together.
             PluginInterface.FormPlugin.DBRes.AddParam(new SqlParameter("active_warehouse_id", SqlDbType.Int)).Value = PluginInterface.FormPlugin.DefaultSettings.active_warehouse_id;
-            PluginInterface.FormPlugin.DBRes.Fill(DS, "SELECT TOP (1) [ID] FROM [dbo].[MEmchilgeeReport] WHERE [warehouse_id] = :active_warehouse_id ORDER BY ID DESC;", "special_table");
+            PluginInterface.FormPlugin.DBRes.Fill(DS, "SELECT TOP (1) [ID] FROM [dbo].[MEmchilgeeReport] WHERE [warehouse_id] = @active_warehouse_id ORDER BY ID DESC;", "special_table");
             if (DS.Tables["special_table"].Rows.Count > 0 && !NULL.Contains(DS.Tables["special_table"].Rows[0][0]))
             {
                 // The newest report of this warehouse (highest ID) is reused whatever its type. A
@@ -189,7 +189,7 @@ namespace Minovio_EhniiUldegdel
             else
             {
                 SqlCommand cmd_upd = new SqlCommand("INSERT INTO [dbo].[MEmchilgeeReport]([type], [DateTimeSystem], [OperatorID], [warehouse_id]) " +
-                    "VALUES(1000, :CurrentDateTime, :InputOperatorID, :active_warehouse_id); SELECT SCOPE_IDENTITY();", Conn);
+                    "VALUES(1000, @CurrentDateTime, @InputOperatorID, @active_warehouse_id); SELECT SCOPE_IDENTITY();", Conn);
                 cmd_upd.Parameters.Add("CurrentDateTime", SqlDbType.DateTime).Value = this.ReviseDateTime(System.DateTime.Now, System.DateTime.Now, true);
                 cmd_upd.Parameters.Add("InputOperatorID", SqlDbType.Int).Value = PluginInterface.FormPlugin.UserID;
                 cmd_upd.Parameters.Add("active_warehouse_id", SqlDbType.Int).Value = PluginInterface.FormPlugin.DefaultSettings.active_warehouse_id;
@@ -206,7 +206,7 @@ namespace Minovio_EhniiUldegdel
             }
 
             PluginInterface.FormPlugin.DBRes.AddParam(new SqlParameter("full_id", SqlDbType.NVarChar, 100)).Value = full_id;
-            PluginInterface.FormPlugin.DBRes.Fill(DS, "SELECT [ExReceiptDate] AS Date, [isConfirmed] FROM [dbo].[MEmchilgeeReport] WHERE [type] = 1000 AND [ID] = :full_id", "special_table");
+            PluginInterface.FormPlugin.DBRes.Fill(DS, "SELECT [ExReceiptDate] AS Date, [isConfirmed] FROM [dbo].[MEmchilgeeReport] WHERE [type] = 1000 AND [ID] = @full_id", "special_table");
             // The report row for full_id must have type 1000, or Rows[0] throws. isLoading is
             // still true here, so OnEndDatePotoloh does not write this date back.
             dateEdit1.EditValue = DS.Tables["special_table"].Rows[0][0];
@@ -237,7 +237,7 @@ namespace Minovio_EhniiUldegdel
             }
 
             PluginInterface.FormPlugin.DBRes.AddParam(new SqlParameter("active_warehouse_id", SqlDbType.Int)).Value = PluginInterface.FormPlugin.DefaultSettings.active_warehouse_id;
-            PluginInterface.FormPlugin.DBRes.Fill(DS, "SELECT [status] FROM [dbo].[user_other_privileges] WHERE [warehouse_id] = :active_warehouse_id", "privilege_table");
+            PluginInterface.FormPlugin.DBRes.Fill(DS, "SELECT [status] FROM [dbo].[user_other_privileges] WHERE [warehouse_id] = @active_warehouse_id", "privilege_table");
             // Adding from the catalogue is locked only when the first privilege row's status is
             // true.
             if (DS.Tables["privilege_table"].Rows.Count > 0 && !NULL.Contains(DS.Tables["privilege_table"].Rows[0]["status"]) && Convert.ToBoolean(DS.Tables["privilege_table"].Rows[0]["status"]))
@@ -283,14 +283,14 @@ namespace Minovio_EhniiUldegdel
         private void RefreshDataGrid()
         {
             PluginInterface.FormPlugin.DBRes.AddParam(new SqlParameter("full_id", SqlDbType.NVarChar, 100)).Value = full_id;
-            PluginInterface.FormPlugin.DBRes.Fill(DS, "SELECT * FROM [dbo].[MEmchilgeeReportDet] WHERE [MEmchilgeeReportID] = :full_id;", ex_table_name);
+            PluginInterface.FormPlugin.DBRes.Fill(DS, "SELECT * FROM [dbo].[MEmchilgeeReportDet] WHERE [MEmchilgeeReportID] = @full_id;", ex_table_name);
             gridControl1.DataSource = DS.Tables[ex_table_name];
         }
 
         private bool Load_EX_TABLE()
         {
             PluginInterface.FormPlugin.DBRes.AddParam(new SqlParameter("active_warehouse_id", SqlDbType.Int)).Value = PluginInterface.FormPlugin.DefaultSettings.active_warehouse_id;
-            return PluginInterface.FormPlugin.DBRes.Fill(DS, "SELECT * FROM [dbo].[DrugInfo] JOIN [dbo].[DrugCategory] ON ([dbo].[DrugInfo].[category_id] = [dbo].[DrugCategory].[ID]) WHERE [dbo].[DrugInfo].[warehouse_id] = :active_warehouse_id ORDER BY [Name]", druginfo_table_name);
+            return PluginInterface.FormPlugin.DBRes.Fill(DS, "SELECT * FROM [dbo].[DrugInfo] JOIN [dbo].[DrugCategory] ON ([dbo].[DrugInfo].[category_id] = [dbo].[DrugCategory].[ID]) WHERE [dbo].[DrugInfo].[warehouse_id] = @active_warehouse_id ORDER BY [dbo].[DrugInfo].[Name]", druginfo_table_name);
         }
 
         private void btnConfirm_Click(object sender, EventArgs e)
@@ -463,7 +463,7 @@ namespace Minovio_EhniiUldegdel
             {
                 cmd_upd.Parameters.Clear();
                 cmd_upd.Parameters.Add("Name", SqlDbType.NVarChar, 200).Value = temp_druginfo_category_name_text;
-                cmd_upd.CommandText = "INSERT INTO [dbo].[DrugFormType]([Name]) VALUES(:Name); SELECT SCOPE_IDENTITY()";
+                cmd_upd.CommandText = "INSERT INTO [dbo].[DrugFormType]([Name]) VALUES(@Name); SELECT SCOPE_IDENTITY()";
                 try
                 {
                     temp_druginfo_drugformtype_id = Convert.ToInt32(cmd_upd.ExecuteScalar());
@@ -493,7 +493,7 @@ namespace Minovio_EhniiUldegdel
                 {
                     cmd_upd.Parameters.Clear();
                     cmd_upd.Parameters.Add("Name", SqlDbType.NVarChar, 200).Value = ConvertAsciiToUnicode(focused_row["potoloh_ner"].ToString().Trim());
-                    cmd_upd.CommandText = "INSERT INTO [dbo].[DrugCategory]([Name]) VALUES(:Name); SELECT SCOPE_IDENTITY()";
+                    cmd_upd.CommandText = "INSERT INTO [dbo].[DrugCategory]([Name]) VALUES(@Name); SELECT SCOPE_IDENTITY()";
                     try
                     {
                         temp_druginfo_category_id = Convert.ToInt32(cmd_upd.ExecuteScalar());
@@ -526,7 +526,7 @@ namespace Minovio_EhniiUldegdel
                 {
                     cmd_upd.Parameters.Clear();
                     cmd_upd.Parameters.Add("Name", SqlDbType.NVarChar, 200).Value = ConvertAsciiToUnicode(focused_row["Unit"].ToString().Trim());
-                    cmd_upd.CommandText = "INSERT INTO [dbo].[DrugUnit]([Name]) VALUES(:Name); SELECT SCOPE_IDENTITY()";
+                    cmd_upd.CommandText = "INSERT INTO [dbo].[DrugUnit]([Name]) VALUES(@Name); SELECT SCOPE_IDENTITY()";
                     try
                     {
                         temp_druginfo_unit_id = Convert.ToInt32(cmd_upd.ExecuteScalar());
@@ -543,8 +543,8 @@ namespace Minovio_EhniiUldegdel
             }
 
             string medx_segment_id_text = string.Empty;
-            cmd_upd.CommandText = "IF NOT EXISTS (SELECT 1 FROM [dbo].[DrugSegment] WHERE [Code] = :Code AND [SegmentID] = :SegmentID) " +
-                                  "INSERT INTO [dbo].[DrugSegment]([Code], [SegmentID]) VALUES(:Code, :SegmentID)";
+            cmd_upd.CommandText = "IF NOT EXISTS (SELECT 1 FROM [dbo].[DrugSegment] WHERE [Code] = @Code AND [SegmentID] = @SegmentID) " +
+                                  "INSERT INTO [dbo].[DrugSegment]([Code], [SegmentID]) VALUES(@Code, @SegmentID)";
             foreach (string segment in temp_insert_new_category_text.Split(','))
             {
                 if (medx_segment_id_text == string.Empty)
@@ -579,19 +579,19 @@ namespace Minovio_EhniiUldegdel
 
             PluginInterface.FormPlugin.DBRes.AddParam(new SqlParameter("Code", SqlDbType.NVarChar)).Value = focused_row["Code"];
             PluginInterface.FormPlugin.DBRes.AddParam(new SqlParameter("active_warehouse_id", SqlDbType.Int)).Value = PluginInterface.FormPlugin.DefaultSettings.active_warehouse_id;
-            PluginInterface.FormPlugin.DBRes.Fill(DS, "SELECT ID, Code FROM [dbo].[DrugPrice] WHERE [Code] = :Code AND [warehouse_id] = :active_warehouse_id", "special_table", CommandType.Text, false, Conn, tran);
+            PluginInterface.FormPlugin.DBRes.Fill(DS, "SELECT ID, Code FROM [dbo].[DrugPrice] WHERE [Code] = @Code AND [warehouse_id] = @active_warehouse_id", "special_table", CommandType.Text, false, Conn, tran);
             if (DS.Tables["special_table"].Rows.Count > 0)
             {
                 // Column names and values differ here: [UnitID] receives Quantity and [Price]
                 // receives Dun. The cache sync below uses the same mapping (LastPrice takes Dun),
                 // so keep the two in step.
-                cmd_upd.CommandText = "UPDATE [dbo].[DrugPrice] SET [UnitID] = :UnitID,[Info] = :Info, [Price] = :LastPrice, [EditOperatorID] = :InputOperatorID, [Description] = :Description WHERE [ID] = :ID";
+                cmd_upd.CommandText = "UPDATE [dbo].[DrugPrice] SET [UnitID] = @UnitID,[Info] = @Info, [Price] = @LastPrice, [EditOperatorID] = @InputOperatorID, [Description] = @Description WHERE [ID] = @ID";
                 cmd_upd.Parameters.Add("ID", SqlDbType.Int).Value = DS.Tables["special_table"].Rows[0]["ID"];
             }
             else
             {
                 cmd_upd.CommandText = "INSERT INTO [dbo].[DrugPrice]([Code], [UnitID], [Info], [Price], [InputOperatorID], [Description]) " +
-                                        " VALUES(:Code, :UnitID, :Info, :LastPrice, :InputOperatorID, :Description)";
+                                        " VALUES(@Code, @UnitID, @Info, @LastPrice, @InputOperatorID, @Description)";
                 cmd_upd.Parameters.Add("Code", SqlDbType.NVarChar, 50).Value = focused_row["Code"];
             }
 
@@ -658,18 +658,18 @@ namespace Minovio_EhniiUldegdel
                         "[DrugFormType],[Name],[Company],[Code],[unit_id],[suljee_negj_hemjee]," +
                         "[category_id],[DateLotNo],[Number],[PriceMethodID],[InputOperatorID],[Description]) " +
                     "VALUES(" +
-                        ":DrugFormType, :Name, :Company, :Code, :ExAttributeID, :suljee_negj_hemjee," +
-                        ":category_id, :DateLotNo, :Number, :PriceMethodID, :InputOperatorID, :Description); " +
+                        "@DrugFormType, @Name, @Company, @Code, @ExAttributeID, @suljee_negj_hemjee," +
+                        "@category_id, @DateLotNo, @Number, @PriceMethodID, @InputOperatorID, @Description); " +
                         "SELECT SCOPE_IDENTITY();";
             }
             else
             {
                 cmd_upd.CommandText =
                     "UPDATE [dbo].[DrugInfo] SET " +
-                        "[DrugFormType] = :DrugFormType, [Name] = :Name, [Company] = :Company, [Code] = :Code," +
-                        "[unit_id] = :ExAttributeID, [suljee_negj_hemjee] = :suljee_negj_hemjee, [category_id] = :category_id," +
-                        "[DateLotNo] = :DateLotNo, [Number] = :Number, [PriceMethodID] = :PriceMethodID," +
-                        "[EditOperatorID] = :InputOperatorID, [Description] = :Description WHERE [ID] = :RowID";
+                        "[DrugFormType] = @DrugFormType, [Name] = @Name, [Company] = @Company, [Code] = @Code," +
+                        "[unit_id] = @ExAttributeID, [suljee_negj_hemjee] = @suljee_negj_hemjee, [category_id] = @category_id," +
+                        "[DateLotNo] = @DateLotNo, [Number] = @Number, [PriceMethodID] = @PriceMethodID," +
+                        "[EditOperatorID] = @InputOperatorID, [Description] = @Description WHERE [ID] = @RowID";
                 cmd_upd.Parameters.Add("RowID", SqlDbType.Int).Value = focused_row_ID;
             }
             cmd_upd.Parameters.Add("DrugFormType", SqlDbType.Int).Value = temp_druginfo_drugformtype_id;
@@ -768,16 +768,16 @@ namespace Minovio_EhniiUldegdel
                         "INSERT INTO [dbo].[MEmchilgeeReportDet]" +
                             "([MEmchilgeeReportID], [DrugCode], [SegmentID], [Price], [Dun], [Quantity], [InputOperatorID], [OnFrom], [ExDate])" +
                         " VALUES" +
-                            "(:full_id, :Code, :SegmentID, :Price, :Dun, :UnitID, :InputOperatorID, :OnFrom, :OnExpire);" +
+                            "(@full_id, @Code, @SegmentID, @Price, @Dun, @UnitID, @InputOperatorID, @OnFrom, @OnExpire);" +
                         " SELECT SCOPE_IDENTITY();";
             }
             else
             {
                 cmd_upd.CommandText =
                         "UPDATE [dbo].[MEmchilgeeReportDet] SET" +
-                            " [DrugCode] = :Code, [SegmentID] = :SegmentID, [Price] = :Price, [Dun] = :Dun, [Quantity] = :UnitID," +
-                            " [EditOperatorID] = :InputOperatorID, [OnFrom] = :OnFrom, [ExDate] = :OnExpire" +
-                        " WHERE [ID] = :ID AND [MEmchilgeeReportID] = :full_id";
+                            " [DrugCode] = @Code, [SegmentID] = @SegmentID, [Price] = @Price, [Dun] = @Dun, [Quantity] = @UnitID," +
+                            " [EditOperatorID] = @InputOperatorID, [OnFrom] = @OnFrom, [ExDate] = @OnExpire" +
+                        " WHERE [ID] = @ID AND [MEmchilgeeReportID] = @full_id";
                 cmd_upd.Parameters.Add("ID", SqlDbType.Int).Value = focused_row["ID"];
             }
 
@@ -846,8 +846,8 @@ namespace Minovio_EhniiUldegdel
             {
                 cmd_upd.Parameters.Clear();
                 cmd_upd.CommandText = "INSERT INTO [dbo].[StockMove]([drug_code], [normativ], [ehniiUldegdel], [last_year_price], [warehouse_id], " +
-                        "[DateTimeSystem], [OperatorID]) VALUES(:Code, :normativ, :ehniiUldegdel, :last_year_price, :active_warehouse_id, " +
-                        "GETDATE(), :InputOperatorID);";
+                        "[DateTimeSystem], [OperatorID]) VALUES(@Code, @normativ, @ehniiUldegdel, @last_year_price, @active_warehouse_id, " +
+                        "GETDATE(), @InputOperatorID);";
                 cmd_upd.Parameters.Add("Code", SqlDbType.NVarChar, 200).Value = focused_row["Code"];
                 cmd_upd.Parameters.Add("normativ", SqlDbType.Decimal).Value = focused_row["normativ"];
                 cmd_upd.Parameters.Add("ehniiUldegdel", SqlDbType.Decimal).Value = focused_row["Quantity"];
@@ -887,7 +887,7 @@ namespace Minovio_EhniiUldegdel
         {
             SqlCommand v_cmd = new SqlCommand(string.Empty, this.Conn);
             v_cmd.Transaction = tran;
-            v_cmd.CommandText = "UPDATE [dbo].[MEmchilgeeReport] SET [Type]=1000, [EditOperatorID] = :InputOperatorID WHERE [ID]= :full_id";
+            v_cmd.CommandText = "UPDATE [dbo].[MEmchilgeeReport] SET [Type]=1000, [EditOperatorID] = @InputOperatorID WHERE [ID]= @full_id";
             v_cmd.Parameters.Add("full_id", SqlDbType.NVarChar, 200).Value = full_id;
             v_cmd.Parameters.Add("InputOperatorID", SqlDbType.Int).Value = UserID;
 
@@ -909,7 +909,7 @@ namespace Minovio_EhniiUldegdel
         /// </summary>
         private bool Update_EmchilgeeReport(SqlTransaction tran)
         {
-            SqlCommand cmd = new SqlCommand("UPDATE [dbo].[MEmchilgeeReport] SET [isConfirmed] = 3, [EditOperatorID] = :InputOperatorID WHERE [ID] = :full_id", this.Conn);
+            SqlCommand cmd = new SqlCommand("UPDATE [dbo].[MEmchilgeeReport] SET [isConfirmed] = 3, [EditOperatorID] = @InputOperatorID WHERE [ID] = @full_id", this.Conn);
             cmd.Transaction = tran;
             cmd.Parameters.Add("full_id", SqlDbType.NVarChar, 200).Value = full_id;
             cmd.Parameters.Add("InputOperatorID", SqlDbType.Int).Value = UserID;
@@ -944,7 +944,7 @@ namespace Minovio_EhniiUldegdel
             }
             SqlCommand cmd = new SqlCommand(string.Empty, this.Conn);
             cmd.Transaction = tran;
-            cmd.CommandText = "UPDATE [dbo].[MEmchilgeeReport] SET [isConfirmed] = 1, [EditOperatorID] = :InputOperatorID WHERE [ID] = :full_id";
+            cmd.CommandText = "UPDATE [dbo].[MEmchilgeeReport] SET [isConfirmed] = 1, [EditOperatorID] = @InputOperatorID WHERE [ID] = @full_id";
             cmd.Parameters.Add("full_id", SqlDbType.NVarChar, 200).Value = full_id;
             cmd.Parameters.Add("InputOperatorID", SqlDbType.Int).Value = UserID;
 
@@ -979,7 +979,7 @@ namespace Minovio_EhniiUldegdel
             {
                 tran = this.Conn.BeginTransaction();
             }
-            SqlCommand cmd = new SqlCommand("UPDATE [dbo].[MEmchilgeeReport] SET [isConfirmed] = 2, [EditOperatorID] = :InputOperatorID WHERE [ID] = :full_id", this.Conn);
+            SqlCommand cmd = new SqlCommand("UPDATE [dbo].[MEmchilgeeReport] SET [isConfirmed] = 2, [EditOperatorID] = @InputOperatorID WHERE [ID] = @full_id", this.Conn);
             cmd.Transaction = tran;
             cmd.Parameters.Add("full_id", SqlDbType.NVarChar, 200).Value = full_id;
             cmd.Parameters.Add("InputOperatorID", SqlDbType.Int).Value = UserID;
@@ -1039,7 +1039,7 @@ namespace Minovio_EhniiUldegdel
                         "FROM [dbo].[MEmchilgeeReportDet] " +
                         "INNER JOIN [MEmchilgeeReport] ON(MEmchilgeeReport.ID=MEmchilgeeReportDet.MEmchilgeeReportID) " +
                         "WHERE MEmchilgeeReport.type=1000 " +
-                        "AND (MEmchilgeeReportDet.DrugCode = :Code); ", Conn);
+                        "AND (MEmchilgeeReportDet.DrugCode = @Code); ", Conn);
                 v_adapter.SelectCommand.Parameters.Add("Code", SqlDbType.NVarChar, 200).Value = temp_med_status_id;
                 // DataAdapter.Fill adds rows to an existing table, so the old special_table is
                 // removed to make Rows[0] this query's result.
@@ -1166,7 +1166,7 @@ namespace Minovio_EhniiUldegdel
                 {
                     return;
                 }
-                SqlCommand cmd = new SqlCommand("DELETE FROM [dbo].[MEmchilgeeReportDet] WHERE (ID = :ID)", Conn);
+                SqlCommand cmd = new SqlCommand("DELETE FROM [dbo].[MEmchilgeeReportDet] WHERE (ID = @ID)", Conn);
                 cmd.Parameters.Add("ID", SqlDbType.Int).Value = temp_row_id;
                 try
                 {
@@ -1268,7 +1268,7 @@ namespace Minovio_EhniiUldegdel
                 // medstatusid is written straight to the DataTable, so it raises no
                 // CellValueChanged.
                 DS.Tables[ex_table_name].Rows[gridView1.GetDataSourceRowIndex(e.RowHandle)]["medstatusid"] = drl[0]["ID"];
-                gridView1.SetRowCellValue(e.RowHandle, "DrugFormType", drl[0]["DrugFormType"]);
+                gridView1.SetRowCellValue(e.RowHandle, "DrugFormType", DS.Tables[drugformtype_table_name].Select("ID = " + drl[0]["DrugFormType"])[0]["Name"]);
 
                 // A barcode already in the focused row is kept; the cached one is used only when
                 // it is blank.
@@ -1536,7 +1536,7 @@ namespace Minovio_EhniiUldegdel
             {
                 return;
             }
-            SqlCommand cmd = new SqlCommand("UPDATE [dbo].[MEmchilgeeReport] SET [OperatorID] = :InputOperatorID, [ExReceiptDate] = :date WHERE [ID] = :full_id", Conn);
+            SqlCommand cmd = new SqlCommand("UPDATE [dbo].[MEmchilgeeReport] SET [OperatorID] = @InputOperatorID, [ExReceiptDate] = @date WHERE [ID] = @full_id", Conn);
             cmd.Parameters.Add("InputOperatorID", SqlDbType.Int).Value = PluginInterface.FormPlugin.UserID;
             cmd.Parameters.Add("full_id", SqlDbType.NVarChar, 100).Value = this.full_id;
             cmd.Parameters.Add("date", SqlDbType.DateTime).Value = temp_dt;
@@ -1642,7 +1642,7 @@ namespace Minovio_EhniiUldegdel
             {
                 return;
             }
-            SqlCommand cmd = new SqlCommand("UPDATE [dbo].[MEmchilgeeReport] SET [tailbar_emch_gkh_tulburId_eesee_awah] = :ID WHERE [ID] = :full_id AND [warehouse_id] = :warehouse_id", Conn);
+            SqlCommand cmd = new SqlCommand("UPDATE [dbo].[MEmchilgeeReport] SET [tailbar_emch_gkh_tulburId_eesee_awah] = @ID WHERE [ID] = @full_id AND [warehouse_id] = @warehouse_id", Conn);
             if (!NULL.Contains(lookUpEdit1.EditValue) && Convert.ToInt32(lookUpEdit1.EditValue) > 0)
             {
                 cmd.Parameters.Add("ID", SqlDbType.Int).Value = lookUpEdit1.EditValue;

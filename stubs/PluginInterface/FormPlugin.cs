@@ -28,7 +28,8 @@ namespace PluginInterface
         public string UserRole;
         public bool isEditable = true, isBatlah = true, isDeletable = true, isPrintable = true, is_can_see_cost = true;
         public bool IsDBChanged;
-        public bool isLoading;
+        /// <summary>A module starts in its loading state; it clears the flag when its Load is done, so handlers skip what Load sets.</summary>
+        public bool isLoading = true;
         public object[] paramList;
         public object[] resultList;
 

@@ -37,6 +37,7 @@ public static class Translate
         s = Output(s);
         s = Aliases(s);
         s = Exec(s);
+        s = IfExists(s);
         return Unmask(s, literals);
     }
 
@@ -227,6 +228,19 @@ public static class Translate
         var bare = Regex.Match(s, @"^\s*(" + Name + @")(?:\s+([^;]*?))?\s*;?\s*$");
         if (bare.Success && !Keywords.Contains(bare.Groups[1].Value, StringComparer.OrdinalIgnoreCase))
             s = Call(bare.Groups[1].Value, bare.Groups[2].Value);
+        return s;
+    }
+
+    /// <summary>IF [NOT] EXISTS (…) statement → IF [NOT] EXISTS (…) THEN statement; END IF.</summary>
+    static string IfExists(string s)
+    {
+        foreach (Match m in Regex.Matches(s, @"(?<=^|;)\s*IF\s+(?:NOT\s+)?EXISTS\s*\(", I).Reverse())
+        {
+            Arguments(s, m.Index + m.Length, out int close);
+            if (close < 0 || Regex.IsMatch(s[(close + 1)..], @"^\s*THEN\b", I)) continue;
+            int end = StatementEnd(s, close + 1);
+            s = s[..(close + 1)] + " THEN" + s[(close + 1)..end] + "; END IF" + s[end..];
+        }
         return s;
     }
 
