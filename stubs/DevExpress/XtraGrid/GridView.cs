@@ -1104,6 +1104,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
             if (!app.BackColor.IsEmpty) { style.BackColor = app.BackColor; if (high || cellBack) style.SelectionBackColor = app.BackColor; }
             if (!app.ForeColor.IsEmpty) { style.ForeColor = app.ForeColor; if (high || cellFore) style.SelectionForeColor = app.ForeColor; }
+            else if (high && !app.BackColor.IsEmpty) style.SelectionForeColor = style.ForeColor.IsEmpty ? SystemColors.ControlText : style.ForeColor;
             if (app.Font != null) style.Font = app.Font;
         }
 
