@@ -133,6 +133,17 @@ namespace Tests
         }
 
         [Fact]
+        public void Adding_from_the_registry_is_refused_by_the_warehouse_lock()
+        {
+            Dialogs.Scalar("INSERT INTO user_other_privileges (warehouse_id, status) VALUES (@p0, 1)", warehouse);
+            var form = Open();
+            Click(form, "btnAdd");
+            Assert.Equal("Энэ үйлдлийг хийх эрх байхгүй байна.", FormPlugin.LastErrorMessage);
+            Assert.Equal(0, Grid(form).RowCount);
+            form.Close();
+        }
+
+        [Fact]
         public void Confirming_locks_the_report_and_unconfirming_returns_it()
         {
             var form = Open();
