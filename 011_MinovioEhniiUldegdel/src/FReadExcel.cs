@@ -40,7 +40,7 @@ namespace Minovio_EhniiUldegdel
         private void btnSheav_Click(object sender, EventArgs e)
         {
             OpenFileDialog ofDiag = new OpenFileDialog();
-            // Only .xls is offered, matching the Jet provider with Excel 8.0 used for reading.
+            // Only .xls is offered, matching the .xls (Excel 8.0) reader used for reading.
             ofDiag.Filter = "Excel files (*.xls)|*.xls";
             if (ofDiag.ShowDialog() == DialogResult.OK)
             {
@@ -56,8 +56,7 @@ namespace Minovio_EhniiUldegdel
                 SetOrShowErrMsg("Та эхлээд файлаа сонгоно уу!");
                 return;
             }
-            // Removing "]" keeps the sheet name from closing the bracketed table name early. Jet
-            // needs the "$" suffix to address a worksheet.
+            // The sheet is looked up by this name, with any "]" removed as the Jet query needed.
             SheetName = tbSheetName.Text.Trim().Replace("]", string.Empty);
             // OLE DB Excel does not run on Mono, so ExcelDataReader reads the .xls sheet as Jet did:
             // the first row names the columns.
