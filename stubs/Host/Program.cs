@@ -27,7 +27,8 @@ namespace Host
             Control shown = Create(args[0], args[1], args.Skip(2));
             Form form = shown as Form ?? new Form { Text = args[1], ClientSize = shown.Size.IsEmpty ? new System.Drawing.Size(640, 160) : shown.Size, Controls = { shown } };
             if (!(shown is Form)) shown.Dock = DockStyle.Fill;
-            Application.Run(form);
+            // The host shows a module as a dialog, so a form that sets its DialogResult closes.
+            form.ShowDialog();
             return 0;
         }
 
@@ -43,13 +44,32 @@ namespace Host
             foreach (string a in assignments)
             {
                 int eq = a.IndexOf('=');
+                // A word without '=' is a method the host calls once the fields before it are set: Name or Name(arg,...).
+                if (eq < 0) { Call(instance, a); continue; }
                 string name = a.Substring(0, eq), value = a.Substring(eq + 1);
+                // owner.Property=value sets a property of a public field, as a caller sets a control's button (btChooseOrders.Visible=true).
+                int of = name.IndexOf('.');
+                if (of > 0 && type.GetField(name.Substring(0, of))?.GetValue(instance) is object owner)
+                {
+                    PropertyInfo op = owner.GetType().GetProperty(name.Substring(of + 1));
+                    op.SetValue(owner, Convert.ChangeType(value, op.PropertyType, CultureInfo.InvariantCulture));
+                    continue;
+                }
                 MemberInfo member = type.GetMember(name, BindingFlags.Public | BindingFlags.Instance).First();
                 if (member is FieldInfo l && l.FieldType == typeof(object[])) l.SetValue(instance, value.Split(',').ToArray<object>());
                 else if (member is FieldInfo f) f.SetValue(instance, f.FieldType.IsEnum ? Enum.Parse(f.FieldType, value) : Convert.ChangeType(value, f.FieldType, CultureInfo.InvariantCulture));
                 else if (member is PropertyInfo p) p.SetValue(instance, Convert.ChangeType(value, p.PropertyType, CultureInfo.InvariantCulture));
             }
             return (Control)instance;
+        }
+
+        private static void Call(object instance, string call)
+        {
+            int open = call.IndexOf('(');
+            string name = open < 0 ? call : call.Substring(0, open);
+            string[] args = open < 0 ? new string[0] : call.Substring(open + 1).TrimEnd(')').Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+            MethodInfo m = instance.GetType().GetMethods().First(x => x.Name == name && x.GetParameters().Length == args.Length);
+            m.Invoke(instance, m.GetParameters().Select((p, i) => Convert.ChangeType(args[i], p.ParameterType, CultureInfo.InvariantCulture)).ToArray());
         }
     }
 }
