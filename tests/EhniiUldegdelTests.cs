@@ -9,7 +9,9 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using Minovio_EhniiUldegdel;
+using DevExpress.XtraGrid.Views.Grid;
 using NPOI.HSSF.UserModel;
+using PluginForms;
 using PluginInterface;
 using Xunit;
 
@@ -129,6 +131,31 @@ namespace Tests
                 "Хүчинтэй хугацааны дуусах огноо хоосон байна\n", row["Error_msg"]);
             Assert.True(FormPlugin.NULL.Contains(row["ID"]));
             Assert.Equal(0L, Convert.ToInt64(Dialogs.Scalar("SELECT COUNT(*) FROM MEmchilgeeReportDet WHERE MEmchilgeeReportID = @p0", Report())));
+            form.Close();
+        }
+
+        [Fact]
+        public void A_line_is_added_from_the_drug_registry_and_saved()
+        {
+            var form = Open();
+            Dialogs.OnShown<FXYP_Druginfo_Suggest>(picker =>
+            {
+                var list = Dialogs.Get<GridView>(picker, "gvSuggest");
+                list.FocusedRowHandle = Enumerable.Range(0, list.RowCount).First(h => (string)list.GetRowCellValue(h, "Code") == "XY-0002");
+                Dialogs.Get<SimpleButton>(picker, "btnSelect").PerformClick();
+            }, picker => Dialogs.Get<GridView>(picker, "gvSuggest").RowCount > 0);
+            Click(form, "btnAdd");
+            var view = Grid(form);
+            DataRow row = view.GetDataRow(view.FocusedRowHandle);
+            Assert.Equal("XY-0002|Ibuprofen 200мг|200мг|8650000001021|Эм Импекс|ширхэг|10 шахмал/хайрцаг|< ТАНИХГҮЙ >|L2402|2|0", string.Join("|",
+                new[] { "Code", "Name", "Number", "DrugName", "Company", "Unit", "potoloh_ner", "DrugFormType", "DateLotNo", "temp_druginfo_patienttype", "medstatusid" }.Select(c => row[c])));
+            Assert.Equal(2, form.dt_xyr_druginfo.Rows.Count);
+
+            view.SetRowCellValue(view.FocusedRowHandle, "Quantity", 6m);
+            view.UpdateCurrentRow();
+            Assert.True(FormPlugin.NULL.Contains(row["Error_msg"]), row["Error_msg"].ToString());
+            Assert.Equal("6.0000|8650000001021|2026-11-30", Dialogs.Scalar(
+                "SELECT CONCAT(Quantity, '|', SegmentID, '|', DATE(ExDate)) FROM MEmchilgeeReportDet WHERE MEmchilgeeReportID = @p0 AND DrugCode = 'XY-0002'", Report()));
             form.Close();
         }
 
