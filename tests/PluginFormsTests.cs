@@ -352,7 +352,8 @@ namespace Tests
             Dialogs.Get<SimpleButton>(uc, "btnHistory").PerformClick();
 
             Answer(DialogResult.Yes);
-            Dialogs.Get<SimpleButton>(uc, "btnRemove").PerformClick();
+            // The context menu's "Устгах" (delete) removes the file.
+            Dialogs.Get<ContextMenuStrip>(uc, "cmsArchive").Items.Cast<ToolStripItem>().First(i => i.Text == "Устгах").PerformClick();
             Assert.Equal(0, ArchiveRows(uc).Rows.Count);
             Assert.Equal("D", Dialogs.Scalar("SELECT ARCHIVE_STATUS FROM TB_EB_ARCHIVE WHERE EB_ARCHIVE_ID = @p0", id));
         }
