@@ -39,6 +39,7 @@ namespace Tests
             Dialogs.Scalar("INSERT INTO talon (full_id, bill_no, sale_date, warehouse_id, cashier_id, amount, vat, cash_paid, buyer_regno) VALUES (@p0, @p1, NOW(), 1, 1, 2200, 200, 2200, @p2)",
                            id.ToString(), "B" + id, (object)buyerRegno ?? DBNull.Value);
             Dialogs.Scalar("INSERT INTO so_item (full_id, product_name, qty, price) VALUES (@p0, 'Парацетамол', 2, 1100)", id.ToString());
+            Actions.vatDataResult = null;                                         // no receipt of an earlier call pending
             return id.ToString();
         }
 

@@ -171,6 +171,7 @@ namespace Tests
         [InlineData("SELECT code FROM [dbo].[sqlserver_test] WHERE id = 1", "first")]
         [InlineData("SELECT IIF(1 > 0, 'yes', 'no')", "yes")]
         [InlineData("SELECT CHARINDEX('/' + code + '/', '/x/first/') FROM sqlserver_test WHERE id = 1", "3")]
+        [InlineData("SELECT IIF(1 > 0, CONVERT(VARCHAR, CAST('2024-05-06 07:08:09' AS DATETIME), 111) + ' ' + CONVERT(VARCHAR, CAST('2024-05-06 07:08:09' AS DATETIME), 8), 'x') + ' ' + code FROM sqlserver_test WHERE id = 1", "2024/05/06 07:08:09 first")]
         [InlineData("SELECT N'Өө''с'", "Өө'с")]
         [InlineData("SELECT 'TOP 1 ISNULL( dbo. GETDATE() WITH (NOLOCK)'", "TOP 1 ISNULL( dbo. GETDATE() WITH (NOLOCK)")]
         [InlineData("SELECT CONVERT(varchar(10), CAST('2024-05-06 07:08:09' AS DATETIME), 120)", "2024-05-06")]

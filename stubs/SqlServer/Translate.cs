@@ -109,13 +109,28 @@ public static class Translate
         return s.Insert(end, text);
     }
 
-    /// <summary>'a' + x + 'b' (a chain of + that holds a string literal) → CONCAT('a', x, 'b').</summary>
+    /// <summary>'a' + x + 'b' (a chain of + that holds a string literal; an operand may be a function call) →
+    /// CONCAT('a', x, 'b'); chains inside a call's arguments are joined too.</summary>
     static string Concat(string s)
     {
         const string Word = @"(?:@?[\w#$]+|\[[^\]]+\])(?:\s*\.\s*(?:[\w#$]+|\[[^\]]+\]))*";
-        string operand = "(?:" + Open + @"\d+" + Close + "|" + Word + ")";
+        const string Call = @"(?:\s*\((?:[^()]|\((?:[^()]|\([^()]*\))*\))*\))?";
+        string operand = "(?:" + Open + @"\d+" + Close + "|" + Word + Call + ")";
         return Regex.Replace(s, @"(?<![\w.\]@])" + operand + @"(?:\s*\+\s*" + operand + ")+", m =>
-            m.Value.Contains(Open) ? "CONCAT(" + string.Join(", ", Regex.Split(m.Value, @"\s*\+\s*")) + ")" : m.Value);
+        {
+            // The + at the chain's own level (not inside a call) separate its operands.
+            var parts = new List<string>();
+            int depth = 0, from = 0;
+            for (int i = 0; i < m.Value.Length; i++)
+            {
+                if (m.Value[i] == '(') depth++;
+                else if (m.Value[i] == ')') depth--;
+                else if (m.Value[i] == '+' && depth == 0) { parts.Add(m.Value[from..i].Trim()); from = i + 1; }
+            }
+            parts.Add(m.Value[from..].Trim());
+            parts = parts.Select(p => p.Contains('(') ? Concat(p) : p).ToList();
+            return parts.Any(p => p.Length > 0 && p[0] == Open) ? "CONCAT(" + string.Join(", ", parts) + ")" : string.Join(" + ", parts);
+        });
     }
 
     /// <summary>SELECT [DISTINCT] TOP n / TOP (n) → … LIMIT n at the end of the statement or sub-query.</summary>
