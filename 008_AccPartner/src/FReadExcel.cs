@@ -376,6 +376,8 @@ namespace Acc_Partner
             // the program the shell assigns to .xlsx.
             if (File.Exists(Application.StartupPath + "/SamplingExcelFile/PartnerByExcelFile.xlsx"))
             {
+                // Mono has no shell that opens a document: there the desktop's opener (xdg-open) opens it.
+                if (Environment.OSVersion.Platform == PlatformID.Unix) Process.Start("xdg-open", "\"" + Application.StartupPath + "/SamplingExcelFile/PartnerByExcelFile.xlsx\""); else
                 Process.Start(new ProcessStartInfo()
                 {
                     FileName = Application.StartupPath + "/SamplingExcelFile/PartnerByExcelFile.xlsx"

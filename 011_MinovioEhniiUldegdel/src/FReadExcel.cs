@@ -385,7 +385,9 @@ namespace Minovio_EhniiUldegdel
 
                 System.Diagnostics.ProcessStartInfo psi = new System.Diagnostics.ProcessStartInfo();
                 psi.FileName = Application.StartupPath + "\\Templete\\" + "Ehnii_uldegdel_templet.xls";
-                // Opens the template with whatever program the shell associates with .xls.
+                // Opens the template with whatever program the shell associates with .xls. Mono has no
+                // shell that opens a document: there the desktop's opener (xdg-open) opens it.
+                if (Environment.OSVersion.Platform == PlatformID.Unix) System.Diagnostics.Process.Start("xdg-open", "\"" + psi.FileName.Replace('\\', '/') + "\""); else
                 System.Diagnostics.Process.Start(psi);
             }
             else
