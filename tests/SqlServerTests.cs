@@ -179,6 +179,8 @@ namespace Tests
         [InlineData("EXEC sqlserver_test_echo 1, 'x'", "1x")]
         [InlineData("exec [sqlserver_test_echo] 2, N'y'", "2y")]
         [InlineData("sqlserver_test_echo 3, 'z'", "3z")]
+        [InlineData("select * from sqlserver_test_echo(4, 'w')", "4w")]
+        [InlineData("SELECT * FROM tKass.t_flow.sqlserver_test()", "tkass")]
         [InlineData("INSERT INTO sqlserver_test (code) VALUES (UUID()); SELECT SCOPE_IDENTITY() = MAX(id) FROM sqlserver_test", "1")]
         [InlineData("INSERT INTO sqlserver_test (code) VALUES (UUID()); SELECT @@IDENTITY = MAX(id) FROM sqlserver_test", "1")]
         [InlineData("INSERT INTO sqlserver_test (code) OUTPUT INSERTED.code VALUES ('output')", "output")]

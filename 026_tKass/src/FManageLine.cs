@@ -115,7 +115,7 @@ namespace tKass
         private void FPettyCash_Load(object sender, EventArgs e)
         {
             dateTimeCash.EditValue = DateTime.Now;
-            DBRes.Fill(ds, D.ReportsID_EBarim.Repository_Account_accountID, "account");
+            DBRes.Fill(ds, D.ReportsID.Repository_currency_currencyID, "account");
             lookAccountL.Properties.DataSource = ds.Tables["account"];
 
             #region account
@@ -228,6 +228,7 @@ namespace tKass
                 return false;
             }
             SqlCommand comInsert = new SqlCommand(EBarim.Procedures.ManageMoveLine, Conn);
+            comInsert.CommandType = CommandType.StoredProcedure;
 
             // A null line id is sent for a new entry (i_ID -1). An existing entry sends its id.
             if (i_ID != -1)

@@ -355,6 +355,7 @@ namespace tKass
 			}
 			catch
 			{
+				this.isLoading = false;
 				return;
 			}
 			// Saved before the reload because rebinding resets the focused row.
@@ -395,6 +396,7 @@ namespace tKass
 				sqlDataAdapter.SelectCommand.Dispose();
 				sqlDataAdapter.Dispose();
 				FormPlugin.SetOrShowErrMsg("Өгөгдлийг database-с уншихад алдаа гарлаа !!!\n" + ex.Message);
+				this.isLoading = false;
 				return;
 			}
 			sqlDataAdapter.Dispose();
@@ -480,7 +482,7 @@ namespace tKass
 			// Once To is past the 14th, a From in an earlier month moves to the 1st of To's month.
 			// Example: To on the 20th and From on the 1st of the previous month gives From on the
 			// 1st of To's month.
-			if (dateTime.Day > 14 && dateTime2.Month < dateTime.Month)
+			if (dateTime.Day > 14 && dateTime2 < new DateTime(dateTime.Year, dateTime.Month, 1))
 			{
 				this.beDateFrom.EditValue = new DateTime(dateTime.Year, dateTime.Month, 1);
 			}
@@ -1054,13 +1056,13 @@ namespace tKass
 			this.menuEdit.Click += new System.EventHandler(this.menuEdit_Click);
 			this.menuCopy.Name = "bsm_pMAin_POPUP_EDIT";
 			this.menuCopy.Size = new System.Drawing.Size(155, 22);
-			this.menuCopy.Text = "Устгах";
+			this.menuCopy.Text = "Хуулах";
 			this.menuCopy.Click += new System.EventHandler(this.menuCopy_Click);
 			this.menuSeparator2.Name = "toolStripSeparator2";
 			this.menuSeparator2.Size = new System.Drawing.Size(152, 6);
 			this.menuPrint.Name = "bsm_pMAin_POPUP_CopyToDay";
 			this.menuPrint.Size = new System.Drawing.Size(155, 22);
-			this.menuPrint.Text = "Copy...";
+			this.menuPrint.Text = "Хэвлэх";
 			this.menuPrint.Click += new System.EventHandler(this.menuPrint_Click);
 			this.menuSeparator1.Name = "toolStripSeparator1";
 			this.menuSeparator1.Size = new System.Drawing.Size(152, 6);
@@ -1408,7 +1410,7 @@ namespace tKass
 			this.colInstanceNo.AppearanceHeader.Options.UseTextOptions = true;
 			this.colInstanceNo.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
 			this.colInstanceNo.AppearanceHeader.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
-			this.colInstanceNo.Caption = "Дүн";
+			this.colInstanceNo.Caption = "Дугаар";
 			this.colInstanceNo.FieldName = "no_dugaar";
 			this.colInstanceNo.Name = "cbc_pMain_Grid2_no_dugaar";
 			this.colInstanceNo.Visible = true;
@@ -1418,7 +1420,7 @@ namespace tKass
 			this.colInstanceDateBegin.AppearanceHeader.Options.UseTextOptions = true;
 			this.colInstanceDateBegin.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
 			this.colInstanceDateBegin.AppearanceHeader.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
-			this.colInstanceDateBegin.Caption = "Орлого";
+			this.colInstanceDateBegin.Caption = "Огноо Эхлэх";
 			this.colInstanceDateBegin.DisplayFormat.FormatString = "yyyy-MM-dd HH:mm:ss";
 			this.colInstanceDateBegin.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
 			this.colInstanceDateBegin.FieldName = "date_begin";
@@ -1431,7 +1433,7 @@ namespace tKass
 			this.colInstanceDateEnd.AppearanceHeader.Options.UseTextOptions = true;
 			this.colInstanceDateEnd.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
 			this.colInstanceDateEnd.AppearanceHeader.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
-			this.colInstanceDateEnd.Caption = "Зарлага";
+			this.colInstanceDateEnd.Caption = "Огноо Дуусах";
 			this.colInstanceDateEnd.DisplayFormat.FormatString = "yyyy-MM-dd HH:mm:ss";
 			this.colInstanceDateEnd.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
 			this.colInstanceDateEnd.FieldName = "date_end";
@@ -1796,7 +1798,7 @@ namespace tKass
 			this.btnEdit.Name = "bbe_pMain_update";
 			this.btnEdit.PaintStyle = DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph;
 			this.btnEdit.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnEdit_ItemClick);
-			this.btnCopy.Caption = "Устгах";
+			this.btnCopy.Caption = "Хуулах";
 			this.btnCopy.Id = 4;
 			this.btnCopy.Name = "bbe_pMain_delete";
 			this.btnCopy.PaintStyle = DevExpress.XtraBars.BarItemPaintStyle.CaptionGlyph;

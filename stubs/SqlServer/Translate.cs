@@ -36,6 +36,7 @@ public static class Translate
         s = Top(s);
         s = Output(s);
         s = Aliases(s);
+        s = TableFunction(s);
         s = Exec(s);
         return Unmask(s, literals);
     }
@@ -214,6 +215,14 @@ public static class Translate
             }
         }
         return s;
+    }
+
+    /// <summary>A statement that only reads a table-valued function, SELECT * FROM f(@a, 1), → CALL f(@a, 1): the function is
+    /// a procedure whose result is the table.</summary>
+    static string TableFunction(string s)
+    {
+        var m = Regex.Match(s, @"^\s*SELECT\s+\*\s+FROM\s+(" + Name + @")\s*\(([^()]*)\)\s*;?\s*$", I);
+        return m.Success ? Call(m.Groups[1].Value, m.Groups[2].Value) : s;
     }
 
     /// <summary>EXEC p @a, 1 / EXEC [p] / a bare leading procedure name with arguments → CALL p(@a, 1).</summary>

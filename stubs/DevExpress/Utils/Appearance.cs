@@ -60,6 +60,14 @@ namespace DevExpress.Utils
             if (font != null) control.Font = font;
         }
 
+        /// <summary>Draws text in the bounds with this appearance's font, colour and alignment.</summary>
+        public void DrawString(DevExpress.Utils.Drawing.GraphicsCache cache, string text, Rectangle bounds)
+        {
+            var flags = TextFormatFlags.VerticalCenter | TextFormatFlags.WordBreak | TextFormatFlags.NoPrefix |
+                (TextOptions.HAlignment == HorzAlignment.Center ? TextFormatFlags.HorizontalCenter : TextOptions.HAlignment == HorzAlignment.Far ? TextFormatFlags.Right : TextFormatFlags.Left);
+            TextRenderer.DrawText(cache.Graphics, text, font ?? Control.DefaultFont, bounds, foreColor.IsEmpty ? SystemColors.ControlText : foreColor, flags);
+        }
+
         internal ContentAlignment Alignment
         {
             get

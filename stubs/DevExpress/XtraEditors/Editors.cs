@@ -188,6 +188,7 @@ namespace DevExpress.XtraEditors
     public class LookUpEdit : PopupBaseEdit
     {
         public LookUpEdit() : base(new RepositoryItemLookUpEdit()) { }
+        internal LookUpEdit(RepositoryItemLookUpEdit properties) : base(properties) { }
         public new RepositoryItemLookUpEdit Properties => (RepositoryItemLookUpEdit)PropertiesBase;
 
         /// <summary>The rows of the data source, as a DataView where the source is a table.</summary>
@@ -264,7 +265,9 @@ namespace DevExpress.XtraEditors
                 ColumnHeadersVisible = Properties.ShowHeader, Height = 160, MultiSelect = false,
                 BindingContext = new BindingContext(),
             };
+            // Without columns of its own the list shows every field of a table source, as the real editor populates them.
             var columns = Properties.Columns.Count > 0 ? Properties.Columns.Where(c => c.Visible).ToList()
+                : Properties.DataSource is DataTable t ? t.Columns.Cast<DataColumn>().Select(c => new LookUpColumnInfo(c.ColumnName, c.ColumnName)).ToList()
                 : new[] { new LookUpColumnInfo(Properties.DisplayMember, Properties.DisplayMember) }.ToList();
             foreach (var c in columns)
                 grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = c.FieldName, HeaderText = c.Caption ?? c.FieldName, Width = c.Width > 0 ? c.Width : 100 });
@@ -316,6 +319,7 @@ namespace DevExpress.XtraEditors
     public class DateEdit : PopupBaseEdit
     {
         public DateEdit() : base(new RepositoryItemDateEdit()) { }
+        internal DateEdit(RepositoryItemDateEdit properties) : base(properties) { }
         public new RepositoryItemDateEdit Properties => (RepositoryItemDateEdit)PropertiesBase;
 
         public DateTime DateTime
