@@ -1446,7 +1446,7 @@ namespace tKass
 			this.colInstanceOper.AppearanceHeader.Options.UseTextOptions = true;
 			this.colInstanceOper.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
 			this.colInstanceOper.AppearanceHeader.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
-			this.colInstanceOper.Caption = "Төрөл";
+			this.colInstanceOper.Caption = "Оператор";
 			this.colInstanceOper.FieldName = "oper_label";
 			this.colInstanceOper.Name = "cbc_pMain_Grid2_oper_label";
 			this.colInstanceOper.Visible = true;
