@@ -170,6 +170,7 @@ namespace Tests
         [InlineData("SELECT code FROM dbo.sqlserver_test WHERE id = 1", "first")]
         [InlineData("SELECT code FROM [dbo].[sqlserver_test] WHERE id = 1", "first")]
         [InlineData("SELECT IIF(1 > 0, 'yes', 'no')", "yes")]
+        [InlineData("SELECT CHARINDEX('/' + code + '/', '/x/first/') FROM sqlserver_test WHERE id = 1", "3")]
         [InlineData("SELECT N'Өө''с'", "Өө'с")]
         [InlineData("SELECT 'TOP 1 ISNULL( dbo. GETDATE() WITH (NOLOCK)'", "TOP 1 ISNULL( dbo. GETDATE() WITH (NOLOCK)")]
         [InlineData("SELECT CONVERT(varchar(10), CAST('2024-05-06 07:08:09' AS DATETIME), 120)", "2024-05-06")]
@@ -185,6 +186,7 @@ namespace Tests
         [InlineData("INSERT INTO sqlserver_test (code) VALUES (UUID()); SELECT @@IDENTITY = MAX(id) FROM sqlserver_test", "1")]
         [InlineData("INSERT INTO sqlserver_test (code) OUTPUT INSERTED.code VALUES ('output')", "output")]
         [InlineData("INSERT INTO sqlserver_test (code) VALUES ('deleted'); DELETE sqlserver_test WHERE code = 'deleted'; SELECT COUNT(*) FROM sqlserver_test WHERE code = 'deleted'", "0")]
+        [InlineData("IF NOT EXISTS (SELECT 1 FROM sqlserver_test WHERE code = 'once') INSERT INTO sqlserver_test (code) VALUES ('once'); IF NOT EXISTS (SELECT 1 FROM sqlserver_test WHERE code = 'once') INSERT INTO sqlserver_test (code) VALUES ('once'); SELECT COUNT(*) FROM sqlserver_test WHERE code = 'once'", "1")]
         public void T_SQL_form_runs_on_MariaDB(string sql, string expected)
         {
             using (var c = Open())

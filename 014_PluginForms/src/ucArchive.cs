@@ -337,6 +337,8 @@ namespace PluginForms
                     {
                         // UseShellExecute opens the file in whatever program Windows has
                         // associated with its extension.
+                        // Mono has no shell that opens a document: there the desktop's opener (xdg-open) opens it.
+                        if (Environment.OSVersion.Platform == PlatformID.Unix) System.Diagnostics.Process.Start("xdg-open", "\"" + ftp1.download_file_on_local.Replace('\\', '/') + "\""); else
                         System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(ftp1.download_file_on_local) { UseShellExecute = true });
                     }
                 }
@@ -405,6 +407,7 @@ namespace PluginForms
                     return;
                 }
                 command.Dispose();
+                if (Environment.OSVersion.Platform == PlatformID.Unix) System.Diagnostics.Process.Start("xdg-open", "\"" + ServerFile.Replace('\\', '/') + "\""); else
                 System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(ServerFile) { UseShellExecute = true });
             }
             ftp1.Dispose();
@@ -1388,30 +1391,30 @@ namespace PluginForms
             this.tsmEdit.Image = ((System.Drawing.Image)(resources.GetObject("barButtonItem3.Glyph")));
             this.tsmEdit.Name = "tsmNew";
             this.tsmEdit.Size = new System.Drawing.Size(208, 22);
-            this.tsmEdit.Text = "Шинээр нэмэх";
+            this.tsmEdit.Text = "Засварлах";
             this.tsmEdit.Click += new System.EventHandler(this.tsmEdit_Click);
             this.tsmRemove.Image = ((System.Drawing.Image)(resources.GetObject("barButtonItem5.Glyph")));
             this.tsmRemove.Name = "tsmEdit";
             this.tsmRemove.Size = new System.Drawing.Size(208, 22);
-            this.tsmRemove.Text = "Засварлах";
+            this.tsmRemove.Text = "Устгах";
             this.tsmRemove.Click += new System.EventHandler(this.tsmRemove_Click);
             this.toolStripSeparator1.Name = "toolStripSeparator3";
             this.toolStripSeparator1.Size = new System.Drawing.Size(205, 6);
             this.tsmDownload.Image = ((System.Drawing.Image)(resources.GetObject("barButtonItem4.Glyph")));
             this.tsmDownload.Name = "tsmDelete";
             this.tsmDownload.Size = new System.Drawing.Size(208, 22);
-            this.tsmDownload.Text = "Устгах";
+            this.tsmDownload.Text = "Татаж авах";
             this.tsmDownload.Click += new System.EventHandler(this.tsmDownload_Click);
             this.tsmDownloadOpen.Image = ((System.Drawing.Image)(resources.GetObject("bbiUploadFile.Glyph")));
             this.tsmDownloadOpen.Name = "tsmDownload";
             this.tsmDownloadOpen.Size = new System.Drawing.Size(208, 22);
-            this.tsmDownloadOpen.Text = "Файлын түүхийг харах";
+            this.tsmDownloadOpen.Text = "Татаж авч нээх";
             this.tsmDownloadOpen.Click += new System.EventHandler(this.tsmDownloadOpen_Click);
             this.toolStripSeparator2.Name = "toolStripSeparator6";
             this.toolStripSeparator2.Size = new System.Drawing.Size(205, 6);
             this.tsmHistory.Name = "tsmHistory";
             this.tsmHistory.Size = new System.Drawing.Size(208, 22);
-            this.tsmHistory.Text = "Татаж авч нээх";
+            this.tsmHistory.Text = "Файлын түүхийг харах";
             this.tsmHistory.Click += new System.EventHandler(this.tsmHistory_Click);
             this.gvArchive.ColumnPanelRowHeight = 42;
             this.gvArchive.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {

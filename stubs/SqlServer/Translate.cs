@@ -31,6 +31,8 @@ public static class Translate
         s = Regex.Replace(s, @"\bGETDATE\s*\(\s*\)", "NOW()", I);
         s = Regex.Replace(s, @"\bGETUTCDATE\s*\(\s*\)", "UTC_TIMESTAMP()", I);
         s = Regex.Replace(s, @"\bSCOPE_IDENTITY\s*\(\s*\)|@@IDENTITY\b", "LAST_INSERT_ID()", I);
+        s = Regex.Replace(s, @"\bCHARINDEX\s*\(", "LOCATE(", I);
+        s = Concat(s);
         s = Regex.Replace(s, @"\bDELETE\s+(?!FROM\b)(" + Name + @")(?=\s+WHERE\b|\s*;|\s*$)", "DELETE FROM $1", I);
         s = Convert(s, literals);
         s = Top(s);
@@ -38,6 +40,7 @@ public static class Translate
         s = Aliases(s);
         s = TableFunction(s);
         s = Exec(s);
+        s = IfExists(s);
         return Unmask(s, literals);
     }
 
@@ -105,6 +108,15 @@ public static class Translate
         int end = StatementEnd(s, from);
         while (end > from && char.IsWhiteSpace(s[end - 1])) end--;
         return s.Insert(end, text);
+    }
+
+    /// <summary>'a' + x + 'b' (a chain of + that holds a string literal) → CONCAT('a', x, 'b').</summary>
+    static string Concat(string s)
+    {
+        const string Word = @"(?:@?[\w#$]+|\[[^\]]+\])(?:\s*\.\s*(?:[\w#$]+|\[[^\]]+\]))*";
+        string operand = "(?:" + Open + @"\d+" + Close + "|" + Word + ")";
+        return Regex.Replace(s, @"(?<![\w.\]@])" + operand + @"(?:\s*\+\s*" + operand + ")+", m =>
+            m.Value.Contains(Open) ? "CONCAT(" + string.Join(", ", Regex.Split(m.Value, @"\s*\+\s*")) + ")" : m.Value);
     }
 
     /// <summary>SELECT [DISTINCT] TOP n / TOP (n) → … LIMIT n at the end of the statement or sub-query.</summary>
@@ -236,6 +248,19 @@ public static class Translate
         var bare = Regex.Match(s, @"^\s*(" + Name + @")(?:\s+([^;]*?))?\s*;?\s*$");
         if (bare.Success && !Keywords.Contains(bare.Groups[1].Value, StringComparer.OrdinalIgnoreCase))
             s = Call(bare.Groups[1].Value, bare.Groups[2].Value);
+        return s;
+    }
+
+    /// <summary>IF [NOT] EXISTS (…) statement → IF [NOT] EXISTS (…) THEN statement; END IF.</summary>
+    static string IfExists(string s)
+    {
+        foreach (Match m in Regex.Matches(s, @"(?<=^|;)\s*IF\s+(?:NOT\s+)?EXISTS\s*\(", I).Reverse())
+        {
+            Arguments(s, m.Index + m.Length, out int close);
+            if (close < 0 || Regex.IsMatch(s[(close + 1)..], @"^\s*THEN\b", I)) continue;
+            int end = StatementEnd(s, close + 1);
+            s = s[..(close + 1)] + " THEN" + s[(close + 1)..end] + "; END IF" + s[end..];
+        }
         return s;
     }
 
