@@ -84,6 +84,8 @@ INSERT INTO tKass.t_line (no_dugaar, cash_account_id, allocation_id, currency_id
   ('КО-000002', 101, 301, 1, CURDATE() - INTERVAL 3 DAY, 'Бэлэн борлуулалт', 150000, 1, 1, NULL),
   ('КЗ-000003', 101, 401, 1, CURDATE() - INTERVAL 2 DAY, 'Бичгийн хэрэгсэл', 35000, 0, 1, NULL),
   ('КО-000004', 102, 301, 1, CURDATE() - INTERVAL 2 DAY, 'Картын төлбөр', 80000, 1, 1, NULL);
+-- The cash voucher (014) reads the bank account's settings too (the cash account's, 101, are in db/014).
+INSERT INTO s_config2 (id, value, account_number) VALUES (102, '030002187', '1020-01');
 
 DELIMITER //
 

@@ -10,8 +10,9 @@ namespace PluginInterface
         /// <summary>True when the session works over all shops at once: no active warehouse is chosen.</summary>
         public static bool Check_IsAll_Delguur() => DefaultSettings.active_warehouse_id <= 0;
 
-        /// <summary>The date a document is stamped with: the value itself when its time is kept, else its day at the time of now.</summary>
-        public DateTime ReviseDateTime(DateTime value, DateTime now, bool keepTime) => keepTime ? value : value.Date + now.TimeOfDay;
+        /// <summary>The date a document is stamped with: the value's day, with the time of day of now when keepTime, else at
+        /// the start of the day (a cash line is saved for its day).</summary>
+        public DateTime ReviseDateTime(DateTime value, DateTime now, bool keepTime) => keepTime ? value.Date + now.TimeOfDay : value.Date;
 
         /// <summary>The user manual the last OpenUserManuals opened.</summary>
         public static string LastOpenedManual;
