@@ -240,10 +240,19 @@ namespace Tests
         [Fact]
         public void Filter_row_digit_keys_and_the_user_manual()
         {
+            string code = Drug();
             var form = Open();
             var view = Grid(form);
+            Line(form, ("Code", code), ("Quantity", 1m));
+            Line(form, ("Code", code), ("Quantity", 2m));
             Dialogs.Get<CheckEdit>(form, "checkEdit2").Checked = true;
             Assert.True(view.OptionsView.ShowAutoFilterRow);
+            // The filter row keeps the rows whose value starts with what is typed in a column's box.
+            var filter = Dialogs.Get<Panel>(view.GridControl, "Filter");
+            Assert.True(filter.Visible);
+            filter.Controls.Cast<TextBox>().First(b => ((DevExpress.XtraGrid.Columns.GridColumn)b.Tag).FieldName == "Quantity").Text = "2";
+            Assert.Equal(1, view.RowCount);
+            Assert.Equal(2m, Convert.ToDecimal(view.GetRowCellValue(0, "Quantity")));
 
             Click(form, "btnCreate");
             view.FocusedColumn = view.Columns["DrugName"];

@@ -1,6 +1,8 @@
 // Stand-in for DevExpress.XtraGrid.GridControl: a control holding a DataGridView that its main view fills from the DataSource, and a footer for summaries.
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using DevExpress.XtraGrid.Columns;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -68,6 +70,7 @@ namespace DevExpress.XtraGrid
 
         internal readonly GridGrid Grid;
         internal readonly FooterPanel Footer;
+        internal readonly FilterPanel Filter;
 
         public GridControl()
         {
@@ -75,6 +78,10 @@ namespace DevExpress.XtraGrid
             Footer = new FooterPanel { Dock = DockStyle.Bottom, Height = 22, Visible = false };
             Controls.Add(Grid);
             Controls.Add(Footer);
+            Filter = new FilterPanel { Dock = DockStyle.Top, Height = 22, Visible = false };
+            Controls.Add(Filter);
+            Grid.ColumnWidthChanged += (s, e) => Filter.Place();
+            Grid.Scroll += (s, e) => Filter.Place();
             Size = new Size(400, 200);
             Grid.MouseDown += (s, e) => OnMouseDown(Translate(e));
             Grid.MouseUp += (s, e) => OnMouseUp(Translate(e));
@@ -143,6 +150,45 @@ namespace DevExpress.XtraGrid
         }
 
         /// <summary>The footer strip: the view paints the summaries of its columns there.</summary>
+        /// <summary>The auto-filter row: a box per shown column; what is typed keeps the rows whose value starts with it.</summary>
+        internal class FilterPanel : Panel
+        {
+            private GridView view;
+
+            internal void Build(GridView v)
+            {
+                view = v;
+                Visible = v.OptionsView.ShowAutoFilterRow;
+                var columns = v.VisibleColumns;
+                if (Controls.Count == columns.Count && Controls.Cast<Control>().Select(c => c.Tag).SequenceEqual(columns)) { Place(); return; }
+                Controls.Clear();
+                foreach (GridColumn c in columns)
+                {
+                    var box = new TextBox { Tag = c, BorderStyle = BorderStyle.FixedSingle };
+                    box.TextChanged += (s, e) =>
+                    {
+                        string t = box.Text.Replace("'", "''").Replace("[", "[[]").Replace("%", "[%]").Replace("*", "[*]");
+                        c.FilterInfo = box.Text.Length == 0 ? ColumnFilterInfo.Empty : new ColumnFilterInfo("Convert([" + c.FieldName + "], 'System.String') LIKE '" + t + "%'");
+                        view.OnFilterChanged();
+                    };
+                    Controls.Add(box);
+                }
+                Place();
+            }
+
+            internal void Place()
+            {
+                var grid = ((GridControl)Parent)?.Grid;
+                if (grid == null) return;
+                for (int i = 0; i < Controls.Count && i < grid.ColumnCount; i++)
+                {
+                    Rectangle r = grid.GetColumnDisplayRectangle(i, false);
+                    Controls[i].Visible = r.Width > 0;
+                    Controls[i].SetBounds(grid.Left + r.X, 0, r.Width, Height);
+                }
+            }
+        }
+
         internal class FooterPanel : Panel
         {
             public FooterPanel() { DoubleBuffered = true; ResizeRedraw = true; }

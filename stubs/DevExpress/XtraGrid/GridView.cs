@@ -89,7 +89,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ColumnAutoWidth { get; set; } = true;
         public bool ShowGroupPanel { get; set; } = true;
         public bool ShowFooter { get; set; }
-        public bool ShowAutoFilterRow { get; set; }
+        private bool showAutoFilterRow;
+        internal Action Changed;
+        /// <summary>The row of filter boxes above the rows (one per shown column).</summary>
+        public bool ShowAutoFilterRow { get => showAutoFilterRow; set { showAutoFilterRow = value; Changed?.Invoke(); } }
         public bool AllowCellMerge { get; set; }
         public bool RowAutoHeight { get; set; }
         public bool EnableAppearanceEvenRow { get; set; }
@@ -192,6 +195,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             Columns.View = this;
             GroupSummary.Owner = () => this;
             ActiveFilter = new ViewFilter(this);
+            OptionsView.Changed = () => GridControl?.Filter.Build(this);
             SortInfo = new GridColumnSortInfoCollection(this);
         }
 
@@ -989,6 +993,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             var now = ShownColumns();
             bool same = !layoutDirty && now.SequenceEqual(shown) && Grid.ColumnCount == now.Count;
             GridControl.Footer.Visible = OptionsView.ShowFooter;
+            if (!same) GridControl.Filter.Build(this);
             if (same) return;
             layoutDirty = false;
             bool wasSyncing = syncing;
