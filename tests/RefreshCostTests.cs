@@ -75,7 +75,8 @@ namespace Tests
         {
             Answer(DialogResult.Yes);
             Button(form).PerformClick();
-            WaitUntil(() => !Dialogs.Get<BackgroundWorker>(form, "bgw_ActiveCart").IsBusy);
+            // The progress poller reads the counts once more after the run: wait for it too.
+            WaitUntil(() => !Dialogs.Get<BackgroundWorker>(form, "bgw_ActiveCart").IsBusy && !Dialogs.Get<BackgroundWorker>(form, "bgw_Download_dm").IsBusy);
         }
 
         static string Log(PMain form) => Dialogs.Get<MemoEdit>(form, "memoEdit_Log").Text;
