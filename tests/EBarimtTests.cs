@@ -18,13 +18,10 @@ namespace Tests
         static string Url => Settings.posapi3_URL_base;
 
         /// <summary>A sale invoice of one VAT line (019's tables) and its order move.</summary>
-        static int SaleMove(decimal qty = 2, decimal price = 1100)
+        static int SaleMove()
         {
-            int id = Convert.ToInt32(Dialogs.Scalar("SELECT IFNULL(MAX(invoice_order_id), 0) + 1 FROM Erp_Invoice_h"));
-            Dialogs.Scalar("INSERT INTO Erp_Invoice_h (invoice_order_id, BillNo, BillDate, Business_Unit_Id, Merchant_TIN, CashPaidAmount, CardPaidAmount) VALUES (@p0, @p1, NOW(), 1, @p2, @p3, 0)",
-                           id, "B" + id, Settings.active_warehouse_merchantTin, qty * price);
-            Dialogs.Scalar("INSERT INTO Erp_Invoice_d (invoice_order_id, Group_Num, SubjectName, Barcode, Qty, UnitPrice) VALUES (@p0, '1', 'Парацетамол', '4006381333931', @p1, @p2)", id, qty, price);
-            Dialogs.Scalar("INSERT INTO Hawb_mn_orderMove (move_id, baka_hd_row_id, warehouse_id, store_out_no, total_vat) VALUES (@p0, @p0, 1, @p1, @p2)", id, "B" + id, qty * price / 11);
+            int id = PosApi3Tests.Document("Erp_Invoice", "invoice_order_id", Settings.active_warehouse_merchantTin, 0, PosApi3Tests.Paracetamol);
+            Dialogs.Scalar("INSERT INTO Hawb_mn_orderMove (move_id, baka_hd_row_id, warehouse_id, store_out_no, total_vat) VALUES (@p0, @p0, 1, @p1, 200)", id, "B" + id);
             return id;
         }
 
@@ -74,9 +71,7 @@ namespace Tests
             string billId = Actions.vatDataResult.billId_bagts;
             Actions.Api3_DeleteExchangeURL(Url);
 
-            int ret = Convert.ToInt32(Dialogs.Scalar("SELECT IFNULL(MAX(return_order_id), 0) + 1 FROM Erp_Return_h"));
-            Dialogs.Scalar("INSERT INTO Erp_Return_h (return_order_id, BillNo, BillDate, Merchant_TIN, CashPaidAmount, CardPaidAmount) VALUES (@p0, 'R1', NOW(), @p1, 2200, 0)", ret, Settings.active_warehouse_merchantTin);
-            Dialogs.Scalar("INSERT INTO Erp_Return_d (return_order_id, Group_Num, SubjectName, Qty, UnitPrice) VALUES (@p0, '1', 'Парацетамол', 2, 1100)", ret);
+            int ret = PosApi3Tests.Document("Erp_Return", "return_order_id", Settings.active_warehouse_merchantTin, 0, PosApi3Tests.Paracetamol);
             Dialogs.Scalar("INSERT INTO Hawb_mn_orderMove (move_id, warehouse_id) VALUES (@p0, 1)", ret);
             Dialogs.Scalar("INSERT INTO Hawb_mn_orderMove_Vat_BillData (move_id, cust_regno, cust_regno_TIN, writer_id) VALUES (@p0, 'УБ99112233', '7654321', 'W1')", ret);
 
@@ -89,14 +84,9 @@ namespace Tests
         [Fact]
         public void J004_2_PUT_VAT_Offline_issues_a_receipt_from_sale_rows()
         {
-            var move = new DataTable();
-            foreach (string c in new[] { "BillDate", "AmountByTaxGrid", "TotalVAT5RateAmount", "TotalCityTaxAmountPrc", "VAT_Id" }) move.Columns.Add(c, typeof(object));
-            DataRow row = move.Rows.Add(DateTime.Now, 1100m, 100m, 0m, null);
-            var lines = new DataTable();
-            foreach (string c in new[] { "SubjectName", "Barcode_TX", "Tax_Product_Code_VAT_Prc", "Qty", "UnitPrice", "Amount", "TotalVAT5RateAmount", "TotalCityTaxAmountPrc" }) lines.Columns.Add(c, typeof(object));
-            lines.Rows.Add("Парацетамол", "4006381333931", "", 1m, 1100m, 1100m, 100m, 0m);
+            var (row, lines) = PosApi3Tests.OfflineSale();
             Actions.posNo_3 = HostSettings.Get("PosApi3.PosNo");
-            VAT_Common_Output r = Actions.PUT_VAT_Offline(row, lines.Rows.Cast<DataRow>().ToList());
+            VAT_Common_Output r = Actions.PUT_VAT_Offline(row, lines);
             Assert.True(r.is_succeeded, r.msg);
             Assert.True(Actions.vatDataResult.success);
             Assert.Equal(row["VAT_Id"], Actions.vatDataResult.billId);

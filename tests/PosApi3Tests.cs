@@ -26,7 +26,7 @@ namespace Tests
         }
 
         /// <summary>A new document (Erp_Invoice / Erp_Return / Erp_VatBarimt) with its lines: (group, name, barcode, tax type, qty, price).</summary>
-        static int Document(string table, string idColumn, string tin, decimal card, params (string grp, string name, string barcode, string taxType, decimal qty, decimal price)[] lines)
+        internal static int Document(string table, string idColumn, string tin, decimal card, params (string grp, string name, string barcode, string taxType, decimal qty, decimal price)[] lines)
         {
             int id = Convert.ToInt32(Scalar("SELECT IFNULL(MAX(" + idColumn + "), 0) + 1 FROM " + table + "_h"));
             decimal total = lines.Sum(l => l.qty * l.price);
@@ -41,7 +41,7 @@ namespace Tests
 
         static int Invoice(params (string, string, string, string, decimal, decimal)[] lines) => Document("Erp_Invoice", "invoice_order_id", Settings.active_warehouse_merchantTin, 0, lines);
 
-        static readonly (string, string, string, string, decimal, decimal) Paracetamol = ("1", "Парацетамол", "4006381333931", "VAT_ABLE", 2, 1100);
+        internal static readonly (string, string, string, string, decimal, decimal) Paracetamol = ("1", "Парацетамол", "4006381333931", "VAT_ABLE", 2, 1100);
 
         /// <summary>PUT_VAT inside a transaction that is committed when it succeeds, as 004 does.</summary>
         static VAT_Common_Output Put(object id, string fromWhere, string editBillId = "")
@@ -127,8 +127,8 @@ namespace Tests
             Assert.Equal(new List<string> { "token-1" }, v.exchangeData.EMD_ZENRITO_SHIDEH.queryParams.access_token);
         }
 
-        [Fact]
-        public void J019_5_PUT_VAT_Offline_issues_a_cash_receipt_from_rows()
+        /// <summary>A cash sale of one line as a POS holds it in memory: the move row and its line rows.</summary>
+        internal static (DataRow move, List<DataRow> lines) OfflineSale()
         {
             var move = new DataTable();
             foreach (string c in new[] { "BillDate", "AmountByTaxGrid", "TotalVAT5RateAmount", "TotalCityTaxAmountPrc", "VAT_Id" }) move.Columns.Add(c, typeof(object));
@@ -136,8 +136,15 @@ namespace Tests
             var lines = new DataTable();
             foreach (string c in new[] { "SubjectName", "Barcode_TX", "Tax_Product_Code_VAT_Prc", "Qty", "UnitPrice", "Amount", "TotalVAT5RateAmount", "TotalCityTaxAmountPrc" }) lines.Columns.Add(c, typeof(object));
             lines.Rows.Add("Парацетамол", "4006381333931", "", 1m, 1100m, 1100m, 100m, 0m);
+            return (row, lines.Rows.Cast<DataRow>().ToList());
+        }
+
+        [Fact]
+        public void J019_5_PUT_VAT_Offline_issues_a_cash_receipt_from_rows()
+        {
+            var (row, lines) = OfflineSale();
             Actions.posNo = HostSettings.Get("PosApi3.PosNo");
-            VAT_Common_Output r = Actions.PUT_VAT_Offline(row, lines.Rows.Cast<DataRow>().ToList());
+            VAT_Common_Output r = Actions.PUT_VAT_Offline(row, lines);
             Assert.True(r.is_succeeded, r.msg);
             Assert.Equal(Actions.vatDataResult.receipts[0].id, row["VAT_Id"]);
             Assert.Equal(1100m, Actions.vatData.payments.Single().paidAmount);
