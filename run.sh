@@ -29,6 +29,9 @@ services() {
 case "${1:-}" in
   test)
     services fresh
+    # Mono's file dialog reopens the last folder it remembers; one that is gone stops it with a message box, so the
+    # tests that pick files start without that memory.
+    rm -f "$HOME/.mono/mwf_config"
     dotnet build Enterprise.slnx -c Release
     dotnet test tests/Tests.csproj -c Release --no-build
     ;;
