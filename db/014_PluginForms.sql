@@ -843,6 +843,11 @@ BEGIN
     VALUES (cart_id, kind_wizard_max_discount_amount, user_id, text01);
 END //
 
+-- The VAT buyer's TIN and the e-receipt date kept for a sale are what its invoice's receipt is issued with.
+CREATE TRIGGER talon_au AFTER UPDATE ON talon FOR EACH ROW
+  UPDATE Erp_Invoice_h SET CustomerTIN = IFNULL(NEW.buyer_tin, CustomerTIN), BillDate = IFNULL(NEW.ebarimt_date, BillDate)
+  WHERE invoice_order_id = NEW.full_id //
+
 DELIMITER ;
 
 -- The warehouses registered in the "Эм байна уу" medicine-availability service (the web API's database): sql_select

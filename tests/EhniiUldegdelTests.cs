@@ -147,7 +147,7 @@ namespace Tests
             Click(form, "btnAdd");
             var view = Grid(form);
             DataRow row = view.GetDataRow(view.FocusedRowHandle);
-            Assert.Equal("XY-0002|Ibuprofen 200мг|200мг|8650000001021|Эм Импекс|ширхэг|10 шахмал/хайрцаг|< ТАНИХГҮЙ >|L2402|2|0", string.Join("|",
+            Assert.Equal("XY-0002|Ibuprofen 200мг|200мг|8650000001021|Эм Импекс|ширхэг|10 шахмал/хайрцаг|< ТАНИХГҮЙ >|L2402|2|-1", string.Join("|",
                 new[] { "Code", "Name", "Number", "DrugName", "Company", "Unit", "potoloh_ner", "DrugFormType", "DateLotNo", "temp_druginfo_patienttype", "medstatusid" }.Select(c => row[c])));
             Assert.Equal(2, form.dt_xyr_druginfo.Rows.Count);
 
@@ -156,6 +156,9 @@ namespace Tests
             Assert.True(FormPlugin.NULL.Contains(row["Error_msg"]), row["Error_msg"].ToString());
             Assert.Equal("6.0000|8650000001021|2026-11-30", Dialogs.Scalar(
                 "SELECT CONCAT(Quantity, '|', SegmentID, '|', DATE(ExDate)) FROM MEmchilgeeReportDet WHERE MEmchilgeeReportID = @p0 AND DrugCode = 'XY-0002'", Report()));
+            // The new code's drug is in the catalogue, and the line is its line.
+            Assert.Equal("Ibuprofen 200мг|Эм Импекс|" + row["medstatusid"], Dialogs.Scalar(
+                "SELECT CONCAT(i.Name, '|', i.Company, '|', d.medstatusid) FROM MEmchilgeeReportDet d JOIN DrugInfo i ON i.ID = d.medstatusid WHERE d.MEmchilgeeReportID = @p0 AND d.DrugCode = 'XY-0002'", Report()));
             form.Close();
         }
 

@@ -43,6 +43,15 @@ namespace Tests
             return id.ToString();
         }
 
+        /// <summary>The receipt 019 builds for a sale, as it is sent.</summary>
+        static PosAPI3_Staffs.Vat3_Bagts Receipt(string id)
+        {
+            var tran = FormPlugin.DBRes.conn.BeginTransaction();
+            PosAPI3_Staffs.Vat3_Bagts v = PosAPI3_Staffs.Actions.Load_Barimt(id, FormPlugin.DBRes.conn, tran, "", "SALE_INV");
+            tran.Commit();
+            return v;
+        }
+
         /// <summary>Answers the e-receipt date dialog with OK (the date it proposes, today).</summary>
         static void AcceptDate() => Dialogs.OnShown<FEBarimtDate>(f => f.DialogResult = DialogResult.OK);
 
@@ -161,7 +170,8 @@ namespace Tests
             string text = Texts(Print(voucher));
             Assert.Contains("КЗ-501", text);
             Assert.Contains("12,500.00\nXXX\n50\nХаан", text);                  // the bank's unit words around the fraction
-            Assert.Contains("арван хоёр мянга таван зуун XXX тавин", text);
+            // The words wrap over three cells where the installed fonts make them break.
+            Assert.Contains("арван хоёр мянга таван зуун XXX тавин", System.Text.RegularExpressions.Regex.Replace(text, @"\s+", " "));
             Assert.Contains("1010", text);                                        // the cash account of the posting
             Assert.Contains("3110", text);                                        // its contra account
             Assert.Contains("5012345678", text);                                  // config 205
@@ -176,8 +186,7 @@ namespace Tests
             Assert.Contains("Нэхэмжлэгч: Сайн Эм ХХК/6001234", text);
             Assert.Contains("Хаан банк\n5012345678", text);
             Assert.Contains("(бичиг үсгээр) Хорин мянган төгрөг", text);
-            Assert.Contains("4006381333948", text);
-            Assert.Contains("2,000.00", text);
+            Assert.Contains("4006381333948\n2,000.00\n" + DateTime.Today.ToString("yyyy-MM-dd") + "\n20,000.00", text);   // a line: code, price, date, amount
         }
 
         [Fact]
@@ -204,17 +213,19 @@ namespace Tests
             SharedActions.ShowPosMoveBarimt(id, true, false, 76);
             Assert.IsType<repTalon75mmVAT_Org>(FormPlugin.LastReport);
             Assert.Contains("ТТД: 5012345", Texts(FormPlugin.LastReport));
+            Assert.Equal("B2B_RECEIPT|5012345", Receipt(id).type + "|" + Receipt(id).customerTin);    // and its receipt is the buyer's
         }
 
         [Fact]
         public void J014_32_The_e_receipt_date_changes_once_and_not_into_an_unsent_past_month()
         {
             string id = Sale();
-            DateTime day = DateTime.Today.AddDays(-1 * (DateTime.Today.Day > 1 ? 1 : 0));
+            DateTime day = DateTime.Today.AddMonths(-1);                         // a past month is open under PosAPI 3.0
             Dialogs.OnShown<FEBarimtDate>(f => { f.deDate.EditValue = day; f.DialogResult = DialogResult.OK; });
             FormPlugin.Common_Output r = SharedActions.AskAndSetEBarimtDate(id, Electronic.barimt_org_vat_khereglegch_mdrh_Resource_ug);
             Assert.True(r.is_succeeded, r.msg);
             Assert.Equal(day, Convert.ToDateTime(Dialogs.Scalar("SELECT ebarimt_date FROM talon WHERE full_id = @p0", id)));
+            Assert.Equal(day.ToString("yyyy-MM-dd"), Receipt(id).reportMonth);   // the receipt is reported in that month
 
             r = SharedActions.AskAndSetEBarimtDate(id, Electronic.barimt_org_vat_khereglegch_mdrh_Resource_ug);
             Assert.True(r.is_succeeded);

@@ -262,6 +262,7 @@ namespace Tests
             Assert.Equal(5, view.RowCount);
             Assert.Equal(new[] { 88m, 80m, 50m, 50m, 40m }, Enumerable.Range(0, 5).Select(h => (decimal)view.GetRowCellValue(h, "BALANCE_QUANTITY")));
             Assert.Equal("Б-0001", view.GetRowCellValue(0, "CHARGE_INVOICE_ID"));
+            Assert.Equal("8.00", view.GetRowCellDisplayText(1, "OUTCOME_QUANTITY"));
 
             form.lueWarehouse.EditValue = 2;
             Dialogs.Get<SimpleButton>(form, "bt_filter").PerformClick();

@@ -649,8 +649,8 @@ namespace Minovio_EhniiUldegdel
             }
 
             cmd_upd.Parameters.Clear();
-            // -1 only when medstatusid was null. Any other value, including the 0 that
-            // btnAdd_Click can store, takes the UPDATE path keyed on that ID.
+            // -1 when medstatusid was null or btnAdd_Click found no drug for the code. Any other
+            // value takes the UPDATE path keyed on that ID.
             if (focused_row_ID == -1)
             {
                 cmd_upd.CommandText =
@@ -1033,9 +1033,9 @@ namespace Minovio_EhniiUldegdel
                 int temp_latest_id = -1;
                 temp_med_status_id = chForm.chosen_row["Code"].ToString().Trim();
 
-                // ISNULL makes the query return 0 when no type-1000 detail row has this code, so
-                // temp_latest_id is 0 rather than -1 in that case.
-                SqlDataAdapter v_adapter = new SqlDataAdapter("SELECT ISNULL(MAX(MEmchilgeeReportDet.ID),0) " +
+                // The drug id of this code's latest line in a type-1000 report, or -1 for a new code,
+                // which the save then inserts into DrugInfo.
+                SqlDataAdapter v_adapter = new SqlDataAdapter("SELECT ISNULL(MAX(MEmchilgeeReportDet.medstatusid),-1) " +
                         "FROM [dbo].[MEmchilgeeReportDet] " +
                         "INNER JOIN [MEmchilgeeReport] ON(MEmchilgeeReport.ID=MEmchilgeeReportDet.MEmchilgeeReportID) " +
                         "WHERE MEmchilgeeReport.type=1000 " +

@@ -565,8 +565,8 @@ namespace PluginForms
 			OUTCOME_QUANTITY.AppearanceHeader.TextOptions.HAlignment = HorzAlignment.Center;
 			OUTCOME_QUANTITY.AppearanceHeader.TextOptions.WordWrap = WordWrap.NoWrap;
 			OUTCOME_QUANTITY.Caption = "Расход";
-			OUTCOME_QUANTITY.DisplayFormat.FormatString = "yyyy-MM-dd HH:mm";
-			OUTCOME_QUANTITY.DisplayFormat.FormatType = FormatType.DateTime;
+			OUTCOME_QUANTITY.DisplayFormat.FormatString = "n2";
+			OUTCOME_QUANTITY.DisplayFormat.FormatType = FormatType.Numeric;
 			OUTCOME_QUANTITY.FieldName = "OUTCOME_QUANTITY";
 			OUTCOME_QUANTITY.Name = "OUTCOME_QUANTITY";
 			OUTCOME_QUANTITY.Summary.AddRange(new GridSummaryItem[] { new GridColumnSummaryItem(SummaryItemType.Count, "OUTCOME_QUANTITY", "{0}") });

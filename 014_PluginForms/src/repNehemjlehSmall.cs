@@ -205,7 +205,7 @@ namespace PluginForms {
                 this.xrTableCell6.Text = string.Format("{0:n2}", dr["total_amount_dis_vat"]);
             }
             PluginInterface.FormPlugin.DBRes.AddParam(new SqlParameter("@movement_id", SqlDbType.NVarChar, 50)).Value = this.full_id;
-            if (!PluginInterface.FormPlugin.DBRes.Fill(DS, "SELECT o.order_id, o.order_number, o.order_code, o.order_name, o.dis_vat_price_sellquantity 'qty', o.dis_vat_price_cost dis_vat_price_cost, unit_name unit_name,o.warehouse_price,o.order_date  FROM [op] o left join warehouse w ON o.warehouse_id = w.warehouse_id WHERE o.movement_id = @movement_id", "t"))
+            if (!PluginInterface.FormPlugin.DBRes.Fill(DS, "SELECT o.order_id, o.order_number, o.order_code, o.order_name, o.dis_vat_price_sellquantity 'qty', o.dis_vat_price_cost dis_vat_price_cost, unit_name unit_name,o.warehouse_price,o.order_date,o.total_amount_dis_vat  FROM [op] o left join warehouse w ON o.warehouse_id = w.warehouse_id WHERE o.movement_id = @movement_id", "t"))
             {
                 return;
             }
