@@ -104,6 +104,8 @@ namespace Tests
             Assert.Equal(HostSettings.Get("EPos.ReaderId"), Settings.epos_reader_id);
             Assert.Equal(HostSettings.Get("EPos.Port"), Actions.EPos_Gallator_Port);
             Assert.Contains("Порт: " + Actions.EPos_Gallator_Port, Info(f));
+            var label = Dialogs.Get<LabelControl>(f, "labelInfoFirst");
+            Assert.True(label.Height > 2 * label.Font.Height);                    // the details wrap and all their lines show
             Assert.Contains("Уншигч: " + Settings.epos_reader_id, Info(Run(FLoading.EPOS_ACTION.PING)));
         }
 

@@ -41,6 +41,8 @@ namespace Host
                 foreach (FieldInfo f in shown.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly))
                     if (f.FieldType.IsPrimitive || f.FieldType == typeof(string) || f.FieldType == typeof(decimal)) Console.WriteLine(f.Name + ": " + f.GetValue(shown));
             }
+            // Disposed here, as the host does, so that no finalizer at exit lays out its controls (a message box it owned).
+            form.Dispose();
             return 0;
         }
 

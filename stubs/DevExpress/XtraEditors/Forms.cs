@@ -39,8 +39,17 @@ namespace DevExpress.XtraEditors
         public new LabelAutoSizeMode AutoSizeMode
         {
             get => autoSizeMode;
-            set { autoSizeMode = value; AutoSize = value == LabelAutoSizeMode.Default || value == LabelAutoSizeMode.Horizontal; }
+            set { autoSizeMode = value; AutoSize = value == LabelAutoSizeMode.Default || value == LabelAutoSizeMode.Horizontal; FitHeight(); }
         }
+        // Vertical: the width stays, the height follows the text wrapped at that width.
+        private void FitHeight()
+        {
+            if (autoSizeMode == LabelAutoSizeMode.Vertical && Width > 0)
+                Height = TextRenderer.MeasureText(Text, Font, new Size(Width - Padding.Horizontal, int.MaxValue), TextFormatFlags.WordBreak).Height + Padding.Vertical;
+        }
+        protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); FitHeight(); }
+        protected override void OnFontChanged(EventArgs e) { base.OnFontChanged(e); FitHeight(); }
+        protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); FitHeight(); }
     }
 
     public class SimpleButton : Button
