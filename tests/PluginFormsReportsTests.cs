@@ -213,7 +213,8 @@ namespace Tests
             SharedActions.ShowPosMoveBarimt(id, true, false, 76);
             Assert.IsType<repTalon75mmVAT_Org>(FormPlugin.LastReport);
             Assert.Contains("ТТД: 5012345", Texts(FormPlugin.LastReport));
-            Assert.Equal("B2B_RECEIPT|5012345", Receipt(id).type + "|" + Receipt(id).customerTin);    // and its receipt is the buyer's
+            PosAPI3_Staffs.Vat3_Bagts receipt = Receipt(id);                     // and its receipt is the buyer's
+            Assert.Equal("B2B_RECEIPT|5012345", receipt.type + "|" + receipt.customerTin);
         }
 
         [Fact]
