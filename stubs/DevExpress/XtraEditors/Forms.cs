@@ -41,6 +41,13 @@ namespace DevExpress.XtraEditors
             get => autoSizeMode;
             set { autoSizeMode = value; AutoSize = value == LabelAutoSizeMode.Default || value == LabelAutoSizeMode.Horizontal; FitHeight(); }
         }
+        // Text set on a worker thread is set on the label's own thread, as Windows does for a window's text (Mono's
+        // controls and GDI+ text measuring are not safe across threads).
+        public override string Text
+        {
+            get => base.Text;
+            set { if (InvokeRequired) Invoke(new Action(() => base.Text = value)); else base.Text = value; }
+        }
         // Vertical: the width stays, the height follows the text wrapped at that width.
         private void FitHeight()
         {
