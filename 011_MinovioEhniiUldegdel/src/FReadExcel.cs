@@ -134,7 +134,8 @@ namespace Minovio_EhniiUldegdel
             }
             foreach (DataRow dRow in myDataSet.Tables["Ex"].Rows)
             {
-                this.progressBar1.Value += 1;
+                // The step is set on the UI thread: Mono's ProgressBar repaints itself on the thread that sets it.
+                if (InvokeRequired) Invoke(new Action(() => this.progressBar1.Value += 1)); else this.progressBar1.Value += 1;
                 this.lblRows.Text = "Нийт " + this.progressBar1.Value.ToString() + "/" + this.progressBar1.Maximum.ToString() + " файлаас дүнгээр болон өгөгдлийн драйвер/код-р буруу файлийг шалгаж байна";
                 // canceled is set on the UI thread by FormClosed and is checked at the start and
                 // end of each row.

@@ -97,6 +97,8 @@ namespace Minovio_Refresh_Cost
 
             set
             {
+                // A worker's state change is shown on the UI thread, as to_log does.
+                if (InvokeRequired) { Invoke(new Action(() => Operation = value)); return; }
                 operation = value;
                 switch (operation)
                 {
@@ -388,6 +390,12 @@ namespace Minovio_Refresh_Cost
                 }
         }
 
+        // A worker's progress is set on the UI thread as well: Mono's ProgressBar repaints itself on the thread that sets it.
+        private void on_ui(Action action)
+        {
+            if (InvokeRequired) Invoke(action); else action();
+        }
+
         private void to_log(string msg)
         {
             // Calls from worker threads are posted to the UI thread.
@@ -668,9 +676,9 @@ namespace Minovio_Refresh_Cost
                             return;
                         }
 
-                        progressBar2.Value = 0;
+                        on_ui(() => { progressBar2.Value = 0;
                         progressBar2.Maximum =
-                            myDataSet.Tables["RefreshAvCost_GetLiveStore_DK"].Rows.Count;
+                            myDataSet.Tables["RefreshAvCost_GetLiveStore_DK"].Rows.Count; });
                     }
                     else
                     {
@@ -699,7 +707,7 @@ namespace Minovio_Refresh_Cost
                     {
                         if (download_av_cost_edit.Checked)
                         {
-                            progressBar2.PerformStep();
+                            on_ui(progressBar2.PerformStep);
                             lb_Progress_Download.Text = $"{progressBar2.Value}/{progressBar2.Maximum}";
                         }
                         lb_Progress_Operation.Text = "0/0";
@@ -1167,11 +1175,11 @@ namespace Minovio_Refresh_Cost
                 return false;
             }
 
-            progressBar1.Maximum = myDataSet.Tables["minovio_cost_corr_docs"].Rows.Count;
-            progressBar1.Value = 0;
+            on_ui(() => { progressBar1.Maximum = myDataSet.Tables["minovio_cost_corr_docs"].Rows.Count;
+            progressBar1.Value = 0; });
             foreach (DataRow row in myDataSet.Tables["minovio_cost_corr_docs"].Rows)
             {
-                progressBar1.PerformStep();
+                on_ui(progressBar1.PerformStep);
                 lb_Progress_Operation.Text = $"{progressBar1.Value}/{progressBar1.Maximum}";
                 // A stop returns true, not false, so the caller does not mark the run as failed.
                 // The caller then sees is_finished and returns.
@@ -1419,8 +1427,8 @@ namespace Minovio_Refresh_Cost
                     myDataSet.Tables[progress_table].Rows.Count > 0)
                 {
                     var row = myDataSet.Tables[progress_table].Rows[0];
-                    if (!NULL.Contains(row["count_row"])) progressBar1.Maximum = Convert.ToInt32(row["count_row"]);
-                    if (!NULL.Contains(row["count_row_step"])) progressBar1.Value = Convert.ToInt32(row["count_row_step"]);
+                    on_ui(() => { if (!NULL.Contains(row["count_row"])) progressBar1.Maximum = Convert.ToInt32(row["count_row"]);
+                    if (!NULL.Contains(row["count_row_step"])) progressBar1.Value = Convert.ToInt32(row["count_row_step"]); });
                     lb_Progress_Operation.Text = $"{progressBar1.Value}/{progressBar1.Maximum}";
                 }
                 Thread.Sleep(1000);
@@ -1430,8 +1438,8 @@ namespace Minovio_Refresh_Cost
                 myDataSet.Tables[progress_table].Rows.Count > 0)
             {
                 var row = myDataSet.Tables[progress_table].Rows[0];
-                if (!NULL.Contains(row["count_row"])) progressBar1.Maximum = Convert.ToInt32(row["count_row"]);
-                if (!NULL.Contains(row["count_row_step"])) progressBar1.Value = Convert.ToInt32(row["count_row_step"]);
+                on_ui(() => { if (!NULL.Contains(row["count_row"])) progressBar1.Maximum = Convert.ToInt32(row["count_row"]);
+                if (!NULL.Contains(row["count_row_step"])) progressBar1.Value = Convert.ToInt32(row["count_row_step"]); });
                 lb_Progress_Operation.Text = $"{progressBar1.Value}/{progressBar1.Maximum}";
             }
         }
@@ -1452,8 +1460,8 @@ namespace Minovio_Refresh_Cost
                 return false;
             }
 
-            progressBar1.Maximum = myDataSet.Tables["dm_corrections"].Rows.Count;
-            progressBar1.Value = 0;
+            on_ui(() => { progressBar1.Maximum = myDataSet.Tables["dm_corrections"].Rows.Count;
+            progressBar1.Value = 0; });
             var query = new SqlCommand(string.Empty, Conn);
             var query_text = ResourceText.GetResourceManager()
                 .GetString("DM_Write_Correction", CultureInfo.GetCultureInfo("ru-RU"));
@@ -1470,7 +1478,7 @@ namespace Minovio_Refresh_Cost
                 // A stop is checked before each document, so documents already sent stay sent.
                 if (is_finished)
                     return true;
-                progressBar1.PerformStep();
+                on_ui(progressBar1.PerformStep);
                 query.Parameters.Clear();
                 query.Parameters.Add("@DocId", SqlDbType.NVarChar, 200).Value = row["doc_id"];
                 for (var i = 0; i < 3; i++)

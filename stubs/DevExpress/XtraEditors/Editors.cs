@@ -419,6 +419,12 @@ namespace DevExpress.XtraEditors
         public PictureEdit() { Properties.Changed += (s, e) => SizeMode = Properties.SizeMode == PictureSizeMode.Clip ? PictureBoxSizeMode.Normal : PictureBoxSizeMode.Zoom; }
         public RepositoryItemPictureEdit Properties { get; } = new RepositoryItemPictureEdit();
         public object EditValue { get => Image; set => Image = value as Image; }
+        // A picture loaded on a worker thread is shown on the editor's own thread, as the label's text is.
+        public new Image Image
+        {
+            get => base.Image;
+            set { if (InvokeRequired) Invoke(new Action(() => base.Image = value)); else base.Image = value; }
+        }
         public void BeginInit() { }
         public void EndInit() { }
     }
