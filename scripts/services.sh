@@ -31,7 +31,7 @@ install_packages() {
   command -v Xvfb >/dev/null || missing+=(xvfb)
   command -v xauth >/dev/null || missing+=(xauth)
   command -v xdg-open >/dev/null || missing+=(xdg-utils)
-  for p in mariadb-client; do dpkg -s "$p" >/dev/null 2>&1 || missing+=("$p"); done
+  for p in mariadb-client fonts-droid-fallback fonts-nanum; do dpkg -s "$p" >/dev/null 2>&1 || missing+=("$p"); done
   [ ${#missing[@]} -eq 0 ] && return 0
   apt-get update -q && DEBIAN_FRONTEND=noninteractive apt-get install -y -q "${missing[@]}"
 }
