@@ -58,7 +58,7 @@ namespace Journal_Zenrito
 
                 _value = string.Empty;
                 foreach (DevExpress.XtraGrid.Columns.GridColumn _gc in _gv.GetSelectedCells(_rowHandel))
-                    _value += (_value != string.Empty ? _delim : String.Empty) + _gv.GetRowCellDisplayText(_rowHandel, _gc);
+                    _value += (_gc != _gv.GetSelectedCells(_rowHandel)[0] ? _delim : String.Empty) + _gv.GetRowCellDisplayText(_rowHandel, _gc);
 
                 _return += (_return != string.Empty ? _line : string.Empty) + _value;
             }
