@@ -495,10 +495,11 @@ namespace tModulePermission
                 return;
             }
             // Any row returned means this account and service pair already exists. The first
-            // column of that row is shown in the message. This check runs before the transaction
-            // is opened.
-            DBRes.Fill(ds, StringTable.Get(-421820842) + Convert.ToInt32(lkAccounts.EditValue).ToString() + StringTable.Get(-421820010) + Convert.ToInt32(lktbService.EditValue).ToString(), StringTable.Get(-421816831));
-            if (ds.Tables[StringTable.Get(-421816831)].Rows.Count > 0)
+            // column of that row is shown in the message. This check runs only for a new record,
+            // because the pair is read-only when editing, and before the transaction is opened.
+            if (i_ID == -1)
+                DBRes.Fill(ds, StringTable.Get(-421820842) + Convert.ToInt32(lkAccounts.EditValue).ToString() + StringTable.Get(-421820010) + Convert.ToInt32(lktbService.EditValue).ToString(), StringTable.Get(-421816831));
+            if (i_ID == -1 && ds.Tables[StringTable.Get(-421816831)].Rows.Count > 0)
             {
                 SetOrShowErrMsg(ds.Tables[StringTable.Get(-421816831)].Rows[0][0].ToString() + StringTable.Get(-421820056));
                 return;
