@@ -254,6 +254,7 @@ namespace EBarimt_Staffs
                 vatDataResult = null;
 
                 SqlDataAdapter adapter = new SqlDataAdapter(string.Empty, connInner);
+                adapter.SelectCommand.Transaction = tran;
 
                 // Source "SALE_INV" finds the move by baka_hd_row_id and keeps only rows not
                 // yet marked non-VAT and not yet sent. Its customer columns are blank, so
