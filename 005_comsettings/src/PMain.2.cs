@@ -27,6 +27,7 @@ namespace com_settings
                 FormPlugin.SetProcessMsg("Серверийн батлагааг зөвшөөрөл шалгаж байна...");
 
                 SqlCommand cmd_check_branch_has_hash = new SqlCommand("AP_DeviceInfo_Check_Serial 0, @is_strict", this.Conn);
+                cmd_check_branch_has_hash.Parameters.Add("@is_strict", SqlDbType.NVarChar, 50).Value = txServerHasBranch.Text.Trim();
                 cmd_check_branch_has_hash.CommandTimeout = 6000;
                 try
                 {
@@ -499,7 +500,7 @@ namespace com_settings
 
         private void cbPrimaryWarehouse_EditValueChanged(object sender, EventArgs e)
         {
-            DataRow[] rows = this.curDS.Tables[tbWarehouse].Select("aa1_stupa_id=" + (this.cbPrimaryWarehouse.EditValue).ToString());
+            DataRow[] rows = NULL.Contains(this.cbPrimaryWarehouse.EditValue) ? new DataRow[0] : this.curDS.Tables[tbWarehouse].Select("aa1_stupa_id=" + (this.cbPrimaryWarehouse.EditValue).ToString());
             if (rows.Length != 0)
             {
                 this.cbMerchantTin.EditValue = rows[0]["value_var"];
