@@ -450,7 +450,7 @@ namespace com_settings
         {
             // The LEFT JOIN keeps accounts that have no product, and their SALES_CODE and
             // PRODUCT_NAME come back null. Rows are ordered by TIN.
-            DBRes.Fill(hq, "SELECT ACC_ID, TIN, COMPANY_NAME, SALES_CODE, PRODUCT_NAME FROM kum " +
+            DBRes.Fill(hq, "SELECT ACC_ID, TIN, COMPANY_NAME, SALES_CODE, PRODUCT_NAME FROM ACCOUNT kum " +
                                     "LEFT JOIN PSALESPRODUCT pro ON pro.PSALESPRODUCT_ID = kum.PSALESPRODUCT_ID " +
                                     "ORDER BY TIN", iq);
             // Rebinding to the refilled table shows inserts, edits and deletes made by the
