@@ -192,7 +192,7 @@ namespace com_settings
          string responseBody = string.Empty;
          try
          {
-            StringContent httpStringContentInput = new StringContent("{ \"db_server_name\": \"" + Conn.DataSource + "\", \"dbname\": \"" + dbname + "\" } ", Encoding.UTF8, "application/json");
+            StringContent httpStringContentInput = new StringContent(JsonConvert.SerializeObject(new { db_server_name = Conn.DataSource, dbname = dbname }), Encoding.UTF8, "application/json");
 
             // SecurityProtocol is process-wide, and this assignment replaces the enabled set with
             // TLS 1.2 alone for every later connection in the process.
@@ -450,7 +450,7 @@ namespace com_settings
             FormPlugin.http_Client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", FormPlugin.dravonix_token);
          }
 
-         StringContent httpStringContentInput = new StringContent("{ \"db_server_name\":\"" + Conn.DataSource + "\", \"dbname\": \"" + dbname + "\" } ", Encoding.UTF8, "application/json");
+         StringContent httpStringContentInput = new StringContent(JsonConvert.SerializeObject(new { db_server_name = Conn.DataSource, dbname = dbname }), Encoding.UTF8, "application/json");
 
          string responseBody = string.Empty;
          try
@@ -525,7 +525,7 @@ namespace com_settings
             FormPlugin.http_Client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", FormPlugin.dravonix_token);
          }
 
-         StringContent httpStringContentInput = new StringContent("{ \"db_server_name\":\"" + Conn.DataSource + "\", \"new_db_name\": \"" + dbname + "\" }", Encoding.UTF8, "application/json");
+         StringContent httpStringContentInput = new StringContent(JsonConvert.SerializeObject(new { db_server_name = Conn.DataSource, new_db_name = dbname }), Encoding.UTF8, "application/json");
 
          string responseBody = string.Empty;
          try
