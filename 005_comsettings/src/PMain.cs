@@ -136,7 +136,7 @@ namespace com_settings
                 // DEFAULT_REGNO when one is found and non-blank, otherwise the entered number, and
                 // it is later shown as the new number.
                 long bank_id;
-                if (logged_err == string.Empty && !NULL.Contains(ky.EditValue) && long.TryParse(ky.EditValue.ToString(), out bank_id))
+                if (logged_err == string.Empty && !NULL.Contains(jd.EditValue) && long.TryParse(jd.EditValue.ToString(), out bank_id))
                 {
                     // bank_id came from long.TryParse, so only digits reach the query text.
                     DBRes.Fill(hq, "select DEFAULT_REGNO from BANK where ID=" + bank_id.ToString(),
@@ -157,7 +157,7 @@ namespace com_settings
 
 
 
-            if (lf.Checked && ny.EditValue.ToString() == "Байгууллага")
+            if (ny.EditValue.ToString() == "Байгууллага")
             {
                 TaxNameServiceRes tnsr;
                 tnsr = GetCompanyNameFromServer2(jg.Text.Trim());
