@@ -69,6 +69,12 @@ namespace Tests
             var form = Open("Data Source=127.0.0.1,1;User ID=sa;Password=sa;Connect Timeout=2", "");
             Assert.StartsWith("数据库(连接)时出错。", Box(() => Click(form, "button1")));
             form.Close();
+
+            // A mistyped keyword is reported the same way by the test and by a query.
+            form = Open("Data Sorce=127.0.0.1", "SELECT 1");
+            Assert.StartsWith("数据库(连接)时出错。", Box(() => Click(form, "button1")));
+            Assert.StartsWith("数据库(连接)时出错。", Box(() => Click(form, "simpleButton1")));
+            form.Close();
         }
 
         [Fact]

@@ -56,12 +56,18 @@ public sealed class QueryForm : Form
     // 测试连接。
     private void simpleButton2_Click(object sender, EventArgs e)
     {
-        SqlConnection sqlCnn = new SqlConnection(textEdit1.Text);
+        SqlConnection sqlCnn;
         try
         {
+            sqlCnn = new SqlConnection(textEdit1.Text);
             sqlCnn.Open();
         }
         catch (SqlException ex)
+        {
+            MessageBox.Show("数据库(连接)时出错。" + ex.Message);
+            return;
+        }
+        catch (ArgumentException ex)
         {
             MessageBox.Show("数据库(连接)时出错。" + ex.Message);
             return;
@@ -79,12 +85,18 @@ public sealed class QueryForm : Form
     {
         // A command that is empty or only whitespace opens no connection.
         if (memoEdit1.Text.Trim() == string.Empty) return;
-        SqlConnection sqlCnn = new SqlConnection(textEdit1.Text);
+        SqlConnection sqlCnn;
         try
         {
+            sqlCnn = new SqlConnection(textEdit1.Text);
             sqlCnn.Open();
         }
         catch (SqlException ex)
+        {
+            MessageBox.Show("数据库(连接)时出错。" + ex.Message);
+            return;
+        }
+        catch (ArgumentException ex)
         {
             MessageBox.Show("数据库(连接)时出错。" + ex.Message);
             return;
