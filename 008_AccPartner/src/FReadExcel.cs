@@ -187,6 +187,8 @@ namespace Acc_Partner
             //Check list partner before Import the db
 
             bErrorImport = false;
+            try
+            {
             foreach (DataRow row in ds.Tables["dt"].Rows)
             {
 
@@ -330,6 +332,16 @@ namespace Acc_Partner
                     }
                 }
                    
+            }
+
+            }
+            catch (Exception x)
+            {
+                sqlTran.Rollback();
+                sqlTran.Dispose();
+                cmdInsert.Dispose();
+                SetOrShowErrMsg("Error when inssert list Partner ... \r\n" + x.Message);
+                return;
             }
 
             // Commit runs before bErrorImport is checked, so valid rows are saved even when other
