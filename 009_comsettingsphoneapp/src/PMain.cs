@@ -297,6 +297,7 @@ namespace com_settings_phoneapp
                 button2.Size = new System.Drawing.Size(80, 25);
                 button2.Text = q.q(q.s2_ds_gv_viewtest);
                 button2.UseVisualStyleBackColor = true;
+                button2.Enabled = this.isEditable;
                 button2.Click += btExam_Click;
                 button2.Parent = pa;
                 button2.Location = new System.Drawing.Point(115, 84);
