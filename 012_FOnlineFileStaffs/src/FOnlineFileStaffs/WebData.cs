@@ -274,7 +274,7 @@ namespace FOnlineFileStaffs
                 stream.Write(fileDataBuffer, 0, fileDataBuffer.Length);
                 stream.Close();
             }
-            catch (IOException ex)
+            catch (Exception ex)
             {
                 outpt.is_succeeded = false;
                 outpt.msg = "Down file thành công nhưng không thể lưu file. '" + ex.Message;
