@@ -97,6 +97,12 @@ namespace Tests
             Dialogs.Get<SimpleButton>(form, "btnDel").PerformClick();
             Assert.Equal(0L, Convert.ToInt64(Dialogs.Scalar("SELECT COUNT(*) FROM Minovio_Product_stock WHERE id = @p0", id)));
             Assert.Equal(0, view.RowCount);
+
+            // Add with the auto-filter row focused saves nothing first and still adds the line.
+            AddLine(form, 1);
+            view.FocusedRowHandle = DevExpress.XtraGrid.GridControl.AutoFilterRowHandle;
+            AddLine(form, 2);
+            Assert.Equal(2, view.RowCount);
             form.Close();
         }
 

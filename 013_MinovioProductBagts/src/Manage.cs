@@ -616,7 +616,7 @@ namespace Minovio_Product_Bagts
         {
             gridView1.PostEditor();
 
-            if (gridView1.RowCount > 0)
+            if (gridView1.RowCount > 0 && gridView1.FocusedRowHandle >= 0)
             {
                 Save_Check();
             }
