@@ -166,7 +166,7 @@ namespace PluginForms
                                 if (transactional) { MessageBox.Show("連線資料庫時發生錯誤，原先輸入的資料並未完成。\r請重新輸入。"); return false; }
                                 // Reruns the same adapter, which still holds its parameters, on
                                 // the reopened connection.
-                                continue;
+                                if (tries == 0) continue;
                             }
                             MessageBox.Show("連線資料庫時發生錯誤，請聯絡系統管理員。\n" + err.Message);
                         }
