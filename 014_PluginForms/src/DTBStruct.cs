@@ -258,6 +258,10 @@ namespace PluginForms
                     // Only WebException is caught. Any other exception, and a non-JSON response
                     // body, still reaches the caller. A WebException that carries an HTTP error
                     // status also ends up here, so the server's own error body is discarded.
+                    if (e.Response != null)
+                    {
+                        e.Response.Close();
+                    }
                     return treatException2String(e);
                 }
             }
