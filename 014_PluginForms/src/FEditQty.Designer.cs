@@ -269,7 +269,7 @@ namespace PluginForms
             this.tbQty.Properties.Appearance.Options.UseTextOptions = true;
             this.tbQty.Properties.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
             this.tbQty.Properties.Mask.EditMask = "n4";
-            this.tbQty.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
+            this.tbQty.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
             this.tbQty.Size = new Size(113, 26);
             this.tbQty.TabIndex = 0;
             // 
