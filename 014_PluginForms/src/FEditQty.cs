@@ -62,8 +62,14 @@ namespace PluginForms
                 if(this.in_qty == 1)
                 {
                     // When in_qty is 1, the entry is converted by the ratio between the two values
-                    // from FQty. For example, 1 / 12 * 30 = 2.5. If tbInQty is 0, this throws
-                    // DivideByZeroException.
+                    // from FQty. For example, 1 / 12 * 30 = 2.5. If tbInQty is 0, the entry is
+                    // rejected with a message.
+                    if(FQty.tbInQty.Value == 0)
+                    {
+                        MessageBox.Show(this as IWin32Window, "Тоо буруу байна");
+                        FQty.Dispose();
+                        return;
+                    }
                     num1 = 1 / FQty.tbInQty.Value * FQty.tbQty.Value;
                 }
                 else
