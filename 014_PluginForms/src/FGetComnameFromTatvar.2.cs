@@ -75,7 +75,7 @@ namespace PluginForms
 
         private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
         {
-            timer1.Start();   
+            Invoke(new MethodInvoker(timer1.Start));
             company_name = GetCompanyNameFromServer(regno);
 
             // These values are the results GetCompanyNameFromServer returns for not found, no
@@ -83,27 +83,24 @@ namespace PluginForms
             // DialogResult unset, so the dialog stays open showing the message.
             if (company_name == string.Empty)
             {
-                timer1.Stop();
-                lblResultMessage.Text = regno + j.bg(-587300532);
+                Invoke((MethodInvoker)delegate { timer1.Stop(); lblResultMessage.Text = regno + j.bg(-587300532); });
                 return;
             }
             else if (company_name == j.bg(-587300389))
             {
-                timer1.Stop();
-                lblResultMessage.Text = j.bg(-587300809);
+                Invoke((MethodInvoker)delegate { timer1.Stop(); lblResultMessage.Text = j.bg(-587300809); });
                 return;
             }
             else if (company_name == j.bg(-587300696) || company_name == j.bg(-587300729))
             {
-                timer1.Stop();
-                lblResultMessage.Text = j.bg(-587300619);
+                Invoke((MethodInvoker)delegate { timer1.Stop(); lblResultMessage.Text = j.bg(-587300619); });
                 return;
             }
 
             // The merchant TIN is fetched only for Version_1. Only status 200 counts as success.
             if (FormPlugin.DefaultSettings.posapi_Version == FormPlugin.DefaultSettings.POSAPI_VERSION.Version_1)
             {
-                lblResultMessage.Text = j.bg(-587299986);
+                Invoke((MethodInvoker)delegate { lblResultMessage.Text = j.bg(-587299986); });
                 FormPlugin.Common_Output con_out = FormPlugin.GetMerchantTIN_by_regno(regno);
                 if (con_out.status == 200)
                 {
@@ -112,16 +109,14 @@ namespace PluginForms
                 }
                 else
                 {
-                    timer1.Stop();
-                    lblResultMessage.Text = j.bg(-587299905) + con_out.msg;
+                    Invoke((MethodInvoker)delegate { timer1.Stop(); lblResultMessage.Text = j.bg(-587299905) + con_out.msg; });
                     return;
                 }
             }
             
             // OK is set only after the name and, for Version_1, the merchant TIN were both
             // obtained.
-            timer1.Stop();
-            DialogResult = DialogResult.OK;
+            Invoke((MethodInvoker)delegate { timer1.Stop(); DialogResult = DialogResult.OK; });
         }
 
         /// <summary>
