@@ -86,7 +86,7 @@ namespace PluginForms
             
             // Байгуулгаас компаний нэр авч ирнэ
             // компанийн нэр нь татвартаа бүртгэлтэй нэр гэдэг нь баталгаатай
-            this.clock.Start();
+            this.Invoke((MethodInvoker)delegate { this.clock.Start(); });
 
             Common_Output res = GetCompanyNameFromServer1(this.regno);
 
@@ -98,9 +98,9 @@ namespace PluginForms
                 msg = res.msg;
                 if (res.bool_result == false)
                 {
-                    this.clock.Stop();
+                    this.Invoke((MethodInvoker)delegate { this.clock.Stop(); });
                     
-                    lblMsg.Text = msg;
+                    this.Invoke((MethodInvoker)delegate { lblMsg.Text = msg; });
                     return; 
                 }
             }
@@ -115,7 +115,7 @@ namespace PluginForms
                 }
             }
             
-            lblMsg.Text = "Мерчант ТИН авч байна";
+            this.Invoke((MethodInvoker)delegate { lblMsg.Text = "Мерчант ТИН авч байна"; });
 
             // компаний ТИН-ийг авна
             PluginInterface.FormPlugin.Common_Output res1 = PluginInterface.FormPlugin.GetMerchantTIN_by_regno(this.regno);
@@ -132,18 +132,21 @@ namespace PluginForms
                 msg += (msg == String.Empty ? String.Empty : "<br />") + "Мерчант ТИН авахад алдаа гарсан байна." + " .<br />" + res1.msg;
             }
 
-            this.clock.Stop();
-
-            if (msg != String.Empty)
+            this.Invoke((MethodInvoker)delegate
             {
-                lblMsg.Text = msg;
-            }
+                this.clock.Stop();
 
-            // Both values are required. A missing name or TIN leaves the dialog open.
-            if (this.merchantTin != String.Empty && this.company_name != String.Empty)
-            {
-                this.DialogResult = DialogResult.OK;
-            }
+                if (msg != String.Empty)
+                {
+                    lblMsg.Text = msg;
+                }
+
+                // Both values are required. A missing name or TIN leaves the dialog open.
+                if (this.merchantTin != String.Empty && this.company_name != String.Empty)
+                {
+                    this.DialogResult = DialogResult.OK;
+                }
+            });
         }
         #endregion
 
