@@ -282,6 +282,8 @@ namespace PluginForms
                         }
                         else
                         {
+                            tran = Conn.BeginTransaction();
+                            cmd.Transaction = tran;
                             try
                             {
                                 cmd.ExecuteNonQuery();
