@@ -149,7 +149,15 @@ namespace PluginForms
             ProcessStartInfo start = new ProcessStartInfo();
             start.FileName = ThirdExePath;
 
-            Process proc = Process.Start(start);
+            try
+            {
+                Process.Start(start);
+            }
+            catch (Exception)
+            {
+                timerWatchProcess.Stop();
+                this.DialogResult = DialogResult.Cancel;
+            }
         }
 
         private void ShowLoadingMessage()
