@@ -255,20 +255,30 @@ namespace PluginForms
             api3_exists_success = Actions.Api3_CheckExits(DefaultSettings.posapi3_URL_base);
         }
 
+        private void SetStatusText(string text)
+        {
+            if (lbl_status.InvokeRequired)
+            {
+                lbl_status.Invoke(new Action(() => lbl_status.Text = text));
+                return;
+            }
+            lbl_status.Text = text;
+        }
+
         private void bg_chck_srvr_DoWork(object sender, DoWorkEventArgs e)
         {
-            lbl_status.Text = "Байгууллагын ТТД дахь үйл ажиллагаа явуулахаар бүртгэлтэй эсэхийг шалгаж байна";
+            SetStatusText("Байгууллагын ТТД дахь үйл ажиллагаа явуулахаар бүртгэлтэй эсэхийг шалгаж байна");
             if(api3_exists_success == 0)
             {
-                lbl_status.Text = "Posapi3.0.exe программ байхгүй байна!";
+                SetStatusText("Posapi3.0.exe программ байхгүй байна!");
                 return;
             }
             string token = string.Empty;
-            lbl_status.Text = "Байгууллагын мэдээлэл татаж байна";
+            SetStatusText("Байгууллагын мэдээлэл татаж байна");
             VAT_Common_Output token_output = Actions.Api3_Get_Token(DefaultSettings.posapi3_URL_base, GetOperatorUserName(), GetOperatorPassword());
             if (!token_output.is_succeeded)
             {
-                lbl_status.Text = token_output.msg;
+                SetStatusText(token_output.msg);
                 return;
             }
             else
@@ -277,22 +287,22 @@ namespace PluginForms
             }
             if (api3_exists_success != 200)
             {
-                lbl_status.Text = "Анхны тохиргоог үүсгэж байна";
+                SetStatusText("Анхны тохиргоог үүсгэж байна");
                 VAT_Common_Output create_output = Actions.Api3_CreateService(token, DefaultSettings.posapi3_URL_base);
                 if (!create_output.is_succeeded)
                 {
-                    lbl_status.Text = create_output.msg;
+                    SetStatusText(create_output.msg);
                     return;
                 }
                 api3_exists_success = 200;
             }
             string pos_no = string.Empty;
             string pos_id = string.Empty;
-            lbl_status.Text = "Байгууллагын сервер дээрх мэдээлэл татаж байна.";
+            SetStatusText("Байгууллагын сервер дээрх мэдээлэл татаж байна.");
             PosAPI3_ServiceInfo service_info = Actions.Api3_GetServiceInfo(DefaultSettings.posapi3_URL_base);
             if (!service_info.is_succeeded)
             {
-                lbl_status.Text = service_info.errmsg;
+                SetStatusText(service_info.errmsg);
                 return;
             }
             else
@@ -300,23 +310,23 @@ namespace PluginForms
                 pos_no = service_info.posNo;
                 pos_id = service_info.posId.ToString();
             }
-            lbl_status.Text = "Байгууллагын программын дээрх мэдээлэл татаж байна";
+            SetStatusText("Байгууллагын программын дээрх мэдээлэл татаж байна");
             string merchant_tin = string.Empty;
             Common_Output tin_output = GetMerchantTIN_by_regno(com_regno.ToString());
             if (!tin_output.is_succeeded)
             {
-                lbl_status.Text = "Байгууллага регистрийн ТТД олоход алдаа гарлаа. "+ tin_output.msg+" ТТД = " + com_regno.ToString();
+                SetStatusText("Байгууллага регистрийн ТТД олоход алдаа гарлаа. "+ tin_output.msg+" ТТД = " + com_regno.ToString());
                 return;
             }
             if (tin_output.data.ToString() == string.Empty)
             {
-                lbl_status.Text = "Байгууллага регистрийн ТТД-гүй байна. ТТД = " + com_regno.ToString();
+                SetStatusText("Байгууллага регистрийн ТТД-гүй байна. ТТД = " + com_regno.ToString());
                 return;
             }
             merchant_tin = tin_output.data.ToString();
             if (DefaultSettings.active_warehouse_merchantTin != string.Empty && merchant_tin != DefaultSettings.active_warehouse_merchantTin)
             {
-                lbl_status.Text = "Байгууллага регистртэй тооцоо дахь агуулахын регистрийн дугаар таарахгүй байгаа тул үргэлжлүүлэх боломжгүй";
+                SetStatusText("Байгууллага регистртэй тооцоо дахь агуулахын регистрийн дугаар таарахгүй байгаа тул үргэлжлүүлэх боломжгүй");
                 return;
             }
 
@@ -335,7 +345,7 @@ namespace PluginForms
                 }
                 catch (SqlException exec_sql_ex)
                 {
-                    lbl_status.Text = "SQL error: " + exec_sql_ex.Message;
+                    SetStatusText("SQL error: " + exec_sql_ex.Message);
                     Exec_Sql_Con_Slqc.Dispose();
                     return;
                 }
@@ -350,7 +360,7 @@ namespace PluginForms
             }
             catch (Exception Exec_Sql_Ex_)
             {
-                lbl_status.Text = "Contract read error: " + Exec_Sql_Ex_.Message;
+                SetStatusText("Contract read error: " + Exec_Sql_Ex_.Message);
                 return;
             }
             contract_adapter.Dispose();
@@ -368,12 +378,12 @@ namespace PluginForms
                     tin_output = GetMerchantTIN_by_regno(contract_regno);
                     if (tin_output == null || !tin_output.is_succeeded)
                     {
-                        lbl_status.Text = "Байгууллага регистрийн ТТД олоход алдаа гарлаа. " + (tin_output != null ? tin_output.msg + " ТТД = " : " regno = ") + contract_regno;
+                        SetStatusText("Байгууллага регистрийн ТТД олоход алдаа гарлаа. " + (tin_output != null ? tin_output.msg + " ТТД = " : " regno = ") + contract_regno);
                         return;
                     }
                     if (tin_output.data.ToString() == string.Empty)
                     {
-                        lbl_status.Text = "Байгууллага регистрийн ТТД-гүй байна. ТТД = " + contract_regno;
+                        SetStatusText("Байгууллага регистрийн ТТД-гүй байна. ТТД = " + contract_regno);
                         return;
                     }
 
@@ -388,7 +398,7 @@ namespace PluginForms
                 }
                 catch (SqlException Exec_Sql_Ex_)
                 {
-                    lbl_status.Text = "SQL error: " + Exec_Sql_Ex_.Message;
+                    SetStatusText("SQL error: " + Exec_Sql_Ex_.Message);
                     Exec_Sql_Con_Slqc.Dispose();
                     return;
                 }
@@ -396,18 +406,18 @@ namespace PluginForms
             }
 
             bool is_merchant_on_operator = false;
-            lbl_status.Text = "Байгууллага Оператор тооцоо дахь бүртгэлтэй эсэхийг шалгаж байна";
+            SetStatusText("Байгууллага Оператор тооцоо дахь бүртгэлтэй эсэхийг шалгаж байна");
             VAT_Common_Output check_output = Actions.Api3_CheckMerchantOnOperator(token, DefaultSettings.active_warehouse_merchantTin, pos_no);
             if (!check_output.is_succeeded)
             {
-                lbl_status.Text = check_output.msg;
+                SetStatusText(check_output.msg);
                 return;
             }
             is_merchant_on_operator = Convert.ToBoolean(check_output.data);
             if (!is_merchant_on_operator)
             {
                 string merchant_id = string.Empty;
-                lbl_status.Text = "Агуулахын регистр оруулж ирж байна";
+                SetStatusText("Агуулахын регистр оруулж ирж байна");
                 VAT_Common_Output merchant_id_output = Actions.Api3_GetMerchantID(token, DefaultSettings.active_warehouse_merchantTin);
                 if (merchant_id_output.is_succeeded)
                 {
@@ -415,30 +425,30 @@ namespace PluginForms
                 }
                 else
                 {
-                    lbl_status.Text = merchant_id_output.msg;
+                    SetStatusText(merchant_id_output.msg);
                     return;
                 }
-                lbl_status.Text = "Оператор дээр агуулах бүрт үүсгэж бүртгэж байна";
+                SetStatusText("Оператор дээр агуулах бүрт үүсгэж бүртгэж байна");
                 VAT_Common_Output add_output = Actions.Api3_AddMerchantOnOperator(token, merchant_id, pos_id);
                 if (!add_output.is_succeeded)
                 {
-                    lbl_status.Text = add_output.msg;
+                    SetStatusText(add_output.msg);
                     return;
                 }
             }
-            lbl_status.Text = "Санхүүтэй холбогдож шалгалт явагдаж байна";
+            SetStatusText("Санхүүтэй холбогдож шалгалт явагдаж байна");
             Thread.Sleep(1000);
             VAT_Common_Output send_output = Actions.Api3_SendData(DefaultSettings.posapi3_URL_base);
             if (!send_output.is_succeeded)
             {
-                lbl_status.Text = send_output.msg;
+                SetStatusText(send_output.msg);
                 return;
             }
             Thread.Sleep(1000);
             service_info = Actions.Api3_GetServiceInfo(DefaultSettings.posapi3_URL_base);
             if (!service_info.is_succeeded)
             {
-                lbl_status.Text = service_info.errmsg;
+                SetStatusText(service_info.errmsg);
                 return;
             }
             else
@@ -458,7 +468,7 @@ namespace PluginForms
                 Posapi3_Set_Api3_Done_OnServer_(is_merchant_found);
                 if (!is_merchant_found)
                 {
-                    lbl_status.Text = "Posapi3.0 дээр байгууллагын тохиргоо хийгдээгүй байна.";
+                    SetStatusText("Posapi3.0 дээр байгууллагын тохиргоо хийгдээгүй байна.");
                     return;
                 }
                 is_api3_done = true;
