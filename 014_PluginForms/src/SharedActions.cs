@@ -392,6 +392,16 @@ namespace PluginForms
                     // month through.
                     if (DefaultSettings.posapi_Version == DefaultSettings.POSAPI_VERSION.EBarimtApp && NULL.Contains(check_table.Rows[0]["on_attribute01"]))
                     {
+                        if (tran != null)
+                        {
+                            try
+                            {
+                                tran.Rollback();
+                            }
+                            catch
+                            {
+                            }
+                        }
                         check_table.Dispose();
                         output.is_succeeded = false;
                         output.msg = "Сарыг солиход төлбөрийн баримт өмнөх сар төгсөөгүй, татварын төвд бүртгүүлээгүй тул боломжгүй.";
@@ -400,6 +410,16 @@ namespace PluginForms
 
                     if (DefaultSettings.posapi_Version == DefaultSettings.POSAPI_VERSION.posSystemAPI_030_Proto && NULL.Contains(check_table.Rows[0]["on_attribute04"]))
                     {
+                        if (tran != null)
+                        {
+                            try
+                            {
+                                tran.Rollback();
+                            }
+                            catch
+                            {
+                            }
+                        }
                         check_table.Dispose();
                         output.is_succeeded = false;
                         output.msg = "Сарыг солиход төлбөрийн баримт өмнөх сар төгсөөгүй, татварын төвд бүртгүүлээгүй тул боломжгүй.";
