@@ -102,6 +102,11 @@ namespace PluginForms
             }
             catch
             {
+                // An empty table keeps the row-count checks working after a failed load.
+                if (ds1.Tables.IndexOf(ds1TN) < 0)
+                {
+                    ds1.Tables.Add(ds1TN);
+                }
             }
             sda.Dispose();
             //~Хуваарьлагдсан файлуудыг харуулна
@@ -238,8 +243,8 @@ namespace PluginForms
                     break;
                 }
             }
-            // Already at the last dot, so there is nothing to the right.
-            if (loc >= ds1.Tables[ds1TN].Rows.Count - 1)
+            // Already at the last dot, or the id is not found, so there is nothing to the right.
+            if (loc < 0 || loc >= ds1.Tables[ds1TN].Rows.Count - 1)
             {
                 return;
             }
@@ -267,7 +272,10 @@ namespace PluginForms
                     break;
                 }
             }
-            ((LabelControl)this.Controls["pic_" + Convert.ToString(loc + 1)]).ForeColor = cel_pu_lb_color;
+            if (loc >= 0)
+            {
+                ((LabelControl)this.Controls["pic_" + Convert.ToString(loc + 1)]).ForeColor = cel_pu_lb_color;
+            }
 
             // Tag holds the 1-based dot number, so Tag - 1 is the row index.
             file_dist_id = Convert.ToInt32(ds1.Tables[ds1TN].Rows[Convert.ToInt32(pic.Tag) - 1]["id"]);
@@ -280,17 +288,18 @@ namespace PluginForms
                 background_worker_.RunWorkerAsync();
             }
         }
+        // Result of the last load, prepared by the worker and shown when the load completes.
+        Image loaded_image = null;
+        string loaded_text = "Photo";
         private void background_worker__DoWork(object sender, DoWorkEventArgs e)
         {
-            // The previous image is disposed before it is replaced, to release its bitmap.
-            if (pePhoto.Image != null)
-            {
-                pePhoto.Image.Dispose();
-            }
-            pePhoto.Image = null;
+            // The worker only prepares the image and text; they are shown on the UI thread in
+            // background_worker__RunWorkerCompleted.
+            loaded_image = null;
+            loaded_text = "Photo";
             if (ds1.Tables[ds1TN].Rows.Count == 0)
             {
-                pePhoto.Properties.NullText = "No Photo";
+                loaded_text = "No Photo";
                 return;
             }
             string file_name = string.Empty;
@@ -309,10 +318,10 @@ namespace PluginForms
             // file".
             if (ext != ".jpg" && ext != ".png" && ext != ".bmp")
             {
-                pePhoto.Properties.NullText = "Multi file";
+                loaded_text = "Multi file";
                 return;
             }
-            pePhoto.Properties.NullText = "Photo";
+            loaded_text = "Photo";
             // The address is the download URL, then the folder, "/", and the file name, joined as
             // plain strings.
             WebRequest myWebRequest = WebRequest.Create(PluginInterface.FormPlugin.DefaultSettings.FileArchive_DownloadURL + PluginInterface.FormPlugin.DefaultSettings.FileArchive_Folder + "/" + file_name);
@@ -322,18 +331,28 @@ namespace PluginForms
                 {
                     using (Stream myStream = myWebResponse.GetResponseStream())
                     {
-                        pePhoto.Image = Image.FromStream(myStream);
+                        using (Image img = Image.FromStream(myStream))
+                        {
+                            loaded_image = new Bitmap(img);
+                        }
                     }
                 }
             }
             catch (System.Net.WebException ee)
             {
                 // Network errors are shown in the placeholder text instead of being thrown.
-                pePhoto.Properties.NullText = "Photo: " + ee.Message;
+                loaded_text = "Photo: " + ee.Message;
             }
         }
         private void background_worker__RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            // The previous image is disposed before it is replaced, to release its bitmap.
+            if (pePhoto.Image != null)
+            {
+                pePhoto.Image.Dispose();
+            }
+            pePhoto.Image = loaded_image;
+            pePhoto.Properties.NullText = loaded_text;
         }
         int tm_loop = 0;
         private void timer_Tick(object sender, EventArgs e)
@@ -388,11 +407,16 @@ namespace PluginForms
             {
                 return;
             }
+            DataRow[] sel_rows = ds1.Tables[ds1TN].Select("id=" + file_dist_id.ToString());
+            if (sel_rows.Length == 0)
+            {
+                return;
+            }
             // The viewer opens modally for the selected file and is disposed once closed.
             FPhotoViewer fpv = new FPhotoViewer();
             fpv.Conn = Conn;
             fpv.group_num = group_num;
-            fpv.file_name = ds1.Tables[ds1TN].Select("id=" + file_dist_id.ToString())[0]["file_name"].ToString();
+            fpv.file_name = sel_rows[0]["file_name"].ToString();
             fpv.ShowDialog();
             fpv.Dispose();
         }
