@@ -55,8 +55,8 @@ namespace PluginForms
             using (_CellOfProductPhotoGrid recordCell = new _CellOfProductPhotoGrid())
             {
                 // The column count comes from the width of a throwaway tile. If the panel is
-                // narrower than one tile this is zero, and the modulo in the loop below throws.
-                col_Count = pnlMain.Width / recordCell.Width;
+                // narrower than one tile, one column is still used.
+                col_Count = Math.Max(1, pnlMain.Width / recordCell.Width);
             }
 
             int end_cell = dvEach.Count;
@@ -251,7 +251,7 @@ namespace PluginForms
             _CellOfProductPhotoGrid recordCell;
             using (recordCell = new _CellOfProductPhotoGrid())
             {
-                col_Count = pnlMain.Width / recordCell.Width;
+                col_Count = Math.Max(1, pnlMain.Width / recordCell.Width);
             }
 
             if (dvEach.Count > 0)
