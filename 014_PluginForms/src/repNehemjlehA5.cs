@@ -187,10 +187,10 @@ namespace PluginForms
                                                dataitem[
                                                    "warehouse_out_date"]);
             }
-            // A non-empty payment type overrides the phone text set earlier on the same label.
+            // A non-empty payment type is shown on the buyer's third line.
             if (dataitem["paymentTypeName"].ToString().Trim() != string.Empty)
             {
-                xrSellerLine3.Text = "рдБРЪфрдоЯрддрдп рдаЯрдТрддрдойрдблрдЯ: " +
+                xrBuyerLine3.Text = "рдБРЪфрдоЯрддрдп рдаЯрдТрддрдойрдблрдЯ: " +
                                      dataitem["paymentTypeName"].ToString().
                                          Trim();
             }
