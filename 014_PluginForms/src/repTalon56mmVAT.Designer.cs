@@ -247,13 +247,13 @@ namespace PluginForms
 				}
 
 				rep_dun.val_hungulult = kol_bolom;
-				if (Convert.ToDecimal(dr["TOTAL_WO"])>0)
+				if (dr["TOTAL_WO"] != DBNull.Value && Convert.ToDecimal(dr["TOTAL_WO"])>0)
 				{ 
 					rep_dun.percent_hungulult = (kol_bolom / Convert.ToDecimal(dr["TOTAL_WO"]))*100;
 				}
 				rep_dun.val_other_hasah = val_drarevex;
 
-				if (Convert.ToDecimal(dr["TOTAL_WO"]) > 0)
+				if (dr["TOTAL_WO"] != DBNull.Value && Convert.ToDecimal(dr["TOTAL_WO"]) > 0)
 				{ 
 					rep_dun.percent_other_hasah = (val_drarevex / Convert.ToDecimal(dr["TOTAL_WO"]))*100;
 				}
@@ -328,7 +328,7 @@ namespace PluginForms
 				{
 					rep_getdd.lottery = lotter;
 				}
-				else if (Convert.ToDateTime(dr["SUM_TOTAL"]).Month != DateTime.Now.Month)
+				else if (Convert.ToDateTime(dr["DB_DATE"]).Month != DateTime.Now.Month)
 				{
 					rep_getdd.lottery = "Өмнөх сарын баримт";
 				}
