@@ -73,13 +73,13 @@ namespace PluginForms
 			// table the fill creates.
 			DataSource = dsSale;
 			DataMember = "DetailSale";
-			lbRecpNo.DataBindings.Add("Text", dsSale, "receipt_no");
-			lbMiniHeaderText.DataBindings.Add("Text", dsSale, "mini_header", "{0}");
-			lbBranchCode.DataBindings.Add("Text", dsSale, "out_branch_code", "{0}");
-			lbCompanyName.DataBindings.Add("Text", dsSale, "out_company_name", "{0}");
-			lbCashierName.DataBindings.Add("Text", dsSale, "staff_name", "{0:n0}");
-			lbEBarimtCode.DataBindings.Add("Text", dsSale, "eBarimtCode", "{0}");
-			lbManualCode.DataBindings.Add("Text", dsSale, "manualCode", "{0:n2}");
+			lbRecpNo.DataBindings.Add("Text", dsSale, "DetailSale.receipt_no");
+			lbMiniHeaderText.DataBindings.Add("Text", dsSale, "DetailSale.mini_header", "{0}");
+			lbBranchCode.DataBindings.Add("Text", dsSale, "DetailSale.out_branch_code", "{0}");
+			lbCompanyName.DataBindings.Add("Text", dsSale, "DetailSale.out_company_name", "{0}");
+			lbCashierName.DataBindings.Add("Text", dsSale, "DetailSale.staff_name", "{0:n0}");
+			lbEBarimtCode.DataBindings.Add("Text", dsSale, "DetailSale.eBarimtCode", "{0}");
+			lbManualCode.DataBindings.Add("Text", dsSale, "DetailSale.manualCode", "{0:n2}");
 		}
 
 		protected override void Dispose(bool disposing)
@@ -236,9 +236,9 @@ namespace PluginForms
 			// rowDetail3
 			// 
 			this.rowDetail3.Cells.AddRange(new XRTableCell[] {
-			this.lbCashierName,
 			this.lbEBarimtCode,
-			this.lbManualCode});
+			this.lbManualCode,
+			this.lbCashierName});
 			this.rowDetail3.Dpi = 254F;
 			this.rowDetail3.Name = "rowDetail3";
 			this.rowDetail3.Weight = 0.5511811023622046D;
@@ -257,7 +257,7 @@ namespace PluginForms
 			this.lbCashierName.StylePriority.UsePadding = false;
 			this.lbCashierName.StylePriority.UseTextAlignment = false;
 			this.lbCashierName.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
-			this.lbCashierName.Weight = 0.03767024369908606D;
+			this.lbCashierName.Weight = 0.05071834876381283D;
 			// 
 			// lbEBarimtCode
 			// 
@@ -273,7 +273,7 @@ namespace PluginForms
 			this.lbEBarimtCode.StylePriority.UsePadding = false;
 			this.lbEBarimtCode.StylePriority.UseTextAlignment = false;
 			this.lbEBarimtCode.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
-			this.lbEBarimtCode.Weight = 0.047616499836024596D;
+			this.lbEBarimtCode.Weight = 0.03767024369908606D;
 			// 
 			// lbManualCode
 			// 
@@ -289,7 +289,7 @@ namespace PluginForms
 			this.lbManualCode.StylePriority.UsePadding = false;
 			this.lbManualCode.StylePriority.UseTextAlignment = false;
 			this.lbManualCode.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
-			this.lbManualCode.Weight = 0.05071834876381283D;
+			this.lbManualCode.Weight = 0.047616499836024596D;
 			// 
 			// TopMargin
 			// 
