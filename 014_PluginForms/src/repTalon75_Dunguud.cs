@@ -96,11 +96,15 @@ namespace PluginForms
 			{
                 dt.Rows.Add(new object[] { country_code == "mng" ? "Цөөрүүлэх дүн:" : "Reducement:", val_other_hasah, percent_other_hasah });
 			}
-			// ds is a field, so each run of this handler adds a table named "Barimt" to the same
-			// DataSet, and DataSet rejects a second table with an existing name.
+			// ds is a field, so each run of this handler starts a new DataSet for the "Barimt"
+			// table and clears the earlier cell bindings before binding again.
+			ds = new DataSet();
 			ds.Tables.Add(dt);
 			DataSource = ds;
 			DataMember = "Barimt";
+			barcode.DataBindings.Clear();
+			var_dun1.DataBindings.Clear();
+			var_dun2.DataBindings.Clear();
 			barcode.DataBindings.Add("Text", ds, "var_name");
 			// "#,#.00" groups thousands and drops a leading zero: 1234.5 prints as 1,234.50 and
 			// 0.5 as .50.
