@@ -251,12 +251,12 @@ namespace PluginForms
                 rp_dunguud.val_hungulult = iproduct_fee;
                 // The percentage is set only for a positive total, which avoids dividing by zero.
                 // For example, a fee of 500 on niit_dun 10000 gives 5.
-                if (System.Convert.ToDecimal(dr["niit_dun"]) > 0)
+                if (dr["niit_dun"] != DBNull.Value && System.Convert.ToDecimal(dr["niit_dun"]) > 0)
                 {
                     rp_dunguud.percent_hungulult = iproduct_fee / System.Convert.ToDecimal(dr["niit_dun"]) * System.Convert.ToDecimal(100);
                 }
                 rp_dunguud.val_other_hasah = iproduct;
-                if (System.Convert.ToDecimal(dr["niit_dun"]) > 0)
+                if (dr["niit_dun"] != DBNull.Value && System.Convert.ToDecimal(dr["niit_dun"]) > 0)
                 {
                     rp_dunguud.percent_other_hasah = iproduct / System.Convert.ToDecimal(dr["niit_dun"]) * System.Convert.ToDecimal(100);
                 }
