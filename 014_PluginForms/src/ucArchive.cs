@@ -1253,8 +1253,11 @@ namespace PluginForms
                 && Extension != ".xlsm" && Extension != ".pdf" && Extension != ".ppt" && Extension != ".pptm" && Extension != ".dwg"
                 )
             {
-                peImage.Image = null;
-                peImage.Properties.NullText = "[Зураг үзүүлэхгүй]";
+                peImage.Invoke((MethodInvoker)delegate
+                {
+                    peImage.Image = null;
+                    peImage.Properties.NullText = "[Зураг үзүүлэхгүй]";
+                });
                 return;
             }
 
@@ -1275,8 +1278,14 @@ namespace PluginForms
                 {
                     using (Stream ss = wr.GetResponseStream())
                     {
-                        if (peImage.Image != null) { peImage.Image.Dispose(); }
-                        peImage.Image = Image.FromStream(ss);
+                        // A copy is made so the image no longer depends on the stream closed here.
+                        Image img;
+                        using (Image tmp = Image.FromStream(ss)) { img = new Bitmap(tmp); }
+                        peImage.Invoke((MethodInvoker)delegate
+                        {
+                            if (peImage.Image != null) { peImage.Image.Dispose(); }
+                            peImage.Image = img;
+                        });
                     }
                 }
             }
