@@ -242,6 +242,8 @@ namespace Minovio_Product_RepMinus
         private void simpleButton3_Click(object sender, EventArgs e)
         {
             // The bar advances one step per stock row and is reset to 0 after the loop.
+            if (TablesDataSet.Tables[RepWH] == null || TablesDataSet.Tables[RepWHDocs] == null)
+                return;
             pbFind.Maximum = TablesDataSet.Tables[RepWH].Rows.Count;
 
             foreach (DataRow DR in TablesDataSet.Tables[RepWH].Rows)
@@ -345,7 +347,7 @@ namespace Minovio_Product_RepMinus
                 // document value; the schedule row's value equals reDocNew; or reDateNew and
                 // reDate fall on the same calendar day and the schedule row is cyclic. Every other
                 // outcome writes a note instead.
-                if (FinalDR == null && reDocNew == string.Empty || (FinalDR != null && FinalDR[C.N(468891019)].ToString() == reDocNew || (new DateTime(reDateNew.Year, reDateNew.Month, reDateNew.Day) - new DateTime(reDate.Year, reDate.Month, reDate.Day)).Days == 0 && FinalDR != null && Convert.ToBoolean(FinalDR[C.N(468887488)])))
+                if (FinalDR == null && reDocNew == string.Empty || (FinalDR != null && FinalDR[C.N(468891019)].ToString() == reDocNew || (new DateTime(reDateNew.Year, reDateNew.Month, reDateNew.Day) - new DateTime(reDate.Year, reDate.Month, reDate.Day)).Days == 0 && FinalDR != null && !NULL.Contains(FinalDR[C.N(468887488)]) && Convert.ToBoolean(FinalDR[C.N(468887488)])))
                 {
                     FactsDV[0][C.N(468891049)] = reDate;
                     FactsDV.Dispose();
