@@ -955,6 +955,8 @@ namespace ZallaLia
                     objCmd.Parameters[q.bt(1132519561)].Value = get_from_null(extra_data.currency_code, System.DBNull.Value);
                     objCmd.Parameters[q.bt(1132519580)].Value = get_from_null(extra_data.date_time, System.DBNull.Value);
 
+                    if (extra_data.date_time != null && (extra_data.date_time.Length == 10 || extra_data.date_time.Length == 12))
+                    {
                     DateTime dt = DateTime.Now;
                     if (extra_data.date_time.Length == 10)
                         extra_data.date_time = (DateTime.Now.Year - 2000).ToString() + extra_data.date_time;
@@ -962,6 +964,7 @@ namespace ZallaLia
                     dt = new DateTime(Convert.ToInt32(date_time_str.Substring(0, 2)) + 2000, Convert.ToInt32(date_time_str.Substring(2, 2)), Convert.ToInt32(date_time_str.Substring(4, 2)), Convert.ToInt32(date_time_str.Substring(6, 2)), Convert.ToInt32(date_time_str.Substring(8, 2)), Convert.ToInt32(date_time_str.Substring(10, 2)));
 
                     objCmd.Parameters[q.bt(1132520291)].Value = dt;
+                    }
                     //////////////////////////////////////////////////////////////////////
                     objCmd.Parameters[q.bt(1132520319)].Value = get_from_null(extra_data.entry_mode, System.DBNull.Value);
                     objCmd.Parameters[q.bt(1132520269)].Value = get_from_null(extra_data.pan, System.DBNull.Value);
