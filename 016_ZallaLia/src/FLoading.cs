@@ -54,6 +54,8 @@ namespace ZallaLia
 
 		private string m_cancel_errmsg = string.Empty;
 
+		private bool m_cancel_requested;
+
 		public DateTime date_start_settlement = DateTime.Now;
 
 		public DateTime date_end_settlement = DateTime.Now;
@@ -268,7 +270,7 @@ namespace ZallaLia
 					m_show_bank_phone = common_Output3.is_add_bank_phone_to_msg;
 					return;
 				}
-				m_lbl_status.Text += q.bt(1132517731);
+				Invoke((MethodInvoker)delegate { m_lbl_status.Text += q.bt(1132517731); });
 			}
 			if (which_action == EPOS_ACTION.SETTLEMENT)
 			{
@@ -288,7 +290,7 @@ namespace ZallaLia
 					m_show_bank_phone = common_Output4.is_add_bank_phone_to_msg;
 					return;
 				}
-				m_lbl_status.Text += q.bt(1132517664);
+				Invoke((MethodInvoker)delegate { m_lbl_status.Text += q.bt(1132517664); });
 			}
 			// History is the last branch, so every other action has finished above.
 			if (which_action != EPOS_ACTION.HISTORY)
@@ -311,7 +313,7 @@ namespace ZallaLia
 				m_show_bank_phone = common_Output5.is_add_bank_phone_to_msg;
 				return;
 			}
-			m_lbl_status.Text += q.bt(1132517871);
+			Invoke((MethodInvoker)delegate { m_lbl_status.Text += q.bt(1132517871); });
 			// Each transaction becomes one row in the columns added at load, in the same order,
 			// and the last column is decimal.
 			foreach (HistoryItem hist in ((Order_Output)common_Output5.data).ret.txn_list)
@@ -333,6 +335,10 @@ namespace ZallaLia
 		{
 			cmd_cancel.Text = q.bt(1132517822);
 			cmd_cancel.Enabled = true;
+			if (e.Error != null && errmsg == string.Empty)
+			{
+				errmsg = e.Error.Message;
+			}
 			if (errmsg == string.Empty)
 			{
 				// A created order keeps the timer running, because each tick drives the payment
@@ -486,6 +492,11 @@ namespace ZallaLia
 				Control obj2 = m_lbl_status;
 				obj2.Text = obj2.Text + q.bt(1132517775) + m_check_errmsg;
 			}
+			if (m_cancel_requested && !resp_is_payment_succeeded)
+			{
+				m_cancel_requested = false;
+				cmd_cancel_Click(cmd_cancel, EventArgs.Empty);
+			}
 		}
 
 		private void cmd_cancel_Click(object sender, EventArgs e)
@@ -500,7 +511,8 @@ namespace ZallaLia
 			if (m_bgw_check_payment.IsBusy)
 			{
 				m_bgw_check_payment.CancelAsync();
-				Thread.Sleep(1000);
+				m_cancel_requested = true;
+				return;
 			}
 			// An unpaid order that exists on the service is cancelled there first, and the dialog
 			// closes only when that succeeds. After a failed cancel, m_cancel_errmsg is set, so
