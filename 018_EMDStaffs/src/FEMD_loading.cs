@@ -650,6 +650,11 @@ namespace EMD_Staffs
 
         private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                is_succeeded = false;
+                errmsg += e.Error.Message;
+            }
             if (is_succeeded)
             {
                 if (which_action != q.cl("EMD_ZENRITO_DLGEDREH_EMD_ILGEEH"))
