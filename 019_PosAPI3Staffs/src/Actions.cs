@@ -121,9 +121,20 @@ namespace PosAPI3_Staffs
             {
                 // The service response replaces the whole object, so the success flag is set again
                 // after deserializing.
-                returnVat3_ApiInfo = JsonConvert.DeserializeObject<Service_Info>(strRetJson);
+                try
+                {
+                    returnVat3_ApiInfo = JsonConvert.DeserializeObject<Service_Info>(strRetJson);
 
-                returnVat3_ApiInfo.is_succeeded = true;
+                    returnVat3_ApiInfo.is_succeeded = true;
+                }
+                catch (System.Exception ex)
+                {
+                    returnVat3_ApiInfo = new Service_Info();
+
+                    returnVat3_ApiInfo.is_succeeded = false;
+
+                    returnVat3_ApiInfo.errmsg = "ERR..." + ex.Message;
+                }
             }
 
 
@@ -836,7 +847,7 @@ namespace PosAPI3_Staffs
 
                 // The result counts as accepted when the status is "success", or when the first
                 // returned receipt carries a non-empty id even under another status.
-                if (vatDataResult.status.ToLower() == "success" || (vatDataResult.receipts != null && vatDataResult.receipts[0].id != null && vatDataResult.receipts[0].id != string.Empty))
+                if (vatDataResult.status.ToLower() == "success" || (vatDataResult.receipts != null && vatDataResult.receipts.Count > 0 && vatDataResult.receipts[0].id != null && vatDataResult.receipts[0].id != string.Empty))
                 {
                     /**Амжилттай болсон бол базруу хадгална**/
 
