@@ -136,6 +136,10 @@ namespace Tests
             Assert.Equal(new DateTime(2027, 5, 19), Dialogs.Get<TextEdit>(uc, "txDueDate").EditValue);
             Assert.Equal(2, ((DataTable)Dialogs.Get<GridControl>(uc, "dgLend").DataSource).Rows.Count);
             Assert.False(Dialogs.Get<SimpleButton>(uc, "btCreateLend").Visible);
+
+            // A loan id with no row opens the panel without terms.
+            uc = Manage("lend_id=999999");
+            Assert.Equal("", Dialogs.Get<TextEdit>(uc, "txLendNum").Text);
         }
 
         [Fact]

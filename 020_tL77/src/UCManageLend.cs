@@ -96,7 +96,7 @@ namespace tL77
             {
                 LoadSellerLendGeree();
                 // A true value set here is not cleared anywhere in this class.
-                if (ds.Tables[tbl_regno_agreement].Rows.Count > 0)
+                if (ds.Tables[tbl_regno_agreement] != null && ds.Tables[tbl_regno_agreement].Rows.Count > 0)
                     is_seller_has_lend_geree = true;
             }
         }
@@ -167,8 +167,7 @@ namespace tL77
         void ManageLendStaffs(bool is_in_loading)
         {
 
-            // Needs LoadLendInfo to have found a row first, because tbl_lend row 0 is read without
-            // a check.
+            // Stops before the terms are read unless LoadLendInfo has found a row in tbl_lend.
             if (lend_id > -1)
             {
                 panel1.Visible = true;
@@ -182,6 +181,8 @@ namespace tL77
                     FormPlugin.ShowLoading(LoadLendStaffsInfoInNewThread);
 
                 dgLend.DataSource = ds.Tables[tbl_lend_staff];
+                if (ds.Tables[tbl_lend] == null || ds.Tables[tbl_lend].Rows.Count == 0)
+                    return;
                 DataRow dr = ds.Tables[tbl_lend].Rows[0];
                 txLendNum.EditValue = dr["lend_num"];
                 txLendRegno.EditValue = dr["regno"];
