@@ -186,6 +186,16 @@ namespace DradeTro
             }
         }
 
+        //
+        // Төхөөрөмжийн үйлдэл явагдаж байхад хаахгүй
+        private void FLoading_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (!btnCancel.Enabled && this.DialogResult != DialogResult.OK)
+            {
+                e.Cancel = true;
+            }
+        }
+
         #endregion
 
         #region BackgroundWorkers
@@ -230,7 +240,7 @@ namespace DradeTro
                 {
                     if (output != null && output.status.ToString().ToLower() == "error")
                     {
-                        labelInfoFirst.Text += "Фискийг удирдах сервэрртэй холболт хийж байна түр хүлээнэ үү.";
+                        SetInfoText("Фискийг удирдах сервэрртэй холболт хийж байна түр хүлээнэ үү.", false);
                         DradeTro.Common_Output ress_check_ping = Actions.CheckPing(Actions.EPos_Gallator_Port);
                         if (!ress_check_ping.is_succeeded || !ress_check_ping.bool_result)
                         {
@@ -261,7 +271,7 @@ namespace DradeTro
                 {
                     string prg_name = EBarimt_Staffs.Actions.vatDataResult.billId;
 
-                    labelInfoFirst.Text += "\r\nБатприн фискүүдэд баримт үүсгэж чадлаа.";
+                    SetInfoText("\r\nБатприн фискүүдэд баримт үүсгэж чадлаа.", false);
 
                     //
                     // Төлбөр төлөгдсөнөөр баталгаажуулалт хийнэ
@@ -285,7 +295,7 @@ namespace DradeTro
                     resp_is_confirm_succeeded = true;
                 }
 
-                labelInfoFirst.Text += "Амжилттай дууслаа.";
+                SetInfoText("Амжилттай дууслаа.", false);
                 // Holds completion for 500 ms after the success text is appended, before the OK
                 // result closes the dialog.
                 Thread.Sleep(500);
@@ -322,7 +332,7 @@ namespace DradeTro
                     _is_add_bank_phone_to_msg = ress_void.is_add_bank_phone_to_msg;
                     return;
                 }
-                labelInfoFirst.Text += "Дууссан байна.ь";
+                SetInfoText("Дууссан байна.ь", false);
             }
 
             if (which_action == EPOS_ACTION.SETTLEMENT)
@@ -350,7 +360,7 @@ namespace DradeTro
                     _is_add_bank_phone_to_msg = ress_settlement.is_add_bank_phone_to_msg;
                     return;
                 }
-                labelInfoFirst.Text += "Дууссан байна.";
+                SetInfoText("Дууссан байна.", false);
             }
 
             if (which_action == EPOS_ACTION.CHECK_STATUS)
@@ -376,7 +386,7 @@ namespace DradeTro
 
                 Actions.EPos_Gallator_Port = output.ret.port_num;
                 if (output.ret.reader_id.Trim() != string.Empty) { DefaultSettings.epos_reader_id = output.ret.reader_id.Trim(); }
-                labelInfoFirst.Text = "Төрөл: " + output.status_code + " | Төлөв: " + output.ret.init_mode + " | Порт: " + output.ret.port_num + " | Систем цаг: " + output.ret.init_date + " | ТТД: " + output.ret.terminal_id + " | Машины нэр: " + output.ret.terminal_name + " | Уншигч: " + output.ret.reader_id;
+                SetInfoText("Төрөл: " + output.status_code + " | Төлөв: " + output.ret.init_mode + " | Порт: " + output.ret.port_num + " | Систем цаг: " + output.ret.init_date + " | ТТД: " + output.ret.terminal_id + " | Машины нэр: " + output.ret.terminal_name + " | Уншигч: " + output.ret.reader_id, true);
             }
 
 
@@ -400,7 +410,7 @@ namespace DradeTro
                     return;
                 }
                 Check_Ping_Output output = (Check_Ping_Output)ress_check_ping.data;
-                labelInfoFirst.Text = "Төрөл: " + output.status_code + " | Төлөв: " + output.ret.init_mode + " | Систем цаг: " + output.ret.init_date + " | Goconn: " + output.ret.goconn_version + " | ePOS програмын нэр: " + output.ret.term_app_name + " | Уншигч: " + output.ret.reader_id + " | Загвар: " + output.ret.model + " | ТТД: " + output.ret.terminal_id;
+                SetInfoText("Төрөл: " + output.status_code + " | Төлөв: " + output.ret.init_mode + " | Систем цаг: " + output.ret.init_date + " | Goconn: " + output.ret.goconn_version + " | ePOS програмын нэр: " + output.ret.term_app_name + " | Уншигч: " + output.ret.reader_id + " | Загвар: " + output.ret.model + " | ТТД: " + output.ret.terminal_id, true);
             }
 
 
@@ -431,7 +441,7 @@ namespace DradeTro
                 }
                 // On success errmsg stays empty. This action is not TRANSACTION or VOID, so the
                 // form stays open showing the lookup text.
-                labelInfoFirst.Text += "\r\n1. Байна " + get_info.msg;
+                SetInfoText("\r\n1. Байна " + get_info.msg, false);
             }
         }
 
@@ -445,6 +455,11 @@ namespace DradeTro
             btnCancel.Text = "Дуусгах";
             btnCancel.Enabled = true;
             timerEposGallator.Stop();
+
+            if (e.Error != null && errmsg == string.Empty)
+            {
+                errmsg = "Сервэрлүү холбох гэж байгаад алдаа гарлаа: " + e.Error.Message;
+            }
 
             if (errmsg == string.Empty)
             {
@@ -540,6 +555,16 @@ namespace DradeTro
             }
             comd.Parameters.Clear();
             comd.Dispose();
+        }
+
+        private void SetInfoText(string text, bool replace)
+        {
+            if (labelInfoFirst.InvokeRequired)
+            {
+                labelInfoFirst.Invoke(new Action(() => SetInfoText(text, replace)));
+                return;
+            }
+            labelInfoFirst.Text = replace ? text : labelInfoFirst.Text + text;
         }
         #endregion
 
@@ -684,6 +709,7 @@ namespace DradeTro
             this.ShowIcon = false;
             this.Text = "FLoading";
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FLoading_FormClosed);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FLoading_FormClosing);
             this.Load += new System.EventHandler(this.FLoading_Load);
             this.Shown += new System.EventHandler(this.FLoading_Shown);
             this.panelInfo.ResumeLayout(false);
