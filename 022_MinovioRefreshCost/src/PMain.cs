@@ -490,7 +490,7 @@ namespace Minovio_Refresh_Cost
 
         private void simpleButton1_Click(object sender, EventArgs e)
         {
-            if (Operation == RunState.Correct_DK || Operation == RunState.Finished)
+            if ((Operation == RunState.Correct_DK || Operation == RunState.Finished) && !bgw_ActiveCart.IsBusy)
             {
                 if (DefaultSettings.is_OF_DB)
                 {
@@ -878,7 +878,7 @@ namespace Minovio_Refresh_Cost
                         return false;
                     }
                     reopen_connection();
-                    if (Conn.State != ConnectionState.Open)
+                    if (Conn.State != ConnectionState.Open || i >= 2)
                     {
                         if (i < 2)
                             continue;
@@ -887,6 +887,7 @@ namespace Minovio_Refresh_Cost
                         to_log("Нет связи с БД: " + exc.Message);
                         return false;
                     }
+                    continue;
                 }
                 break;
             }
@@ -915,6 +916,7 @@ namespace Minovio_Refresh_Cost
             {
                 try
                 {
+                    myDataSet.Tables["minovio_cost_row_result"]?.Clear();
                     adapter.Fill(myDataSet, "minovio_cost_row_result");
                 }
                 catch (Exception exc)
@@ -1082,7 +1084,7 @@ namespace Minovio_Refresh_Cost
                             return false;
                         }
                         reopen_connection();
-                        if (Conn.State != ConnectionState.Open)
+                        if (Conn.State != ConnectionState.Open || i >= 2)
                         {
                             if (i < 2)
                                 continue;
@@ -1091,6 +1093,7 @@ namespace Minovio_Refresh_Cost
                             to_log("Проблема при подготовке корректировки: " + exc.Message);
                             return false;
                         }
+                        continue;
                     }
                 }
                 break;
@@ -1139,7 +1142,7 @@ namespace Minovio_Refresh_Cost
                             return false;
                         }
                         reopen_connection();
-                        if (Conn.State != ConnectionState.Open)
+                        if (Conn.State != ConnectionState.Open || i >= 2)
                         {
                             if (i < 2)
                                 continue;
@@ -1148,6 +1151,7 @@ namespace Minovio_Refresh_Cost
                             to_log("Проблема при записи корректировки: " + exc.Message);
                             return false;
                         }
+                        continue;
                     }
                 }
                 break;
@@ -1236,7 +1240,7 @@ namespace Minovio_Refresh_Cost
                         {
                             to_log("Нет sql-связи: " + e.Message);
                         }
-                    if (Conn.State != ConnectionState.Open)
+                    if (Conn.State != ConnectionState.Open || i >= 2)
                     {
                         if (i < 2)
                             continue;
@@ -1245,6 +1249,7 @@ namespace Minovio_Refresh_Cost
                         to_log("Проблема при подготовке лога" + exc.Message);
                         return false;
                     }
+                    continue;
                 }
                 break;
             }
@@ -1286,7 +1291,7 @@ namespace Minovio_Refresh_Cost
                         {
                             to_log("Нет sql-связи: " + e.Message);
                         }
-                    if (Conn.State != ConnectionState.Open)
+                    if (Conn.State != ConnectionState.Open || i >= 2)
                     {
                         if (i < 2)
                             continue;
@@ -1295,6 +1300,7 @@ namespace Minovio_Refresh_Cost
                         to_log("Проблема при подготовке лога" + exc.Message);
                         return false;
                     }
+                    continue;
                 }
                 break;
             }
@@ -1349,7 +1355,7 @@ namespace Minovio_Refresh_Cost
                         {
                             to_log("Нет sql-связи: " + e.Message);
                         }
-                    if (Conn.State != ConnectionState.Open)
+                    if (Conn.State != ConnectionState.Open || i >= 2)
                     {
                         if (i < 2)
                             continue;
@@ -1358,6 +1364,7 @@ namespace Minovio_Refresh_Cost
                         to_log("Проблема при записи новой себестоймости:" + exc.Message);
                         return false;
                     }
+                    continue;
                 }
                 break;
             }
@@ -1503,7 +1510,7 @@ namespace Minovio_Refresh_Cost
                             break;
                         }
                         reopen_connection();
-                        if (Conn.State != ConnectionState.Open)
+                        if (Conn.State != ConnectionState.Open || i >= 2)
                         {
                             if (i < 2)
                                 continue;
@@ -1512,7 +1519,7 @@ namespace Minovio_Refresh_Cost
                             to_log("Нет связи с БД: " + exc.Message);
                             return false;
                         }
-                        break;
+                        continue;
                     }
                 }
             }
