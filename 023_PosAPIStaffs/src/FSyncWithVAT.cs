@@ -106,6 +106,11 @@ namespace PosAPI_Staffs
         void bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             marqueeProgressBarControl1.Visible = false;
+            if (e.Error != null)
+            {
+                success = false;
+                errmsg = e.Error.Message;
+            }
             if (!success)
             {
                 lblStatus.Text = errmsg;
