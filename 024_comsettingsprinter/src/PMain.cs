@@ -246,7 +246,7 @@ namespace com_settings_printer
 
                 _gs_select_message = DefaultSettings.gs_tax_type_by_tin();
 
-                if (_gs_select_message == string.Empty)
+                if (_gs_select_message != string.Empty)
                     return;
 
                 _gs_select_message = DefaultSettings.gs_district_info();
