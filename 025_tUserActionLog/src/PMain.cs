@@ -287,7 +287,7 @@ namespace tUserActionLog
 
                 btnOpsUserIAdd.Enabled = isEditable;
                 btnOpsUserIEdit.Enabled = true;
-                btnOpsUsersIDelete.Enabled = isEditable & ilisDeleted;
+                btnOpsUsersIDelete.Enabled = isEditable & !ilisDeleted;
             }
         }
 
