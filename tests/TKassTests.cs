@@ -178,6 +178,7 @@ namespace Tests
             var (file, cash) = ThisYear();
             int line = Line(cash, DateTime.Today, 100, true, "Доллар", currency: 2);
             int approved = Line(cash, DateTime.Today, 70, false, "Баталсан", approved: DateTime.Today);
+            Line(cash, DateTime.Today, 40, true, "Давхар");
             var form = Open(file);
             Focus(form, line);
             OnLine(dlg =>
@@ -190,10 +191,16 @@ namespace Tests
                 Assert.Equal(new object[] { "Касс " + cash, 345000m, DBNull.Value, "Борлуулалтын орлого", DBNull.Value, 345000m },
                     new[] { postings.Rows[0]["account_name"], Convert.ToDecimal(postings.Rows[0]["line_debit"]), postings.Rows[0]["line_credit"],
                             postings.Rows[1]["account_name"], postings.Rows[1]["line_debit"], Convert.ToDecimal(postings.Rows[1]["line_credit"]) });
+                // An edit refused as the same as another line is saved to this line once corrected.
+                Dialogs.Get<MemoEdit>(dlg, "txtNote").Text = "Давхар";
+                Dialogs.Get<CalcEdit>(dlg, "calcEditAmount").EditValue = 40m;
+                Ok(dlg);
+                Dialogs.Get<MemoEdit>(dlg, "txtNote").Text = "Доллар";
                 Dialogs.Get<CalcEdit>(dlg, "calcEditAmount").EditValue = 120m;
                 Ok(dlg);
             });
             Item<BarButtonItem>(form, "btnEdit").PerformClick();
+            Assert.Equal(3L, Convert.ToInt64(Dialogs.Scalar("SELECT COUNT(*) FROM tKass.t_line WHERE cash_account_id = @p0", cash)));
             Assert.Equal(120m, Convert.ToDecimal(Dialogs.Scalar("SELECT line_amount FROM tKass.t_line WHERE line_id = @p0", line)));
             Assert.Equal(120m, Cash(form).GetFocusedDataRow()["orlogo"]);
 

@@ -261,6 +261,7 @@ namespace tKass
             // return never leaves one open.
             SqlTransaction trans = Conn.BeginTransaction();
             comInsert.Transaction = trans;
+            int prevID = i_ID;
 
 
             try
@@ -271,7 +272,7 @@ namespace tKass
             }
             catch (SqlException ex)
             {
-                i_ID = -1;
+                i_ID = prevID;
                 // The rollback failure is swallowed so the original SQL error message is still
                 // shown.
                 try
