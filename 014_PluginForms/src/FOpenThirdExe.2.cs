@@ -44,10 +44,18 @@ namespace PluginForms
         {
             label2.Invoke(new Action(SetWaitingText));
             timer1.Start();
-            System.Diagnostics.Process.Start(new ProcessStartInfo()
+            try
             {
-                FileName = this.ThirdExePath
-            });
+                System.Diagnostics.Process.Start(new ProcessStartInfo()
+                {
+                    FileName = this.ThirdExePath
+                });
+            }
+            catch (Exception)
+            {
+                timer1.Stop();
+                DialogResult = DialogResult.Cancel;
+            }
         }
 
         /// <summary>
