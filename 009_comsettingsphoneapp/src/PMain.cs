@@ -56,7 +56,7 @@ namespace com_settings_phoneapp
                 int realRowHandle = gridView.GetSelectedRows()[i];
                 string tmp_row = string.Empty;
                 foreach (GridColumn col in gridView.GetSelectedCells(realRowHandle))
-                    tmp_row += (tmp_row != string.Empty ? _Col_Split : string.Empty) + gridView.GetRowCellDisplayText(realRowHandle, col);
+                    tmp_row += (col != gridView.GetSelectedCells(realRowHandle)[0] ? _Col_Split : string.Empty) + gridView.GetRowCellDisplayText(realRowHandle, col);
 
                 Copystr += (Copystr != string.Empty ? _Record_split : string.Empty) + tmp_row;
             }

@@ -69,7 +69,7 @@ namespace PluginForms
 
                 foreach (GridColumn column in view.GetSelectedCells(rowHandle))
                 {
-                    rowVal += (rowVal != string.Empty ? columnDelimiter : string.Empty) + view.GetRowCellDisplayText(rowHandle, column);
+                    rowVal += (column != view.GetSelectedCells(rowHandle)[0] ? columnDelimiter : string.Empty) + view.GetRowCellDisplayText(rowHandle, column);
                 }
 
                 result += (result != string.Empty ? rowDelimiter : string.Empty) + rowVal;

@@ -228,7 +228,7 @@ namespace PluginForms
                 foreach (GridColumn col in target_view.GetSelectedCells(row_num))
                 {
                     string cell_str = target_view.GetRowCellDisplayText(row_num, col);
-                    line_txt += (line_txt == String.Empty ? String.Empty : "\t") + cell_str;
+                    line_txt += (col == target_view.GetSelectedCells(row_num)[0] ? String.Empty : "\t") + cell_str;
                 }
 
                 whole_text += (whole_text == String.Empty ? String.Empty : "\r\n") + line_txt;

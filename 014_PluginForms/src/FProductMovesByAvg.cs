@@ -48,7 +48,7 @@ namespace PluginForms
 
                 foreach (GridColumn c in gv.GetSelectedCells(intCurrentSelectedRowHandle))
                 {
-                    strCellsValuesInARow = strCellsValuesInARow + (strCellsValuesInARow == string.Empty ? string.Empty : strSeperatorBetweenCellsInARow) + gv.GetRowCellDisplayText(intCurrentSelectedRowHandle, c);
+                    strCellsValuesInARow = strCellsValuesInARow + (c == gv.GetSelectedCells(intCurrentSelectedRowHandle)[0] ? string.Empty : strSeperatorBetweenCellsInARow) + gv.GetRowCellDisplayText(intCurrentSelectedRowHandle, c);
                 }
 
                 strValuesToClipboard = strValuesToClipboard + (strValuesToClipboard == string.Empty ? string.Empty : strSeperatorBetweenRows) + strCellsValuesInARow;

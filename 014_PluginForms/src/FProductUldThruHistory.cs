@@ -127,7 +127,7 @@ namespace PluginForms
 				GridColumn[] selectedCells = gridView.GetSelectedCells(rowHandle);
 				foreach (GridColumn col in selectedCells)
 				{
-					str = str + ((str != string.Empty) ? text : string.Empty) + gridView.GetRowCellDisplayText(rowHandle, col);
+					str = str + ((col != selectedCells[0]) ? text : string.Empty) + gridView.GetRowCellDisplayText(rowHandle, col);
 				}
 				text3 = text3 + ((text3 != string.Empty) ? text2 : string.Empty) + str;
 			}

@@ -62,7 +62,7 @@ namespace Minovio_Product_RepMinus
 
                     foreach (GridColumn gridColumn in TheGrid.GetSelectedCells(RowHandle))
                     {
-                            Str = Str + (Str != string.Empty ? S : string.Empty) + TheGrid.GetRowCellDisplayText(RowHandle, gridColumn);
+                            Str = Str + (gridColumn != TheGrid.GetSelectedCells(RowHandle)[0] ? S : string.Empty) + TheGrid.GetRowCellDisplayText(RowHandle, gridColumn);
                     }
                     X = X + (X != string.Empty ? L : string.Empty) + Str;
             }

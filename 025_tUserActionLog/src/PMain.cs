@@ -165,7 +165,7 @@ namespace tUserActionLog
                 // columns than its neighbours.
                 foreach (DevExpress.XtraGrid.Columns.GridColumn column in pView.GetSelectedCells(i2))
                 {
-                    si1 = si1 + (si1 != string.Empty ? sColumnSeparator : string.Empty) + pView.GetRowCellDisplayText(i2, column);
+                    si1 = si1 + (column != pView.GetSelectedCells(i2)[0] ? sColumnSeparator : string.Empty) + pView.GetRowCellDisplayText(i2, column);
                 }
 
                 s = s + (s != string.Empty ? sLineSeparator : string.Empty) + si1;

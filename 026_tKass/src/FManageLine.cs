@@ -77,7 +77,7 @@ namespace tKass
 
                 foreach (DevExpress.XtraGrid.Columns.GridColumn column in gridView.GetSelectedCells(rowNumber))
                 {
-                    clipboardstring1 = clipboardstring1 + (clipboardstring1 != string.Empty ? "\t" : string.Empty) + gridView.GetRowCellDisplayText(rowNumber, column);
+                    clipboardstring1 = clipboardstring1 + (column != gridView.GetSelectedCells(rowNumber)[0] ? "\t" : string.Empty) + gridView.GetRowCellDisplayText(rowNumber, column);
                 }
 
 

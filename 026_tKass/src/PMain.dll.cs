@@ -262,7 +262,7 @@ namespace tKass
 				string text2 = string.Empty;
 				foreach (GridColumn current in gridView.GetSelectedCells(num))
 				{
-					text2 = text2 + ((text2 != string.Empty) ? "\t" : string.Empty) + gridView.GetRowCellDisplayText(num, current);
+					text2 = text2 + ((current != gridView.GetSelectedCells(num)[0]) ? "\t" : string.Empty) + gridView.GetRowCellDisplayText(num, current);
 				}
 				text = text + ((text != string.Empty) ? "\n" : string.Empty) + text2;
 			}
