@@ -26,7 +26,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J004_1_PUT_VAT_issues_the_receipt_of_a_sale_move()
+        public void PUT_VAT_issues_the_receipt_of_a_sale_move()
         {
             int id = SaleMove();
             VAT_Common_Output r = Actions.PUT_VAT(id.ToString(), Conn, null);
@@ -82,7 +82,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J004_2_PUT_VAT_Offline_issues_a_receipt_from_sale_rows()
+        public void PUT_VAT_Offline_issues_a_receipt_from_sale_rows()
         {
             var (row, lines) = PosApi3Tests.OfflineSale();
             Actions.posNo_3 = HostSettings.Get("PosApi3.PosNo");
@@ -93,7 +93,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J004_3_A_receipt_is_cancelled_by_its_id_and_a_later_cancel_of_its_document_is_harmless()
+        public void A_receipt_is_cancelled_by_its_id_and_a_later_cancel_of_its_document_is_harmless()
         {
             int id = SaleMove();
             Assert.True(Actions.PUT_VAT(id.ToString(), Conn, null).is_succeeded);
@@ -104,7 +104,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J004_4_SendData_sends_the_kept_receipts()
+        public void SendData_sends_the_kept_receipts()
         {
             DateTime before = DateTime.Now.AddSeconds(-1);
             SendData_Output r = Actions.SendData();
@@ -114,7 +114,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J004_5_API_getInformation_reads_the_service_and_reports_one_that_does_not_answer()
+        public void API_getInformation_reads_the_service_and_reports_one_that_does_not_answer()
         {
             API_Info info = Actions.API_getInformation();
             Assert.True(info.is_succeeded, info.errmsg);
@@ -134,7 +134,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J004_7_The_exchange_URL_is_listed_created_once_and_deleted()
+        public void The_exchange_URL_is_listed_created_once_and_deleted()
         {
             Actions.Api3_DeleteExchangeURL(Url);
             Assert.Empty(Actions.Api3_GetExchangeURLs(Url));
@@ -146,7 +146,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J004_8_The_pharmacy_flag_is_set_and_read()
+        public void The_pharmacy_flag_is_set_and_read()
         {
             Assert.True(Actions.Api3_SetEmiinsanBox(Url, true).is_succeeded);
             Assert.True(Actions.Api3_CheckEmiinsanBox(Url).bool_result);
@@ -155,7 +155,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J004_9_and_10_The_service_is_set_up_with_an_ITC_token_and_the_merchant_added_to_the_POS()
+        public void The_service_is_set_up_with_an_ITC_token_and_the_merchant_added_to_the_POS()
         {
             Assert.Equal(200, Actions.Api3_CheckExits(Url));
             Assert.Equal(0, Actions.Api3_CheckExits("http://127.0.0.1:1"));

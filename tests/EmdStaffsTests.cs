@@ -68,7 +68,7 @@ namespace Tests
         static int Status(string number, string regno) => Convert.ToInt32(Actions.EMD_Get_Receipt(number, regno).status);
 
         [Fact]
-        public void J018_1_EMD_Get_Token_gets_a_token_from_the_v2_and_the_v3_token_service()
+        public void EMD_Get_Token_gets_a_token_from_the_v2_and_the_v3_token_service()
         {
             Login(Settings.EMDJOR_VERSION.EMDJOR_2X);
             EMD_Token v2 = Actions.emd_token;
@@ -97,7 +97,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J018_2_EMD_Get_Receipt_reads_a_prescription_by_number_and_register_number()
+        public void EMD_Get_Receipt_reads_a_prescription_by_number_and_register_number()
         {
             Login(Settings.EMDJOR_VERSION.EMDJOR_2X);
             EMD_Receipt r = Actions.EMD_Get_Receipt("25010001", "уб99010112");
@@ -129,7 +129,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J018_3_EMD_Send_Bill_sends_a_sold_bill_or_shows_its_JSON()
+        public void EMD_Send_Bill_sends_a_sold_bill_or_shows_its_JSON()
         {
             Login(Settings.EMDJOR_VERSION.EMDJOR_2X);
             string pos = Bill(25010001, true, ("Парацетамол 500мг", 5001, 20, 60, 600), ("Амоксициллин 250мг", 5002, 15, 200, 1500), ("Уут", null, 1, 100, 0));
@@ -166,7 +166,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J018_4_EMD_Return_Bill_returns_a_sent_bill_and_opens_its_prescription()
+        public void EMD_Return_Bill_returns_a_sent_bill_and_opens_its_prescription()
         {
             Login(Settings.EMDJOR_VERSION.EMDJOR_2X);
             string pos = Bill(25010002, true, ("Амлодипин 5мг", 5003, 30, 150, 3600));
@@ -181,7 +181,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J018_5_EMD_Get_List_downloads_the_drug_list_and_EMD_Save_List_stores_it()
+        public void EMD_Get_List_downloads_the_drug_list_and_EMD_Save_List_stores_it()
         {
             Login(Settings.EMDJOR_VERSION.EMDJOR_2X);
             var items = new EMD_List_items();
@@ -197,7 +197,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J018_6_EMD_CheckPosRno_checks_a_sent_receipt_number_at_EMD()
+        public void EMD_CheckPosRno_checks_a_sent_receipt_number_at_EMD()
         {
             Login(Settings.EMDJOR_VERSION.EMDJOR_2X);
             string pos = Bill(25010001, true, ("Парацетамол 500мг", 5001, 20, 60, 600));
@@ -218,7 +218,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J018_7_EMD_CheckIs100percentPerson_tells_a_person_with_a_full_discount()
+        public void EMD_CheckIs100percentPerson_tells_a_person_with_a_full_discount()
         {
             foreach (var version in new[] { Settings.EMDJOR_VERSION.EMDJOR_2X, Settings.EMDJOR_VERSION.EMDJOR_3X })
             {
@@ -229,7 +229,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J018_8_EMD3_CheckIfZenritoSent_tells_a_dispensed_prescription()
+        public void EMD3_CheckIfZenritoSent_tells_a_dispensed_prescription()
         {
             Login(Settings.EMDJOR_VERSION.EMDJOR_3X);
             EMD_Common_Output sent = Actions.EMD3_CheckIfZenritoSent("25010003", Regno);

@@ -56,7 +56,7 @@ namespace Tests
         static void AcceptDate() => Dialogs.OnShown<FEBarimtDate>(f => f.DialogResult = DialogResult.OK);
 
         [Fact]
-        public void J014_38_The_75mm_slip_prints_the_sale_its_totals_payments_card_and_bank_section()
+        public void The_75mm_slip_prints_the_sale_its_totals_payments_card_and_bank_section()
         {
             string text = Texts(Print(new repTalon75mm { full_id = "7001" }));
             Assert.Contains("Баримт №: B7001", text);
@@ -70,7 +70,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J014_39_The_75mm_VAT_slip_issues_the_receipt_and_prints_its_lottery_and_QR()
+        public void The_75mm_VAT_slip_issues_the_receipt_and_prints_its_lottery_and_QR()
         {
             string id = Sale();
             XtraReport report = Print(new repTalon75mmVAT { full_id = id });
@@ -82,7 +82,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J014_41_The_56mm_VAT_slip_issues_the_receipt_and_prints_its_lottery()
+        public void The_56mm_VAT_slip_issues_the_receipt_and_prints_its_lottery()
         {
             string id = Sale();
             XtraReport report = Print(new repTalon56mmVAT { full_id = id });
@@ -94,7 +94,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J014_42_The_offline_slip_prints_sale_rows_in_memory_with_the_receipt_issued_for_them()
+        public void The_offline_slip_prints_sale_rows_in_memory_with_the_receipt_issued_for_them()
         {
             var move = new DataTable();
             foreach (string c in new[] { "BillDate", "AmountByTaxGrid", "TotalVAT5RateAmount", "TotalCityTaxAmountPrc", "VAT_Id", "kkh", "vat", "other_hasah", "nottotalamount", "movedesc" })
@@ -118,7 +118,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J014_43_The_slip_sections_list_the_discounted_items_and_the_totals_in_the_receipt_format()
+        public void The_slip_sections_list_the_discounted_items_and_the_totals_in_the_receipt_format()
         {
             string text = Texts(Print(new repTalon75_DetailSale { full_id = "7001", country_code = "MN" }));
             Assert.Contains("B7001\nВитамин C", text);
@@ -131,7 +131,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J014_44_The_bank_sections_print_the_card_payment_and_the_customer_copy()
+        public void The_bank_sections_print_the_card_payment_and_the_customer_copy()
         {
             string text = Texts(Print(new repTalonBankSection75 { full_id = "7001" }));
             Assert.Contains("612345678901", text);
@@ -150,7 +150,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J014_45_and_46_The_terminal_settlement_and_void_slips_print_the_transaction()
+        public void The_terminal_settlement_and_void_slips_print_the_transaction()
         {
             string text = Texts(Print(new repBankTalon56Settle { epos_id = 9001 }));
             Assert.Contains("Касс Дорж", text);
@@ -164,7 +164,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J014_47_The_cash_voucher_prints_the_accounts_and_the_amount_in_digits_and_words()
+        public void The_cash_voucher_prints_the_accounts_and_the_amount_in_digits_and_words()
         {
             var voucher = new repCashZarlaga76 { line_id = 501, account_id_cash = 101, Dugaar = "КЗ-501", PrintAmount = 12500.50m, Note = "Түрээсийн төлбөр", date = DateTime.Today };
             string text = Texts(Print(voucher));
@@ -179,7 +179,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J014_49_The_compact_invoice_prints_the_company_customer_accounts_lines_and_amount_in_words()
+        public void The_compact_invoice_prints_the_company_customer_accounts_lines_and_amount_in_words()
         {
             string text = Texts(Print(new repNehemjlehSmall { full_id = "7101" }));
             Assert.Contains("Байгууллагын нэр: Эрүүл Эм ХХК/5012345", text);
@@ -190,7 +190,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J014_31_A_sale_prints_in_the_paper_size_after_its_date_is_asked_and_a_VAT_buyer_gets_its_TIN()
+        public void A_sale_prints_in_the_paper_size_after_its_date_is_asked_and_a_VAT_buyer_gets_its_TIN()
         {
             string id = Sale();
             AcceptDate();
@@ -218,7 +218,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J014_32_The_e_receipt_date_changes_once_and_not_into_an_unsent_past_month()
+        public void The_e_receipt_date_changes_once_and_not_into_an_unsent_past_month()
         {
             string id = Sale();
             DateTime day = DateTime.Today.AddMonths(-1);                         // a past month is open under PosAPI 3.0
@@ -247,7 +247,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J014_33_The_cart_threshold_promotion_is_saved_with_its_message()
+        public void The_cart_threshold_promotion_is_saved_with_its_message()
         {
             int cart = Convert.ToInt32(Dialogs.Scalar("SELECT IFNULL(MAX(cart_id), 0) + 1 FROM password_orlogo_cart"));
             Dialogs.Scalar("INSERT INTO password_orlogo_cart VALUES (@p0, 3, 1500, 'Босго урамшуулал хадгалагдлаа')", cart);
@@ -263,7 +263,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J014_34_A_warehouse_is_registered_in_and_removed_from_the_medicine_availability_service()
+        public void A_warehouse_is_registered_in_and_removed_from_the_medicine_availability_service()
         {
             Assert.True(SharedActions.RegisterWarehouseToEmBainuu("5012345", "erp", 7));
             Assert.Equal(1L, Convert.ToInt64(Dialogs.Scalar("SELECT COUNT(*) FROM em_bainuu_warehouse WHERE regno = '5012345' AND warehouse_id = 7")));

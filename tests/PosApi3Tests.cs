@@ -53,7 +53,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J019_1_GetAPI_Info_reads_the_service_state()
+        public void GetAPI_Info_reads_the_service_state()
         {
             Service_Info info = Actions.GetAPI_Info();
             Assert.True(info.is_succeeded, info.errmsg);
@@ -64,7 +64,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J019_2_SendData_checks_the_service_and_sends_the_kept_receipts()
+        public void SendData_checks_the_service_and_sends_the_kept_receipts()
         {
             DateTime before = DateTime.Now.AddSeconds(-1);
             VAT_Common_Output r = Actions.SendData();
@@ -74,7 +74,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J019_3_PUT_VAT_issues_a_sale_receipt_and_records_its_ids()
+        public void PUT_VAT_issues_a_sale_receipt_and_records_its_ids()
         {
             int lotteries = Actions.GetAPI_Info().leftLotteries;
             int id = Invoice(Paracetamol, ("2", "Витамин C", "", "VAT_ABLE", 1, 800));
@@ -90,7 +90,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J019_4_Load_Barimt_builds_the_receipt_without_sending_it()
+        public void Load_Barimt_builds_the_receipt_without_sending_it()
         {
             int id = Invoice(Paracetamol, ("2", "Эмийн ус", "123", "VAT_FREE", 1, 500));
             Scalar("UPDATE Erp_Invoice_h SET CashPaidAmount = 1700, CardPaidAmount = 1000 WHERE invoice_order_id = @p0", id);
@@ -140,7 +140,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J019_5_PUT_VAT_Offline_issues_a_cash_receipt_from_rows()
+        public void PUT_VAT_Offline_issues_a_cash_receipt_from_rows()
         {
             var (row, lines) = OfflineSale();
             Actions.posNo = HostSettings.Get("PosApi3.PosNo");
@@ -151,7 +151,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J019_6_Delete_VAT_cancels_the_recorded_receipt_once_and_a_repeat_is_harmless()
+        public void Delete_VAT_cancels_the_recorded_receipt_once_and_a_repeat_is_harmless()
         {
             int id = Invoice(Paracetamol);
             Assert.True(Put(id, "SALE_INV").is_succeeded);

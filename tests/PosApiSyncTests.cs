@@ -12,7 +12,7 @@ namespace Tests
     public class PosApiSyncTests
     {
         [Fact]
-        public void J023_1_The_sync_stops_at_the_VAT_switch_and_cancel_hands_back_the_reason()
+        public void The_sync_stops_at_the_VAT_switch_and_cancel_hands_back_the_reason()
         {
             var f = Ui.Create<FSyncWithVAT>("023_PosAPIStaffs");
             Ui.Show(f);

@@ -51,7 +51,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J010_1_enter_submits_the_typed_message()
+        public void enter_submits_the_typed_message()
         {
             Control box = Open(out Form form);
             using (form)
@@ -67,7 +67,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J010_2_input_grows_with_its_lines_and_stops_at_the_maximum()
+        public void input_grows_with_its_lines_and_stops_at_the_maximum()
         {
             Control box = Open(out Form form);
             using (form)
@@ -94,7 +94,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J010_3_busy_state_and_text_access()
+        public void busy_state_and_text_access()
         {
             Control box = Open(out Form form);
             using (form)
@@ -119,7 +119,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J010_4_send_button_is_drawn_for_each_state()
+        public void send_button_is_drawn_for_each_state()
         {
             Control box = Open(out Form form);
             using (form)
