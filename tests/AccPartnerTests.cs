@@ -211,6 +211,14 @@ namespace Tests
             Assert.Equal("You can't Insert list partner !", FormPlugin.LastErrorMessage);
             Assert.Equal("Partner Code must not be empty !", table.Rows[1]["ErrorMsg"]);
             Assert.Equal("Partner Group must be 'Customer' or 'Supplier' or empty !", table.Rows[2]["ErrorMsg"]);
+            Assert.Equal(0L, Convert.ToInt64(Dialogs.Scalar("SELECT COUNT(*) FROM TbPartner_ByExcelFile WHERE PartnerCode = @p0", code)));
+
+            // With the faulty rows taken out of the grid, a second Insert saves the valid row once.
+            table.Rows.RemoveAt(2);
+            table.Rows.RemoveAt(1);
+            Dialogs.Get<SimpleButton>(form, "btnImport").PerformClick();
+            Assert.Equal(DialogResult.OK, form.DialogResult);
+            Assert.Equal(1L, Convert.ToInt64(Dialogs.Scalar("SELECT COUNT(*) FROM TbPartner_ByExcelFile WHERE PartnerCode = @p0", code)));
             Assert.Equal("Kuzey Ltd|Ankara|5551234|Customer|TR01|Peşin|1", Dialogs.Scalar(
                 "SELECT CONCAT(PartnerName, '|', Address, '|', Phone, '|', PartnerGroup, '|', BankAccount, '|', Note, '|', LastUpdatedBy) FROM TbPartner_ByExcelFile WHERE PartnerCode = @p0", code));
             Assert.Equal(0L, Convert.ToInt64(Dialogs.Scalar("SELECT COUNT(*) FROM TbPartner_ByExcelFile WHERE PartnerCode = @p0", code + "X")));

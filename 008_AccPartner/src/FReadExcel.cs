@@ -344,8 +344,9 @@ namespace Acc_Partner
                 return;
             }
 
-            // Commit runs before bErrorImport is checked, so valid rows are saved even when other
-            // rows were skipped with an error message.
+            // The rows are saved only when every row passed its checks; otherwise none is kept, so
+            // a second Insert after the sheet is mended adds each row once.
+            if (bErrorImport) sqlTran.Rollback(); else
             sqlTran.Commit();
 
             cmdInsert.Parameters.Clear();
