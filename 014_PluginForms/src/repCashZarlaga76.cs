@@ -297,31 +297,33 @@ namespace PluginForms{
 				xrLabel39.Text = code_notee.Substring(2);
 			}
 			// The note flows over four rows: xrTableCell20, then 11, 6 and 4. Each row takes what
-			// fits, and that text is removed from Note before the next row is measured. Text left
+			// fits, and that text is removed from the start of Note before the next row is
+			// measured; Note is first rejoined with single spaces, as the rows print it. Text left
 			// after the fourth row is not printed. The order of these blocks sets the
 			// top-to-bottom order on the page.
+			Note = string.Join(" ", Note.Split(new char[]{' ', '\r', '\n'}, StringSplitOptions.RemoveEmptyEntries));
 			if (Note.Trim() != string.Empty) {
 				xrTableCell20.Text = repCashPayment_BeforePrint(xrTableCell20, Note);
 				if (xrTableCell20.Text.Trim() != string.Empty) {
-					Note = Note.Replace(xrTableCell20.Text, string.Empty);
+					Note = Note.Substring(xrTableCell20.Text.Length);
 				}
 			}
 			if (Note.Trim() != string.Empty) {
 				xrTableCell11.Text = repCashPayment_BeforePrint(xrTableCell11, Note);
 				if (xrTableCell11.Text.Trim() != string.Empty) {
-					Note = Note.Replace(xrTableCell11.Text, string.Empty);
+					Note = Note.Substring(xrTableCell11.Text.Length);
 				}
 			}
 			if (Note.Trim() != string.Empty) {
 				xrTableCell6.Text = repCashPayment_BeforePrint(xrTableCell6, Note);
 				if (xrTableCell6.Text.Trim() != string.Empty) {
-					Note = Note.Replace(xrTableCell6.Text, string.Empty);
+					Note = Note.Substring(xrTableCell6.Text.Length);
 				}
 			}
 			if (Note.Trim() != string.Empty) {
 				xrTableCell4.Text = repCashPayment_BeforePrint(xrTableCell4, Note);
 				if (xrTableCell4.Text.Trim() != string.Empty) {
-					Note = Note.Replace(xrTableCell4.Text, string.Empty);
+					Note = Note.Substring(xrTableCell4.Text.Length);
 				}
 			}
 			{
