@@ -485,8 +485,12 @@ namespace PluginForms
                 }
             }
 
-            // The wholesale flag update runs inside the same transaction, just before Commit.
-            UpdateProductType(tr);
+            // The wholesale flag update runs inside the same transaction, just before Commit; on
+            // its failure it has rolled back and shown the error.
+            if (!UpdateProductType(tr))
+            {
+                return;
+            }
 
             tr.Commit();
             cmdInsert.Dispose();
