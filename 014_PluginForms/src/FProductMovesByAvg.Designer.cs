@@ -975,7 +975,7 @@ namespace PluginForms
             this.dte2.Properties.EditFormat.FormatString = "yyyy-MM-dd";
             this.dte2.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
             this.dte2.Properties.Mask.EditMask = "yyyy-MM-dd";
-            this.dte2.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
+            this.dte2.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.DateTime;
             this.dte2.Size = new System.Drawing.Size(80, 20);
             this.dte2.TabIndex = 9;
             // 
@@ -993,7 +993,7 @@ namespace PluginForms
             this.dte1.Properties.EditFormat.FormatString = "yyyy-MM-dd";
             this.dte1.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
             this.dte1.Properties.Mask.EditMask = "yyyy-MM-dd";
-            this.dte1.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
+            this.dte1.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.DateTime;
             this.dte1.Size = new System.Drawing.Size(80, 20);
             this.dte1.TabIndex = 8;
             // 

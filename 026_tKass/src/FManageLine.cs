@@ -623,7 +623,7 @@ namespace tKass
             this.dateTimeCash.Properties.EditFormat.FormatString = "G";
             this.dateTimeCash.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
             this.dateTimeCash.Properties.Mask.EditMask = "MM/dd/yyyy HH:mm:ss";
-            this.dateTimeCash.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
+            this.dateTimeCash.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.DateTime;
             this.dateTimeCash.Size = new System.Drawing.Size(130, 20);
             this.dateTimeCash.TabIndex = 1;
             // 

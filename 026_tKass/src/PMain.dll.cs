@@ -226,25 +226,25 @@ namespace tKass
 			this.repoDateFrom.DisplayFormat.FormatString = "yyyy-MM-dd HH:mm:ss";
 			this.repoDateFrom.EditFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
 			this.repoDateFrom.EditFormat.FormatString = "yyyy-MM-dd HH:mm:ss";
-			this.repoDateFrom.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
+			this.repoDateFrom.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.DateTime;
 			this.repoDateFrom.Mask.EditMask = "yyyy-MM-dd HH:mm:ss";
 			this.repoDateTo.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
 			this.repoDateTo.DisplayFormat.FormatString = "yyyy-MM-dd HH:mm:ss";
 			this.repoDateTo.EditFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
 			this.repoDateTo.EditFormat.FormatString = "yyyy-MM-dd HH:mm:ss";
-			this.repoDateTo.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
+			this.repoDateTo.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.DateTime;
 			this.repoDateTo.Mask.EditMask = "yyyy-MM-dd HH:mm:ss";
 			this.repoRegisterDateBegin.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
 			this.repoRegisterDateBegin.DisplayFormat.FormatString = "yyyy-MM-dd HH:mm:ss";
 			this.repoRegisterDateBegin.EditFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
 			this.repoRegisterDateBegin.EditFormat.FormatString = "yyyy-MM-dd HH:mm:ss";
-			this.repoRegisterDateBegin.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
+			this.repoRegisterDateBegin.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.DateTime;
 			this.repoRegisterDateBegin.Mask.EditMask = "yyyy-MM-dd HH:mm:ss";
 			this.repoRegisterDateEnd.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
 			this.repoRegisterDateEnd.DisplayFormat.FormatString = "yyyy-MM-dd HH:mm:ss";
 			this.repoRegisterDateEnd.EditFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
 			this.repoRegisterDateEnd.EditFormat.FormatString = "yyyy-MM-dd HH:mm:ss";
-			this.repoRegisterDateEnd.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
+			this.repoRegisterDateEnd.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.DateTime;
 			this.repoRegisterDateEnd.Mask.EditMask = "yyyy-MM-dd HH:mm:ss";
 		}
 
