@@ -177,11 +177,12 @@ namespace Tests
             Assert.Contains("5012345678", text);                                  // config 205
             Assert.Contains("Түрээсийн төлбөр", text);
 
-            // A note over several lines that repeats itself flows over the rows once, in order.
-            voucher = new repCashZarlaga76 { line_id = 501, account_id_cash = 101, Note = "Түрээсийн төлбөр\r\nТүрээсийн төлбөр, 1-р сар\nТүрээсийн төлбөр, 2-р сар", date = DateTime.Today };
+            // A note over several lines that repeats itself flows over the rows once, in order; an amount with one decimal prints its fraction as 50.
+            voucher = new repCashZarlaga76 { line_id = 501, account_id_cash = 101, PrintAmount = 7.5m, Note = "Түрээсийн төлбөр\r\nТүрээсийн төлбөр, 1-р сар\nТүрээсийн төлбөр, 2-р сар", date = DateTime.Today };
             text = System.Text.RegularExpressions.Regex.Replace(Texts(Print(voucher)), @"\s+", " ");
             Assert.Equal(3, System.Text.RegularExpressions.Regex.Matches(text, "Түрээсийн").Count);
             Assert.Contains("Түрээсийн төлбөр Түрээсийн төлбөр, 1-р сар Түрээсийн төлбөр, 2-р сар", text);
+            Assert.Contains("7.00 XXX 50 Хаан", text);
         }
 
         [Fact]

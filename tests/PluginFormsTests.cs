@@ -469,6 +469,13 @@ namespace Tests
             Dialogs.Get<SimpleButton>(uc, "btnRemoveRow").PerformClick();
             Assert.True(told);
             Assert.Equal(1, Convert.ToInt32(Dialogs.Scalar("SELECT COUNT(*) FROM t_my_comment WHERE t_my_comment_id = @p0", id)));
+
+            // A comment not saved yet takes no file: its author is told to save it first, before any file is chosen.
+            Dialogs.Get<SimpleButton>(uc, "btnAdd").PerformClick();
+            string shown = null;
+            Dialogs.OnShown<Form>(f => { shown = f.GetType().Name; f.DialogResult = DialogResult.Cancel; }, f => f.GetType().Name == "MessageBoxForm" || f.GetType().Name == "DialogForm");
+            FileButton(uc, 0);
+            Assert.Equal("MessageBoxForm", shown);
         }
 
         [Fact]

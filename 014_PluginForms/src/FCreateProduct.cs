@@ -750,11 +750,14 @@ namespace PluginForms
                     if (Convert.ToInt32(topModal[0]) > 0)
                     {
                         // The returned id is matched on pr_code_id in the refreshed product table.
-                        // If there is no match, indexing [0] throws here, because no catch
-                        // surrounds this line.
-                        string _cStr = DS.Tables[TableProduct].Select("pr_code_id = " + topModal[0].ToString())[0]["GROUP_NUM"].ToString();
-                        tbGroupNum.Text = _cStr;
-                        FillGroupInfo();
+                        // If there is no match, the group number is left as it was.
+                        DataRow[] _found = DS.Tables[TableProduct].Select("pr_code_id = " + topModal[0].ToString());
+                        if (_found.Length > 0)
+                        {
+                            string _cStr = _found[0]["GROUP_NUM"].ToString();
+                            tbGroupNum.Text = _cStr;
+                            FillGroupInfo();
+                        }
                     }
                 }
             }

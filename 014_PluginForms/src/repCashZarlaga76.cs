@@ -330,17 +330,17 @@ namespace PluginForms{
 				// Splits PrintAmount at the "." in its ToString output into whole and fractional
 				// parts. For example, 1234.56 gives the digit field the whole part 1234 formatted
 				// with the amount pattern, "56" in xrLabel50, and the words for 1234 and 56 with
-				// the unit strings between them. The fractional field takes exactly the two
-				// characters after the point.
+				// the unit strings between them. The fractional field takes the first two
+				// characters after the point, padded with a zero, so 12.5 gives "50".
 				long num = 0;
 				long num2 = 0;
 				string text = PrintAmount.ToString();
 				int num3 = text.IndexOf(".");
 				if (num3 != -1) {
 					xrLabel51.Text = string.Format(amount, Convert.ToDecimal(text.Substring(0, num3)));
-					xrLabel50.Text = text.Substring(num3 + 1, 2);
+					xrLabel50.Text = text.Substring(num3 + 1).PadRight(2, '0').Substring(0, 2);
 					num = Convert.ToInt64(text.Substring(0, num3));
-					num2 = Convert.ToInt64(text.Substring(num3 + 1, 2));
+					num2 = Convert.ToInt64(text.Substring(num3 + 1).PadRight(2, '0').Substring(0, 2));
 					text = PluginInterface._static.num2text(num) + " " + BankNumber + " " + PluginInterface._static.num2text(num2) + " " + BankName;
 				} else {
 					xrLabel51.Text = string.Format(amount, Convert.ToDecimal(text));

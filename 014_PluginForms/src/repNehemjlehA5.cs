@@ -254,11 +254,11 @@ namespace PluginForms
             var fborluulaltPercent = false;
             var fByBarcode = false;
             var returnPrintPrice = false;
-            // The template procedure name has the warehouse_id appended directly; a null
-            // warehouse_id yields the bare name.
+            // The template procedure takes the warehouse_id as its parameter; a null warehouse_id
+            // is sent as NULL.
+            FormPlugin.DBRes.AddParam(new SqlParameter("@warehouse_id", dataitem["warehouse_id"]));
             if (!FormPlugin.DBRes.Fill(dsData,
-                                       "pls_sel_default_saleprinttemplate" +
-                                       dataitem["warehouse_id"],
+                                       "pls_sel_default_saleprinttemplate",
                                        "organization"))
             {
                 return;

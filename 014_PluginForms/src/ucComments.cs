@@ -457,8 +457,8 @@ namespace PluginForms
             // Файл бэлтгэх.
             if (Convert.ToInt32(e.Button.Tag) == 0)
             {
-                // Файл хавсаргасан эсэх
-                if (!_nullValues.Contains(dr["t_my_comment_file_id"]))
+                // Бичиж боловсруулат хадгалсан эсэх
+                if (_nullValues.Contains(dr["t_my_comment_id"]))
                 {
                     MessageBox.Show("Эхлээд бичиж боловсруулатыг хадгалаад дараа нь файл нэмнэ үү.");
                     return;
