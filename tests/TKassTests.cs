@@ -234,6 +234,8 @@ namespace Tests
                 M.FrmPettyCash.EnterAccount_Select, ""), missing());
             Assert.Equal(M.equ.SameNameExists, twice);
             Assert.Equal(M.module.ErrorText, module());
+            Item<BarEditItem>(form, "beAccount").EditValue = null;                // with no file chosen Insert does nothing
+            Item<BarButtonItem>(form, "btnInsert").PerformClick();
             Assert.Equal(1L, Convert.ToInt64(Dialogs.Scalar("SELECT COUNT(*) FROM tKass.t_line WHERE cash_account_id = @p0", cash)));
             form.Close();
         }

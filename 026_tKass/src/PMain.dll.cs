@@ -551,7 +551,12 @@ namespace tKass
 
 		private void btnInsert_ItemClick(object sender, ItemClickEventArgs e)
 		{
-			// Insert is refused for an account whose cashe_id is "1", before any dialog opens.
+			// Nothing is inserted without a chosen account. Insert is refused for an account whose
+			// cashe_id is "1", before any dialog opens.
+			if (FormPlugin.NULL.Contains(this.beAccount.EditValue))
+			{
+				return;
+			}
 			if (this.dataSet.Tables[this.accountTable].Select("account_id=" + this.beAccount.EditValue.ToString())[0]["cashe_id"].ToString().ToLower() == "1")
 			{
 				MessageBox.Show("Касс /кас файл/ биш байна. Одоогоор өөрчлөх боломжгүй.");
