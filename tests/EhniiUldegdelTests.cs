@@ -272,7 +272,7 @@ namespace Tests
             form.Close();
         }
 
-        /// <summary>An .xls workbook with the sheet "noyat2": a header row naming the columns (tailbar among them) and the given rows.</summary>
+        /// <summary>An .xls workbook with the sheet "noyat2": a header row naming the first row's columns (tailbar among them) and the given rows.</summary>
         static string Workbook(params object[][] rows)
         {
             string path = Path.Combine(Path.GetTempPath(), "balance-" + Guid.NewGuid().ToString("N") + ".xls");
@@ -281,7 +281,7 @@ namespace Tests
             var sheet = book.CreateSheet("noyat2");
             string[] header = { "MhC", "tailbar", "def_tailbar", "sh_tailbar", "dundaj", "uldegdel", "uldegdel2", "code", "dun_co", "ognoo", "sh_value", "MhN", "Tcount", "amjilttai", "sh_tailbarC" };
             var head = sheet.CreateRow(0);
-            for (int c = 0; c < header.Length; c++) head.CreateCell(c).SetCellValue(header[c]);
+            for (int c = 0; c < rows[0].Length; c++) head.CreateCell(c).SetCellValue(header[c]);
             for (int r = 0; r < rows.Length; r++)
             {
                 var line = sheet.CreateRow(r + 1);
@@ -339,6 +339,14 @@ namespace Tests
             Save(again);
             Assert.Equal("-1,B1", Dialogs.Scalar("SELECT GROUP_CONCAT(BCode ORDER BY ID) FROM Eh_uldegdel_olghd WHERE orghn_ner = @p0", report));
             again.Close();
+            File.Delete(path);
+
+            // A sheet of the first twelve columns (no Tcount, amjilttai or sh_tailbarC) is recorded too.
+            path = Workbook(Row("PAR500", "Богино", "B9").Take(12).ToArray());
+            var brief = Reader(report + "S", path);
+            Save(brief);
+            Assert.Equal("B9|", Dialogs.Scalar("SELECT CONCAT(BCode, '|', IFNULL(Tcount, '')) FROM Eh_uldegdel_olghd WHERE orghn_ner = @p0", report + "S"));
+            brief.Close();
             File.Delete(path);
         }
 

@@ -199,9 +199,10 @@ namespace Minovio_EhniiUldegdel
                             continue;
                         }
                     }
-                    // Columns.Count includes the added checkResult column, so 13 here means twelve
-                    // sheet columns plus that one.
-                    if (myDataSet.Tables["Ex"].Columns.Count >= 13 && dRow[12].ToString().Trim().Length > 0)
+                    // Columns.Count includes the added checkResult column, so 14 here means
+                    // thirteen sheet columns plus that one; columns 12 to 14 are read only when
+                    // the sheet has them.
+                    if (myDataSet.Tables["Ex"].Columns.Count >= 14 && dRow[12].ToString().Trim().Length > 0)
                     {
                         try
                         {
@@ -224,12 +225,12 @@ namespace Minovio_EhniiUldegdel
                         myComm.Parameters.Add("@tailbar", SqlDbType.NVarChar, 200).Value = ConvertAsciiToUnicode(dRow[1].ToString().Trim());
                         myComm.Parameters.Add("@def_tailbar", SqlDbType.NVarChar, 200).Value = ConvertAsciiToUnicode(dRow[2].ToString().Trim());
                         myComm.Parameters.Add("@sh_tailbar", SqlDbType.NVarChar, 200).Value = ConvertAsciiToUnicode(dRow[3].ToString().Trim());
-                        myComm.Parameters.Add("@amjilttai", SqlDbType.NVarChar, 200).Value = ConvertAsciiToUnicode(dRow[13].ToString().Trim());
+                        myComm.Parameters.Add("@amjilttai", SqlDbType.NVarChar, 200).Value = ConvertAsciiToUnicode(myDataSet.Tables["Ex"].Columns.Count >= 15 ? dRow[13].ToString().Trim() : string.Empty);
                         myComm.Parameters.Add("@dundaj_uldegdel", SqlDbType.Decimal).Value = dRow[4];
                         // Rounded to 10 decimal places, e.g. 12.345678901234 becomes
                         // 12.3456789012.
                         myComm.Parameters.Add("@uldegdel", SqlDbType.Decimal).Value = Math.Round(Convert.ToDouble(dRow[5]), 10);
-                        if (myDataSet.Tables["Ex"].Columns.Count >= 13 && !NULL.Contains(dRow[12]) && dRow[12].ToString().Length > 0)
+                        if (myDataSet.Tables["Ex"].Columns.Count >= 14 && !NULL.Contains(dRow[12]) && dRow[12].ToString().Length > 0)
                         {
                             myComm.Parameters.Add("@Tcount", SqlDbType.Decimal).Value = dRow[12];
                         }
@@ -273,7 +274,7 @@ namespace Minovio_EhniiUldegdel
                             myComm.Parameters.Add("@MhC", SqlDbType.NVarChar, 200).Value = ConvertAsciiToUnicode(dRow[0].ToString().Trim());
                         }
                         myComm.Parameters.Add("@MhN", SqlDbType.NVarChar, 200).Value = ConvertAsciiToUnicode(dRow[11].ToString().Trim());
-                        myComm.Parameters.Add("@sh_tailbarC", SqlDbType.NVarChar, 100).Value = ConvertAsciiToUnicode(dRow[14].ToString().Trim());
+                        myComm.Parameters.Add("@sh_tailbarC", SqlDbType.NVarChar, 100).Value = ConvertAsciiToUnicode(myDataSet.Tables["Ex"].Columns.Count >= 16 ? dRow[14].ToString().Trim() : string.Empty);
                         myComm.Parameters.Add("@orghn_ner", SqlDbType.NVarChar, 200).Value = full_id;
                         // An empty second balance is stored as 0, not null.
                         if (!NULL.Contains(dRow[6]) && dRow[6].ToString().Trim() != string.Empty)
