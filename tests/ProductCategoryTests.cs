@@ -103,7 +103,19 @@ namespace Tests
             int child = Convert.ToInt32(Dialogs.Scalar("INSERT INTO m_StockGroup (STG_name, STG_Code, STG_Parent_id) VALUES ('Хүү', 'T2', @p0); SELECT LAST_INSERT_ID()", id));
             var form = Open(id);
             Assert.Equal(name, Dialogs.Get<TextEdit>(form, "txtCategory_name").Text);
-            Dialogs.Get<LookUpEdit>(form, "lueDocumentTemplate").EditValue = "501";
+            // A template typed over the chosen one, with a backspace, is taken as the editor shows it when the list closes.
+            var template = Dialogs.Get<LookUpEdit>(form, "lueDocumentTemplate");
+            template.EditValue = "501";
+            template.SelectAll();
+            foreach (char key in "7x\b9")
+            {
+                Dialogs.Call(form, "lueDocumentTemplate_KeyPress", template, new KeyPressEventArgs(key));
+                if (key == '\b') template.Select(template.Text.Length - 1, 1);
+                template.SelectedText = key == '\b' ? "" : key.ToString();
+            }
+            Dialogs.Call(form, "lueDocumentTemplate_Closed", template, new DevExpress.XtraEditors.Controls.ClosedEventArgs(DevExpress.XtraEditors.Controls.PopupCloseMode.Normal));
+            Assert.Equal("79", template.EditValue);
+            template.EditValue = "501";
             var save = Dialogs.Get<SimpleButton>(form, "btnSave");
 
             Dialogs.OnShown<FPasswordPromt>(p => { p.txtPassword.Text = "wrong" + HostSettings.Get("UserPassword"); p.Confirm(); p.Close(); });

@@ -43,8 +43,8 @@ namespace Minovio_Product_Category
         private bool SupressEventTemp = true;
         private string strTEMP = string.Empty;
         /// <summary>
-        /// Text typed since the last commit. KeyPress adds each character to it, and
-        /// SetlueDocTemplate resets it to the committed value.
+        /// Text typed since the last commit. KeyPress sets it to the editor's text with each key
+        /// applied, and SetlueDocTemplate resets it to the committed value.
         /// </summary>
         private string strTEMPTypingCheck = string.Empty;
         private DataSet dsData = new DataSet();
@@ -443,9 +443,14 @@ namespace Minovio_Product_Category
 
         private void lueDocumentTemplate_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // KeyChar includes control characters such as backspace, so this holds raw keystrokes
-            // rather than the editor text.
-            this.strTEMPTypingCheck = this.strTEMPTypingCheck + e.KeyChar.ToString();
+            // Holds the text the editor has once this key is applied: a typed character replaces
+            // the selection, a backspace takes off the selection or the character before the
+            // caret, and other control characters add nothing.
+            int at = this.lueDocumentTemplate.SelectionStart;
+            string text = this.lueDocumentTemplate.Text.Remove(at, this.lueDocumentTemplate.SelectionLength);
+            if (e.KeyChar == '\b' && this.lueDocumentTemplate.SelectionLength == 0 && at > 0) text = text.Remove(at - 1, 1);
+            else if (!char.IsControl(e.KeyChar)) text = text.Insert(at, e.KeyChar.ToString());
+            this.strTEMPTypingCheck = text;
         }
 
         protected override void Dispose(bool disposing)
