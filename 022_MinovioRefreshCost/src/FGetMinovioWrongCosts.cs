@@ -148,11 +148,12 @@ namespace Minovio_Refresh_Cost {
             if (this.myStop) return; //中止
 
             //取得记录，处理
-            this.pbw.Value = 0;
+            // The bar and its label are set on the UI thread: Mono's controls repaint on the thread that sets them.
+            this.Invoke(new Action(() => this.pbw.Value = 0));
             // With Step = 1, Value counts rows, for example 250 rows and 3 steps give "共 250 条,已处理
             // 3 条". The step is taken before the update, so the count includes the row in
             // progress.
-            this.pbw.Maximum = ds.Tables["Table"].Rows.Count;
+            this.Invoke(new Action(() => this.pbw.Maximum = ds.Tables["Table"].Rows.Count));
 
             System.Data.SqlClient.SqlCommand Comm = new SqlCommand(string.Empty, Conn);
             Comm.CommandText = "sp_update_stowrongcosts";
@@ -161,8 +162,8 @@ namespace Minovio_Refresh_Cost {
             foreach (DataRow dr in ds.Tables["Table"].Rows)
             {
                 if (this.myStop) return;
-                this.pbw.PerformStep();
-                this.labelControl2.Text = "共 " + this.pbw.Maximum.ToString() + " 条,已处理 " + this.pbw.Value.ToString() + " 条";
+                this.Invoke(new Action(() => { this.pbw.PerformStep();
+                this.labelControl2.Text = "共 " + this.pbw.Maximum.ToString() + " 条,已处理 " + this.pbw.Value.ToString() + " 条"; }));
 
                 // One command object serves every row, so earlier parameters must go before new
                 // ones are added.
@@ -307,7 +308,8 @@ namespace Minovio_Refresh_Cost {
 
         private void bgw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // If the run neither finished nor was stopped, DialogResult is left as it was.
+            // If the run neither finished nor was stopped, DialogResult is left as it was and an
+            // error that ended the work is shown.
             if (result)
             {
                 DialogResult = DialogResult.OK;
@@ -315,6 +317,10 @@ namespace Minovio_Refresh_Cost {
             else if (this.myStop)
             {
                 DialogResult = DialogResult.Cancel;
+            }
+            else if (e.Error != null)
+            {
+                SetOrShowErrMsg(e.Error.Message);
             }
         }
         #endregion

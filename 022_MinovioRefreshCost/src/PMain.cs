@@ -707,10 +707,10 @@ namespace Minovio_Refresh_Cost
                     {
                         if (download_av_cost_edit.Checked)
                         {
-                            on_ui(progressBar2.PerformStep);
-                            lb_Progress_Download.Text = $"{progressBar2.Value}/{progressBar2.Maximum}";
+                            on_ui(() => { progressBar2.PerformStep();
+                            lb_Progress_Download.Text = $"{progressBar2.Value}/{progressBar2.Maximum}"; });
                         }
-                        lb_Progress_Operation.Text = "0/0";
+                        on_ui(() => lb_Progress_Operation.Text = "0/0");
                         if (
                             !download_av_cost_EveryRow(string.Empty, string.Empty,
                                 row["one_dnd"], start_date.EditValue))
@@ -730,7 +730,7 @@ namespace Minovio_Refresh_Cost
                 if (DefaultSettings.is_OF_DB && checkEdit_to_DB.Checked)
                 {
                     Operation = RunState.Load_av_cost;
-                    lb_Progress_Operation.Text = "0/0";
+                    on_ui(() => lb_Progress_Operation.Text = "0/0");
                     if (!WriteAvCostDBStep2())
                     {
                         was_error = true;
@@ -741,7 +741,7 @@ namespace Minovio_Refresh_Cost
                 if (DefaultSettings.IsConnectedDM && checkEdit_to_DanMap.Checked)
                 {
                     Operation = RunState.Load_Correction;
-                    lb_Progress_Operation.Text = "0/0";
+                    on_ui(() => lb_Progress_Operation.Text = "0/0");
                     if (!dm_do_Step2Plus())
                     {
                         was_error = true;
@@ -770,7 +770,7 @@ namespace Minovio_Refresh_Cost
                 if (DefaultSettings.is_OF_DB && checkEdit_to_DB.Checked)
                 {
                     Operation = RunState.Load_av_cost;
-                    lb_Progress_Operation.Text = "0/0";
+                    on_ui(() => lb_Progress_Operation.Text = "0/0");
                     if (!WriteAvCostDBStep2())
                     {
                         was_error = true;
@@ -781,7 +781,7 @@ namespace Minovio_Refresh_Cost
                 if (DefaultSettings.IsConnectedDM)
                 {
                     Operation = RunState.Load_Correction;
-                    lb_Progress_Operation.Text = "0/0";
+                    on_ui(() => lb_Progress_Operation.Text = "0/0");
                     if (!dm_do_Step2Plus())
                     {
                         was_error = true;
@@ -1079,7 +1079,7 @@ namespace Minovio_Refresh_Cost
                     {
                         if (exc.Number >= 0)
                         {
-                            lb_Operation_Status.Text = "SQL ошибка: " + exc.Message;
+                            on_ui(() => lb_Operation_Status.Text = "SQL ошибка: " + exc.Message);
                             query.Dispose();
                             return false;
                         }
@@ -1137,7 +1137,7 @@ namespace Minovio_Refresh_Cost
                     {
                         if (exc.Number >= 0)
                         {
-                            lb_Operation_Status.Text = "SQL ошибка при записи: " + exc.Message;
+                            on_ui(() => lb_Operation_Status.Text = "SQL ошибка при записи: " + exc.Message);
                             query.Dispose();
                             return false;
                         }
@@ -1183,8 +1183,8 @@ namespace Minovio_Refresh_Cost
             progressBar1.Value = 0; });
             foreach (DataRow row in myDataSet.Tables["minovio_cost_corr_docs"].Rows)
             {
-                on_ui(progressBar1.PerformStep);
-                lb_Progress_Operation.Text = $"{progressBar1.Value}/{progressBar1.Maximum}";
+                on_ui(() => { progressBar1.PerformStep();
+                lb_Progress_Operation.Text = $"{progressBar1.Value}/{progressBar1.Maximum}"; });
                 // A stop returns true, not false, so the caller does not mark the run as failed.
                 // The caller then sees is_finished and returns.
                 if (is_finished)
@@ -1435,8 +1435,8 @@ namespace Minovio_Refresh_Cost
                 {
                     var row = myDataSet.Tables[progress_table].Rows[0];
                     on_ui(() => { if (!NULL.Contains(row["count_row"])) progressBar1.Maximum = Convert.ToInt32(row["count_row"]);
-                    if (!NULL.Contains(row["count_row_step"])) progressBar1.Value = Convert.ToInt32(row["count_row_step"]); });
-                    lb_Progress_Operation.Text = $"{progressBar1.Value}/{progressBar1.Maximum}";
+                    if (!NULL.Contains(row["count_row_step"])) progressBar1.Value = Convert.ToInt32(row["count_row_step"]);
+                    lb_Progress_Operation.Text = $"{progressBar1.Value}/{progressBar1.Maximum}"; });
                 }
                 Thread.Sleep(1000);
             }
@@ -1446,8 +1446,8 @@ namespace Minovio_Refresh_Cost
             {
                 var row = myDataSet.Tables[progress_table].Rows[0];
                 on_ui(() => { if (!NULL.Contains(row["count_row"])) progressBar1.Maximum = Convert.ToInt32(row["count_row"]);
-                if (!NULL.Contains(row["count_row_step"])) progressBar1.Value = Convert.ToInt32(row["count_row_step"]); });
-                lb_Progress_Operation.Text = $"{progressBar1.Value}/{progressBar1.Maximum}";
+                if (!NULL.Contains(row["count_row_step"])) progressBar1.Value = Convert.ToInt32(row["count_row_step"]);
+                lb_Progress_Operation.Text = $"{progressBar1.Value}/{progressBar1.Maximum}"; });
             }
         }
 
