@@ -340,7 +340,7 @@ namespace PluginForms{
 					xrLabel51.Text = string.Format(amount, Convert.ToDecimal(text.Substring(0, num3)));
 					xrLabel50.Text = text.Substring(num3 + 1).PadRight(2, '0').Substring(0, 2);
 					num = Convert.ToInt64(text.Substring(0, num3));
-					num2 = Convert.ToInt64(text.Substring(num3 + 1).PadRight(2, '0').Substring(0, 2));
+					num2 = Convert.ToInt64(xrLabel50.Text);
 					text = PluginInterface._static.num2text(num) + " " + BankNumber + " " + PluginInterface._static.num2text(num2) + " " + BankName;
 				} else {
 					xrLabel51.Text = string.Format(amount, Convert.ToDecimal(text));

@@ -214,11 +214,11 @@ namespace PluginForms
                 if (dr["huvi_15ners_co"] != null && dr["huvi_15ners_co"] != DBNull.Value)
                     bottomDetaul.percent_drarevex = Convert.ToDecimal(dr["huvi_15ners_co"]);
                 bottomDetaul.val_hungulult = val_gesegguud;
-                if (dr["hudunguilultTalbrog"] != DBNull.Value && Convert.ToDecimal(dr["hudunguilultTalbrog"]) > 0)
-                    bottomDetaul.percent_hungulult  = (val_gesegguud / Convert.ToDecimal(dr["hudunguilultTalbrog"])) * 100m;
+                if (bottomDetaul.val_niit_dun > 0)
+                    bottomDetaul.percent_hungulult  = (val_gesegguud / bottomDetaul.val_niit_dun) * 100m;
                 bottomDetaul.val_other_hasah = val_drarevex;
-                if (dr["hudunguilultTalbrog"] != DBNull.Value && Convert.ToDecimal(dr["hudunguilultTalbrog"]) > 0)
-                    bottomDetaul.percent_other_hasah = (val_drarevex / Convert.ToDecimal(dr["hudunguilultTalbrog"])) * 100m;
+                if (bottomDetaul.val_niit_dun > 0)
+                    bottomDetaul.percent_other_hasah = (val_drarevex / bottomDetaul.val_niit_dun) * 100m;
                 this.xrSubreport2.ReportSource = bottomDetaul;
             }
 
